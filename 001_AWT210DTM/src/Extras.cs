@@ -199,19 +199,19 @@ namespace AWT210DTM
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             GeneralCodes rc = objAppletItemManager.fncPutStringValue(_intFDTInvokeIdHdl, strInvokeID);
-            if (rc != GeneralCodes.Success)
+            if (rc != GeneralCodes.OK)
             {
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.FatalError, "Updating AppletItems in ActiveX - intFDTInvokeIdHdl FAILED");
             }
 
             rc = objAppletItemManager.fncPutStringValue(_intFDTActiveXViewNameHdl, "DRAVEVIO.DTM500.Library.DTGAbout");
-            if (rc != GeneralCodes.Success)
+            if (rc != GeneralCodes.OK)
             {
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.FatalError, "Updating AppletItems in ActiveX - intFDTActiveXViewNameHdl FAILED");
             }
 
             rc = objAppletItemManager.fncPutStringValue(_intFDTOperationHdl, "IFdtActiveX::OpenActiveXControlRequest");
-            if (rc != GeneralCodes.Success)
+            if (rc != GeneralCodes.OK)
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.FatalError, "Updating AppletItems in ActiveX - intFDTOperationHdl FAILED");
         }
 
@@ -226,11 +226,11 @@ namespace AWT210DTM
 
         private void dtgHeaderBar1_PrintButtonClick(object sender, EventArgs e)
         {
-            GeneralCodes rc = GeneralCodes.UndefinedError;
+            GeneralCodes rc = GeneralCodes.Failed;
             // The print view is shown only if the applet item manager accepts its registration.
             IView objDtgPrintView = new DTMPrintView();
             rc = objAppletItemManager.fncRegisterView(objDtgPrintView);
-            if (rc == GeneralCodes.Success)
+            if (rc == GeneralCodes.OK)
                 objDtgPrintView.Show();
         }
         string GetSvdObjectValue(string svdObjectName)
@@ -238,9 +238,9 @@ namespace AWT210DTM
             int AppletItemHandle;
             string Value = string.Empty;
             GeneralCodes retVal = objAppletItemManager.GetItemHandle(svdObjectName, out AppletItemHandle);
-            if (retVal == GeneralCodes.Success)
+            if (retVal == GeneralCodes.OK)
             {
-                if (objAppletItemManager.fncGetAsString(AppletItemHandle, ref Value, false) == GeneralCodes.Success)
+                if (objAppletItemManager.fncGetAsString(AppletItemHandle, ref Value, false) == GeneralCodes.OK)
                     return Value;
             }
             DebugTrace.LogError("alwaysView", Severity.FatalError, "GetSvdObjectValue for svdObjectName is null");
@@ -258,7 +258,7 @@ namespace AWT210DTM
         {
             switch (dtgCtrlItemHandler1.ControlDataModifiedStatus())
             {
-                case DataState.Invalid:
+                case DataState.DATASTATUS_INVALIDDATAMODIFIED:
                     if (objDlg.DTGMessageBox("There are some invalid data in the DTM. Do you wish to discard your changes?",
                        MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                        MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, "Invalid Data") == DialogResult.Yes)
@@ -266,10 +266,10 @@ namespace AWT210DTM
                         dtgCtrlItemHandler1.DiscardDataChanges();
                     }
                     break;
-                case DataState.Modified:
+                case DataState.DATASTATUS_VALIDDATAMODIFIED:
                     dtgCtrlItemHandler1.CommitDataChanges();
                     break;
-                case DataState.Unmodified:
+                case DataState.DATASTATUS_NORMAL:
                     break;
             }
         }
@@ -518,12 +518,12 @@ namespace AWT210DTM
         {
 
             if (objSvItems != null) objSvItems.Dispose();
-            return ViewResult.ViewNoError;
+            return ViewResult.OK;
         }
 
         ViewResult IView.Hide()
         {
-            return ViewResult.ViewNoError;
+            return ViewResult.OK;
         }
 
         //Notify Funcion called for changing the values in the view
@@ -533,25 +533,25 @@ namespace AWT210DTM
             {
                 // Notifications with bit 16 of lStateInfo set are ignored completely, before any
                 // item lookup.
-                if ((lStateInfo & 16) > 0) return ViewResult.ViewNoError;
+                if ((lStateInfo & 16) > 0) return ViewResult.OK;
                 DTGSVItem objDTGSVItem = objSvItems.GetItemByHandle(lAppletItemHandle);
                 object objValue = objSvItems.GetItemCurrentValue(objDTGSVItem);
                 long lValue = 0;
                 // The item is fetched and its value read before this null check, so
                 // GetItemCurrentValue must tolerate a null item.
-                if (objDTGSVItem == null || objDTGSVItem.ItemName == null) return ViewResult.ViewNoError;
+                if (objDTGSVItem == null || objDTGSVItem.ItemName == null) return ViewResult.OK;
                 // A Connected state enables the whole control and NotCommissioned disables it. Any
                 // other state leaves Enabled and blnConnected unchanged.
                 if (objDTGSVItem.ItemName == "&&private&&Connect")
                 {
-                    ConnectState connectState = ConnectState.NotCommissioned;
+                    ConnectState connectState = ConnectState.Disconnected;
                     connectState = (ConnectState)Convert.ToInt16(objSvItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCulture.NumberFormat);
                     if (connectState == ConnectState.Connected)
                     {
                         this.Enabled = true;
                         blnConnected = true;
                     }
-                    else if (connectState == ConnectState.NotCommissioned)
+                    else if (connectState == ConnectState.Disconnected)
                     {
                         this.Enabled = false;
                         blnConnected = false;
@@ -576,7 +576,7 @@ namespace AWT210DTM
                         // receive device responses.
                         switch (objDTGSVItem.ItemType)
                         {
-                            case DTGSVItemType.Parameter:
+                            case DTGSVItemType.Sequence:
                                 {
                                     #region Extras
                                     if (null != objSequenceManager)
@@ -591,12 +591,12 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                return ViewResult.ViewNoError;
+                return ViewResult.OK;
             }
             catch (Exception ex)
             {
                 objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.FatalError, ex.Message + ex.StackTrace);
-                return ViewResult.ViewNoError;
+                return ViewResult.OK;
             }
         }
         #region progress bar
@@ -678,43 +678,43 @@ namespace AWT210DTM
                 objDlg = Dlg.GetInstance;
                 // The view fails to register only when RegisterFDTItems fails. Failures of the
                 // private item registrations below are traced, and the view still continues.
-                if (!objSvItems.RegisterFDTItems()) return ViewResult.ViewCreationFailed;
+                if (!objSvItems.RegisterFDTItems()) return ViewResult.Error;
                 // _intViewHandle is never assigned in this class, so 0 is passed, not lViewHandle.
                 GeneralCodes fncRegisterViewAtAppletItem = objAppletItemManager.fncRegisterViewAtAppletItem("&&private_FDT&&FDT_InvokeId", false, _intViewHandle, ref _intFDTInvokeIdHdl, (short)0, (short)0);
-                if (fncRegisterViewAtAppletItem != GeneralCodes.Success)
+                if (fncRegisterViewAtAppletItem != GeneralCodes.OK)
                 {
                     objDTGDebuggerHelper.DTGDebugMessage(STR_COMPONENT_NAME, Severity.FatalError, "Failed to register the private Applet Item FDT FDTINVOKEID");
                 }
 
                 fncRegisterViewAtAppletItem = objAppletItemManager.fncRegisterViewAtAppletItem("&&private_FDT&&ActiveX_Viewname", false, _intViewHandle, ref _intFDTActiveXViewNameHdl, (short)0, (short)0);
-                if (fncRegisterViewAtAppletItem != GeneralCodes.Success)
+                if (fncRegisterViewAtAppletItem != GeneralCodes.OK)
                 {
                     objDTGDebuggerHelper.DTGDebugMessage(STR_COMPONENT_NAME, Severity.FatalError, "Failed to register the private Applet Item FDT ACTIVEXVIEWNAME");
                 }
 
                 fncRegisterViewAtAppletItem = objAppletItemManager.fncRegisterViewAtAppletItem("&&private_FDT&&FDT_Operation", false, _intViewHandle, ref _intFDTOperationHdl, (short)0, (short)0);
-                if (fncRegisterViewAtAppletItem != GeneralCodes.Success)
+                if (fncRegisterViewAtAppletItem != GeneralCodes.OK)
                 {
                     objDTGDebuggerHelper.DTGDebugMessage(STR_COMPONENT_NAME, Severity.FatalError, "Failed to register the private Applet Item FDT FDTOPERATION");
                 }
 
-                if (null == objSvItems.Register(DataTypeId.BIT, "&&private&&PreparetoRelease",
+                if (null == objSvItems.Register(DataTypeId.Boolean, "&&private&&PreparetoRelease",
                                      false, DTGSVItemType.Parameter))
                 {
                     objDTGDebuggerHelper.DTGDebugMessage(STR_COMPONENT_NAME, Severity.FatalError, "Failed to Register outputMode");
                 }
-                if (null == objSvItems.Register(DataTypeId.BIT, "&&private&&PreparetoReleaseComm",
+                if (null == objSvItems.Register(DataTypeId.Boolean, "&&private&&PreparetoReleaseComm",
                                      false, DTGSVItemType.Parameter))
                 {
                     objDTGDebuggerHelper.DTGDebugMessage(STR_COMPONENT_NAME, Severity.FatalError, "Failed to Register PRIV_APPLETITEM_PREPARE_TO_RELEASE_COMM");
                 }
 
-                if (null == objSvItems.Register(DataTypeId.BIT, "&&private_Fdt&&Locked",
+                if (null == objSvItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked",
                                       false, DTGSVItemType.Parameter))
                 {
                     objDTGDebuggerHelper.DTGDebugMessage(STR_COMPONENT_NAME, Severity.FatalError, "Failed to Register PRIV_APPLETITEM_FDT_LOCKED");
                 }
-                if (null == objSvItems.Register(DataTypeId.ENUMERATED, "&&private&&Connect",
+                if (null == objSvItems.Register(DataTypeId.Integer, "&&private&&Connect",
                                       false, DTGSVItemType.Parameter))
                 {
                     objDTGDebuggerHelper.DTGDebugMessage(STR_COMPONENT_NAME, Severity.FatalError, "Failed to Register PRIV_APPLETITEM_CONNECT");
@@ -746,18 +746,18 @@ namespace AWT210DTM
                 else
                     CheckAccess();
 
-                return ViewResult.ViewNoError;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
                 CloseOnError(ex);
-                return ViewResult.ViewCreationFailed;
+                return ViewResult.Error;
             }
         }
 
         ViewResult IView.Show()
         {
-            return ViewResult.ViewNoError;
+            return ViewResult.OK;
         }
 
         #endregion IView implentation  /* FDT */
@@ -869,12 +869,12 @@ namespace AWT210DTM
                 objAppletItemManager = objFDTManagerRef.FetchAppletItemmanager();
                 ret = objAppletItemManager.fncStartFormbyRef(ref objIView, "AWT210DTM.Extras");
 
-                if (ret != GeneralCodes.Success) return false;
+                if (ret != GeneralCodes.OK) return false;
                 strInvokeID = invokeId;
                 //For the Help file and AWT210SAV.AlwaysView.dll reference of always view passing the referece.
-                DTMHelper._objAlwaysView = objAlwaysView;
-                DTMHelper.objSvItems = objSvItems;
-                DTMHelper.objDlg = objDlg;
+                DTMHelper.ObjAlwaysView = objAlwaysView;
+                DTMHelper.ObjSvItems = objSvItems;
+                DTMHelper.ObjDlg = objDlg;
                 //Control which is to be made visible
                 if (this.InvokeRequired)
                 {
@@ -955,8 +955,8 @@ namespace AWT210DTM
         private void CheckAccess()
         {
             if (blnFdtLocked
-                || (objAlwaysView.UserLevel != SV4USER.USER
-                && objAlwaysView.UserLevel != SV4USER.DEVICE_SPECIALIST))
+                || (objAlwaysView.UserLevel != SV4USER.Operator
+                && objAlwaysView.UserLevel != SV4USER.Specialist))
             {
             }
         }
@@ -1396,7 +1396,7 @@ namespace AWT210DTM
             this.dtgStatusBar1.ConnectionState = ConnectionState.Disconnected;
             this.dtgStatusBar1.CustomSequenceRegiser = false;
             this.dtgStatusBar1.DataSetSource = DataSource.Device;
-            this.dtgStatusBar1.DeviceDiagnosisStatus = DeviceDiagnosisStatus.Ok;
+            this.dtgStatusBar1.DeviceDiagnosisStatus = DeviceDiagnosisStatus.NIM_OK;
             this.dtgStatusBar1.DirectMode = false;
             this.dtgStatusBar1.Dock = DockStyle.Bottom;
             this.dtgStatusBar1.InstanceDataSet = InstanceDataSet.Valid;

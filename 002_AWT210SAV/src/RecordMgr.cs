@@ -175,7 +175,7 @@ namespace AWT210SAV
                 {
                     DTGSequence currentSequence = objSequenceManager.GetSequenceByIdentifier(sequenceName);
                     if (currentSequence != null)
-                        currentSequence.DOAction(Sequence.Done);
+                        currentSequence.DOAction(Sequence.Abort);
                 }
             }
         }
@@ -238,15 +238,15 @@ namespace AWT210SAV
 
                 if (errorSeverity == ErrorClass.Error)
                 {
-                    dr = _objDlg.DTGMessageBox(strMessage, messageButtons, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.None, "Command Response");
+                    dr = _objDlg.DTGMessageBox(strMessage, messageButtons, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0, "Command Response");
                 }
                 else if (errorSeverity == ErrorClass.Warning)
                 {
-                    dr = _objDlg.DTGMessageBox(strMessage, messageButtons, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.None, "Command Response");
+                    dr = _objDlg.DTGMessageBox(strMessage, messageButtons, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0, "Command Response");
                 }
                 else
                 {
-                    dr = _objDlg.DTGMessageBox(strMessage, messageButtons, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.None, "Command Response");
+                    dr = _objDlg.DTGMessageBox(strMessage, messageButtons, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0, "Command Response");
                 }
                 
 
@@ -269,7 +269,7 @@ namespace AWT210SAV
             else if (returnState == RecordState.HartSend)
                 currentRecord.DoAction(RecordState.HartSend);
             else
-                currentRecord.DoAction(RecordState.Done);
+                currentRecord.DoAction(returnState);
         }
 
         /// <summary>
@@ -515,12 +515,13 @@ namespace AWT210SAV
                 errorMessage = string.Empty;
             }
             
-            // Command 168 with code 0 shows a success dialog, and the message is left non-empty
-            // for the caller.
+            // Command 168 with code 0 shows a success dialog; the message is then cleared, so the
+            // caller re-reads the access level.
             if (intCommand == 168 && intRespCode == 0)
             {
                 errorMessage = "Login Successfull";
-                DialogResult dr = _objDlg.DTGMessageBox(errorMessage, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.None, "Access");
+                DialogResult dr = _objDlg.DTGMessageBox(errorMessage, MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0, "Access");
+                errorMessage = string.Empty;
             }
 
             //Ignores command responses for commands 19, 136, 217, 224.
@@ -598,7 +599,7 @@ namespace AWT210SAV
             }
 
             MessageBoxButtons messageButtons = MessageBoxButtons.OK;
-            _objDlg.DTGMessageBox(errorMessage, messageButtons, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.None, "Access");
+            _objDlg.DTGMessageBox(errorMessage, messageButtons, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0, "Access");
             _intRetryCount = 0;
             rState = RecordState.HartFailure;
 

@@ -1,6 +1,6 @@
 using System.Globalization;
 using System.Text;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 namespace AWT210SAV
 {
@@ -287,37 +287,37 @@ namespace AWT210SAV
             // tag name make this return false. The other registrations are just logged.
             bool retVal = true;
 
-            if (dtgItems.Register(DataTypeId.Uint32, "&&private&&Connect", false, DTGSVItemType.AppletApplication) == null)
+            if (dtgItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter) == null)
             {
                 _objDebugger.DTGDebugMessage(ComponentName, Severity.High, "Failed to Register private applet item connect");
                 retVal = false;
             }
           
-            if (dtgItems.Register(DataTypeId.Uint32, "&&private&&OperationState", false, DTGSVItemType.AppletApplication) == null)
+            if (dtgItems.Register(DataTypeId.Integer, "&&private&&OperationState", false, DTGSVItemType.Parameter) == null)
             {
                 _objDebugger.DTGDebugMessage(ComponentName, Severity.High, "Failed to Register private applet item Operation State");
                 retVal = false;
             }
-            if (null == dtgItems.Register(DataTypeId.Uint32, "&&Menu_State&&Connect", false, DTGSVItemType.AppletApplication))
+            if (null == dtgItems.Register(DataTypeId.Integer, "&&Menu_State&&Connect", false, DTGSVItemType.Parameter))
                 _objDebugger.DTGDebugMessage(ComponentName, Severity.High, "Failed to Register private applet item MenuStateConnect");
             
-            if (null == dtgItems.Register(DataTypeId.Uint8, "&&private&&CommunicationActive", false, DTGSVItemType.AppletApplication)) 
+            if (null == dtgItems.Register(DataTypeId.Integer, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter)) 
                 _objDebugger.DTGDebugMessage(ComponentName, Severity.High, "Failed to Register &&private&&CommunicationActive");
 
-            if (dtgItems.Register(DataTypeId.String, "&&private&&PRINT_FILE", false, DTGSVItemType.AppletApplication) == null) 
+            if (dtgItems.Register(DataTypeId.String, "&&private&&PRINT_FILE", false, DTGSVItemType.Parameter) == null) 
                 _objDebugger.DTGDebugMessage(ComponentName, Severity.High, "Failed to Register private applet item PrintFile");
 
-            if (dtgItems.Register(DataTypeId.Uint32, "&&private&&CountryCode", false, DTGSVItemType.AppletApplication) == null)
+            if (dtgItems.Register(DataTypeId.Integer, "&&private&&CountryCode", false, DTGSVItemType.Parameter) == null)
             {
                 _objDebugger.DTGDebugMessage(ComponentName, Severity.High, "Failed to Register private applet item country code");
                 retVal = false;
             }
-            if (null == dtgItems.Register(DataTypeId.Uint32, "&&private&&UserLevel", false, DTGSVItemType.AppletApplication))
+            if (null == dtgItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
             {
                 _objDebugger.DTGDebugMessage(ComponentName, Severity.High, "Failed to Register private applet item PRIV_APPLETITEM_USERLEVEL");
                 retVal = false;
             }
-            if (null == dtgItems.Register(DataTypeId.String, "&&private_PM&&TagName", false, DTGSVItemType.AppletApplication))
+            if (null == dtgItems.Register(DataTypeId.String, "&&private_PM&&TagName", false, DTGSVItemType.Parameter))
             {
                 _objDebugger.DTGDebugMessage(ComponentName, Severity.High, "Failed to Register Tag name for Frame");
                 retVal = false;

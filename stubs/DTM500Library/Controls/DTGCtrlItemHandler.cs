@@ -1,0 +1,125 @@
+// Stand-in for the framework library's DTGCtrlItemHandler component (not the real library): binds a whole view's DTG controls.
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>
+    /// Invisible helper on a view. Register walks the control tree of its Parent (nested pages
+    /// included) and registers every DTG control with a non-empty ObjectName*; it also hands the
+    /// resource to the header bar, status bar and button row for their texts. Commit, discard and
+    /// the modified state then act on all of them.
+    /// </summary>
+    public class DTGCtrlItemHandler : UserControl
+    {
+        private readonly List<IBoundControl> _bound = new List<IBoundControl>();
+
+        public bool RegisterStatus { get; set; }
+
+        /// <summary>Lets the controls bind the DTG combos and value labels of views that are
+        /// registered without a handler (see AutoBinding). Safe to call repeatedly.</summary>
+        internal static void AttachTo(IAppletItemManager mgr)
+        {
+            AutoBinding.Attach(mgr as AppletItemManager);
+        }
+
+        public void Register(IAppletItemManager appletItemManager, IResource parentResource)
+        {
+            UnRegister();
+            Control root = Parent ?? parentResource as Control;
+            if (root == null)
+            {
+                System.Diagnostics.Trace.WriteLine(Name + ": no parent view to bind");
+                return;
+            }
+            Walk(root, appletItemManager, parentResource);
+            RegisterStatus = true;
+        }
+
+        public void UnRegister()
+        {
+            foreach (IBoundControl control in _bound)
+            {
+                control.UnRegister();
+            }
+            _bound.Clear();
+            RegisterStatus = false;
+        }
+
+        /// <summary>Writes every edited value into its item.</summary>
+        public void CommitDataChanges()
+        {
+            foreach (IBoundControl control in _bound)
+            {
+                control.CommitParameterChange();
+            }
+        }
+
+        /// <summary>Drops every edit; the controls show the item values again.</summary>
+        public void DiscardDataChanges()
+        {
+            foreach (IBoundControl control in _bound)
+            {
+                control.DiscardChanges();
+            }
+        }
+
+        /// <summary>INVALIDDATAMODIFIED if any edit is invalid, else VALIDDATAMODIFIED if any control
+        /// is edited, else NORMAL.</summary>
+        public DataState ControlDataModifiedStatus()
+        {
+            DataState state = DataState.DATASTATUS_NORMAL;
+            foreach (IBoundControl control in _bound)
+            {
+                DataState own = control.ModifiedState;
+                if (own == DataState.DATASTATUS_INVALIDDATAMODIFIED)
+                {
+                    return own;
+                }
+                if (own == DataState.DATASTATUS_VALIDDATAMODIFIED)
+                {
+                    state = own;
+                }
+            }
+            return state;
+        }
+
+        private void Walk(Control parent, IAppletItemManager mgr, IResource resource)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child == this)
+                {
+                    continue;
+                }
+                ILocalizable localizable = child as ILocalizable;
+                if (localizable != null)
+                {
+                    localizable.ApplyResources(resource);
+                }
+                IBoundControl control = child as IBoundControl;
+                if (control != null)
+                {
+                    if (control.HasObjectName)
+                    {
+                        control.Register(mgr, resource);
+                        _bound.Add(control);
+                    }
+                }
+                else
+                {
+                    Walk(child, mgr, resource);
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                UnRegister();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,513 @@
+// Stand-in for the DTM500 framework library: applet item store of one DTM (not the real library).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>
+    /// The one item store of a DTM: item name -> handle, value, previous value and "edited" flag.
+    /// Items of Items.xml exist from the start; other names (private items) are created on first
+    /// use. Registered views are notified of value changes. Also holds the records, sequences and
+    /// menus of the DTM. Not thread-safe: call it from the thread that owns the views.
+    /// </summary>
+    public class AppletItemManager : IAppletItemManager
+    {
+        private const string ComponentName = "AppletItemManager";
+        private const string ConnectItem = "&&private&&Connect";
+
+        private readonly Dictionary<string, ItemSlot> _itemsByName = new Dictionary<string, ItemSlot>(StringComparer.Ordinal);
+        private readonly Dictionary<int, ItemSlot> _itemsByHandle = new Dictionary<int, ItemSlot>();
+        private readonly Dictionary<int, IView> _views = new Dictionary<int, IView>();
+        private readonly Dictionary<string, ItemDefinition> _definitions;
+        private readonly List<DTGRecord> _records = new List<DTGRecord>();
+        private readonly Dictionary<string, DTGRecord> _recordsByName = new Dictionary<string, DTGRecord>(StringComparer.Ordinal);
+        private readonly SequenceTable _sequences;
+        private readonly List<DTGMenu> _menus = new List<DTGMenu>();
+        private int _nextItemHandle = 1;
+        private int _nextViewHandle = 1;
+
+        /// <summary>Loads Items.xml, Records.xml and Sequences.xml from <paramref name="dataFolder"/>
+        /// (missing files count as empty). <paramref name="device"/> may be null (never connected).</summary>
+        public AppletItemManager(string dataFolder, IDeviceChannel device)
+        {
+            DataFolder = dataFolder ?? string.Empty;
+            Device = device;
+            _definitions = DataFiles.LoadItems(DataFolder);
+            foreach (ItemDefinition definition in _definitions.Values)
+            {
+                ItemSlot slot = CreateSlot(definition.Name);
+                slot.Value = ItemValues.Copy(definition.StartValue);
+                slot.DeviceValue = ItemValues.Copy(definition.StartValue);
+            }
+            foreach (RecordDefinition definition in DataFiles.LoadRecords(DataFolder).Values)
+            {
+                DTGRecord record = new DTGRecord(this, definition);
+                _records.Add(record);
+                _recordsByName[definition.Name] = record;
+            }
+            _sequences = new SequenceTable(DataFiles.LoadSequences(DataFolder), _recordsByName);
+            Current = this;
+        }
+
+        /// <summary>The store created last; gives Dlg and ResourceServer their data folder.</summary>
+        internal static AppletItemManager Current { get; private set; }
+
+        public string DataFolder { get; private set; }
+
+        internal IDeviceChannel Device { get; private set; }
+
+        /// <summary>The generic DTM this store belongs to (null when used on its own).</summary>
+        internal GenericDtm Owner { get; set; }
+
+        internal List<DTGRecord> Records
+        {
+            get { return _records; }
+        }
+
+        internal SequenceTable Sequences
+        {
+            get { return _sequences; }
+        }
+
+        internal List<DTGMenu> Menus
+        {
+            get { return _menus; }
+        }
+
+        /// <summary>Connection state last passed to DTGMenuManager.EnableDisableMenus.</summary>
+        internal ConnectState MenuConnectState { get; set; }
+
+        /// <summary>Name of the sequence being executed, null when none runs.</summary>
+        internal string RunningSequence { get; set; }
+
+        /// <summary>Set by DOAction(Abort) on the running sequence.</summary>
+        internal bool AbortRequested { get; set; }
+
+        /// <summary>Records go to the device only while a device is present and the DTM is connected.</summary>
+        internal bool IsConnected
+        {
+            get
+            {
+                if (Device == null)
+                {
+                    return false;
+                }
+                object value = GetValue(ConnectItem);
+                try
+                {
+                    return value != null && Convert.ToInt32(value, CultureInfo.InvariantCulture) == (int)ConnectState.Connected;
+                }
+                catch (FormatException)
+                {
+                    return false;
+                }
+            }
+        }
+
+        /// <summary>Raised after a view was registered and accepted the manager (for the controls).</summary>
+        internal event Action<IView, int> ViewRegistered;
+
+        /// <summary>Raised before a view is destroyed by fncUnRegisterView (for the controls).</summary>
+        internal event Action<IView> ViewUnregistered;
+
+        #region IAppletItemManager
+
+        public ISequence GetISequenceInstance
+        {
+            get { return _sequences; }
+        }
+
+        public GeneralCodes GetItemHandle(string name, out int handle)
+        {
+            handle = -1;
+            if (string.IsNullOrEmpty(name))
+            {
+                return GeneralCodes.Failed;
+            }
+            handle = GetOrCreate(name, null).Handle;
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncGetAsString(int handle, ref string value, bool shadow = false)
+        {
+            ItemSlot slot;
+            if (!_itemsByHandle.TryGetValue(handle, out slot))
+            {
+                return GeneralCodes.Failed;
+            }
+            value = ItemValues.ToText(slot.Value);
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncGetUIntValue(int handle, ref double value)
+        {
+            ItemSlot slot;
+            if (!_itemsByHandle.TryGetValue(handle, out slot))
+            {
+                return GeneralCodes.Failed;
+            }
+            object number;
+            if (!ItemValues.TryCoerce(slot.Value, DataTypeId.Float, out number))
+            {
+                return GeneralCodes.Failed;
+            }
+            value = number == null ? 0.0 : (double)number;
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncPutOctetsValue(int handle, ref int[] value)
+        {
+            return PutValue(handle, value);
+        }
+
+        public GeneralCodes fncPutStringValue(int handle, string value)
+        {
+            return PutValue(handle, value);
+        }
+
+        public GeneralCodes fncPutValueAsString(int handle, string value)
+        {
+            return PutValue(handle, value);
+        }
+
+        public GeneralCodes fncPutUIntValue(int handle, uint value)
+        {
+            return PutValue(handle, (long)value);
+        }
+
+        public GeneralCodes fncRegisterView(IView view)
+        {
+            if (view == null)
+            {
+                return GeneralCodes.Failed;
+            }
+            if (HandleOf(view) != 0)
+            {
+                return GeneralCodes.OK;
+            }
+            int viewHandle = _nextViewHandle++;
+            _views[viewHandle] = view;
+            ViewResult result;
+            try
+            {
+                result = view.SetAppletItemManagRef(viewHandle, this);
+            }
+            catch (Exception ex)
+            {
+                DebugTrace.LogError(ComponentName, Severity.Error, "SetAppletItemManagRef of " + view.GetType().FullName + " failed: " + ex.Message);
+                result = ViewResult.Error;
+            }
+            if (result != ViewResult.OK)
+            {
+                Forget(viewHandle);
+                return GeneralCodes.Failed;
+            }
+            Action<IView, int> registered = ViewRegistered;
+            if (registered != null)
+            {
+                registered(view, viewHandle);
+            }
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncUnRegisterView(IView view)
+        {
+            int viewHandle = HandleOf(view);
+            if (viewHandle == 0)
+            {
+                return GeneralCodes.Failed;
+            }
+            Forget(viewHandle);
+            Action<IView> unregistered = ViewUnregistered;
+            if (unregistered != null)
+            {
+                unregistered(view);
+            }
+            view.Destroy();
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncRegisterViewAtAppletItem(string name, bool shadow, int viewHandle, ref int itemHandle, short cycle, short userLong)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return GeneralCodes.Failed;
+            }
+            itemHandle = RegisterItem(name, null, viewHandle);
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncStartFormbyRef(ref IView view, string formName)
+        {
+            return fncRegisterView(view);
+        }
+
+        #endregion
+
+        #region internal API (DTGSVItems, sequences, records, controls, GenericDtm)
+
+        /// <summary>Definition from Items.xml, null if the item has none.</summary>
+        internal ItemDefinition GetDefinition(string name)
+        {
+            ItemDefinition definition;
+            return name != null && _definitions.TryGetValue(name, out definition) ? definition : null;
+        }
+
+        /// <summary>Creates the item if needed (with the default of <paramref name="hint"/>) and
+        /// registers the view for its notifications. Returns the item handle.</summary>
+        internal int RegisterItem(string name, DataTypeId? hint, int viewHandle)
+        {
+            ItemSlot slot = GetOrCreate(name, hint);
+            slot.Views.Add(viewHandle);
+            return slot.Handle;
+        }
+
+        internal void UnregisterItem(int itemHandle, int viewHandle)
+        {
+            ItemSlot slot;
+            if (_itemsByHandle.TryGetValue(itemHandle, out slot))
+            {
+                slot.Views.Remove(viewHandle);
+            }
+        }
+
+        internal bool Exists(string name)
+        {
+            return name != null && _itemsByName.ContainsKey(name);
+        }
+
+        internal object GetValue(string name)
+        {
+            ItemSlot slot;
+            return name != null && _itemsByName.TryGetValue(name, out slot) ? ItemValues.Copy(slot.Value) : null;
+        }
+
+        /// <summary>The value last read from or written to the device (the shadow value).</summary>
+        internal object GetDeviceValue(string name)
+        {
+            ItemSlot slot;
+            return name != null && _itemsByName.TryGetValue(name, out slot) ? ItemValues.Copy(slot.DeviceValue) : null;
+        }
+
+        internal object GetOldValue(string name)
+        {
+            ItemSlot slot;
+            return name != null && _itemsByName.TryGetValue(name, out slot) ? ItemValues.Copy(slot.OldValue) : null;
+        }
+
+        /// <summary>True when the item was edited (put) since its last transfer to or from the device.</summary>
+        internal bool IsDirty(string name)
+        {
+            ItemSlot slot;
+            return name != null && _itemsByName.TryGetValue(name, out slot) && slot.Dirty;
+        }
+
+        /// <summary>A put by a view: converted to the item's type, checked against limits and
+        /// enumeration; on a change the item is marked edited and the views get DataPut.</summary>
+        internal GeneralCodes PutValue(string name, object value)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return GeneralCodes.Failed;
+            }
+            return Put(GetOrCreate(name, null), value);
+        }
+
+        internal GeneralCodes PutValue(int handle, object value)
+        {
+            ItemSlot slot;
+            if (!_itemsByHandle.TryGetValue(handle, out slot))
+            {
+                return GeneralCodes.Failed;
+            }
+            return Put(slot, value);
+        }
+
+        /// <summary>A value from the device or the frame: no checks, clears the edited flag and
+        /// always notifies the views (state info 0).</summary>
+        internal void SetValue(string name, object value)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return;
+            }
+            ItemSlot slot = GetOrCreate(name, null);
+            object stored = value;
+            ItemDefinition definition = GetDefinition(name);
+            if (definition != null && !ItemValues.TryCoerce(value, definition.DataType, out stored))
+            {
+                DebugTrace.LogError(ComponentName, Severity.Warning, "Value for " + name + " does not fit its type, stored as given");
+                stored = value;
+            }
+            slot.OldValue = slot.Value;
+            slot.Value = ItemValues.Copy(stored);
+            slot.DeviceValue = ItemValues.Copy(stored);
+            slot.Dirty = false;
+            Notify(slot, 0);
+        }
+
+        /// <summary>After a write the device accepted: the value is the device's value now.</summary>
+        internal void ClearDirty(string name)
+        {
+            ItemSlot slot;
+            if (name != null && _itemsByName.TryGetValue(name, out slot))
+            {
+                slot.Dirty = false;
+                slot.DeviceValue = ItemValues.Copy(slot.Value);
+            }
+        }
+
+        internal bool IsSequenceName(string name)
+        {
+            return name != null && _sequences.Contains(name);
+        }
+
+        /// <summary>Runs a sequence without subscribers (every state continues by itself).</summary>
+        internal GeneralCodes RunSequence(string name)
+        {
+            if (!IsSequenceName(name))
+            {
+                DebugTrace.LogError(ComponentName, Severity.Warning, "Unknown sequence " + name);
+                return GeneralCodes.Failed;
+            }
+            return new DTGSequence(this, name).Force();
+        }
+
+        #endregion
+
+        #region private
+
+        private GeneralCodes Put(ItemSlot slot, object value)
+        {
+            object stored = value;
+            ItemDefinition definition = GetDefinition(slot.Name);
+            if (definition != null)
+            {
+                if (!ItemValues.TryCoerce(value, definition.DataType, out stored) || !IsValid(definition, stored))
+                {
+                    DebugTrace.LogError(ComponentName, Severity.Warning, "Value '" + ItemValues.ToText(value) + "' not valid for " + slot.Name);
+                    return GeneralCodes.Failed;
+                }
+            }
+            if (ItemValues.AreEqual(slot.Value, stored))
+            {
+                return GeneralCodes.OK;
+            }
+            slot.OldValue = slot.Value;
+            slot.Value = ItemValues.Copy(stored);
+            slot.Dirty = true;
+            Notify(slot, StateInfo.DataPut);
+            return GeneralCodes.OK;
+        }
+
+        private static bool IsValid(ItemDefinition definition, object value)
+        {
+            if (value == null)
+            {
+                return true;
+            }
+            if (definition.DataType == DataTypeId.Integer || definition.DataType == DataTypeId.Float)
+            {
+                double number = Convert.ToDouble(value, CultureInfo.InvariantCulture);
+                if ((definition.Min.HasValue && number < definition.Min.Value) || (definition.Max.HasValue && number > definition.Max.Value))
+                {
+                    return false;
+                }
+            }
+            if (definition.DataType == DataTypeId.Integer && definition.Enumeration.Count > 0)
+            {
+                long number = (long)value;
+                foreach (KeyValuePair<int, string> entry in definition.Enumeration)
+                {
+                    if (entry.Key == number)
+                    {
+                        return true;
+                    }
+                }
+                return false;
+            }
+            return true;
+        }
+
+        private void Notify(ItemSlot slot, int stateInfo)
+        {
+            foreach (int viewHandle in new List<int>(slot.Views))
+            {
+                IView view;
+                if (!_views.TryGetValue(viewHandle, out view))
+                {
+                    continue;
+                }
+                try
+                {
+                    view.NotifyChanged(slot.Handle, false, stateInfo, 0);
+                }
+                catch (Exception ex)
+                {
+                    DebugTrace.LogError(ComponentName, Severity.Error, "NotifyChanged of " + view.GetType().FullName + " for " + slot.Name + " failed: " + ex);
+                }
+            }
+        }
+
+        private ItemSlot GetOrCreate(string name, DataTypeId? hint)
+        {
+            ItemSlot slot;
+            if (_itemsByName.TryGetValue(name, out slot))
+            {
+                return slot;
+            }
+            slot = CreateSlot(name);
+            if (hint.HasValue && hint.Value != DataTypeId.ByteArray)
+            {
+                slot.Value = ItemValues.Default(hint.Value);
+                slot.DeviceValue = ItemValues.Default(hint.Value);
+            }
+            return slot;
+        }
+
+        private ItemSlot CreateSlot(string name)
+        {
+            ItemSlot slot = new ItemSlot();
+            slot.Name = name;
+            slot.Handle = _nextItemHandle++;
+            _itemsByName[name] = slot;
+            _itemsByHandle[slot.Handle] = slot;
+            return slot;
+        }
+
+        private int HandleOf(IView view)
+        {
+            foreach (KeyValuePair<int, IView> entry in _views)
+            {
+                if (ReferenceEquals(entry.Value, view))
+                {
+                    return entry.Key;
+                }
+            }
+            return 0;
+        }
+
+        private void Forget(int viewHandle)
+        {
+            _views.Remove(viewHandle);
+            foreach (ItemSlot slot in _itemsByName.Values)
+            {
+                slot.Views.Remove(viewHandle);
+            }
+        }
+
+        private sealed class ItemSlot
+        {
+            public string Name;
+            public int Handle;
+            public object Value;
+            public object OldValue;
+            public object DeviceValue;
+            public bool Dirty;
+            public readonly HashSet<int> Views = new HashSet<int>();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,307 @@
+// Stand-in for the DTM500 framework library: the generic DTM that hosts a device's DTM (not the real library).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Jigfdt.Fdt100;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>
+    /// The generic DTM: knows nothing of the device; everything comes from the data folder
+    /// (DtmDescription.xml, Items.xml, Records.xml, Sequences.xml, Resources.xml). It creates the
+    /// item store and the start-always view, opens the functions (menus) and talks to the device
+    /// through <see cref="IDeviceChannel"/>. Everything runs synchronously on the caller's thread.
+    /// </summary>
+    public class GenericDtm : IDtm, IFDTManagerCallback
+    {
+        private const string ComponentName = "GenericDtm";
+        private const string ConnectItem = "&&private&&Connect";
+        private const string UserLevelItem = "&&private&&UserLevel";
+
+        private readonly AppletItemManager _store;
+        private readonly IDeviceChannel _device;
+        private readonly Dictionary<string, string> _functionClasses = new Dictionary<string, string>(StringComparer.Ordinal);
+        private readonly Dictionary<string, IDtmActiveXControl> _openFunctions = new Dictionary<string, IDtmActiveXControl>();
+        private readonly IDTMStartAlwaysCallback _startAlwaysView;
+        private SV4USER _userLevel = SV4USER.Operator;
+
+        public GenericDtm(string dataFolder, IDeviceChannel device)
+        {
+            DataFolder = Path.GetFullPath(string.IsNullOrEmpty(dataFolder) ? "." : dataFolder);
+            _device = device;
+            HelpFileName = string.Empty;
+            string startAlwaysView = ReadDescription();
+
+            _store = new AppletItemManager(DataFolder, device);
+            _store.Owner = this;
+            _store.SetValue(ConnectItem, (int)ConnectState.Disconnected);
+            _store.SetValue(UserLevelItem, (int)_userLevel);
+            _store.SetValue("&&private_Fdt&&Locked", false);
+            _store.SetValue("&&private&&CountryCode", 1033);
+
+            object view = CreateInstance(startAlwaysView);
+            _startAlwaysView = view as IDTMStartAlwaysCallback;
+            IView startView = view as IView;
+            if (startView != null)
+            {
+                _store.fncRegisterView(startView);
+            }
+            else
+            {
+                DebugTrace.LogError(ComponentName, Severity.Error, "No start-always view created from '" + startAlwaysView + "'");
+            }
+        }
+
+        /// <summary>Raised with the invoke id when a function asks to be closed (CloseActivex).</summary>
+        public event EventHandler<string> CloseRequested;
+
+        public string DataFolder { get; private set; }
+
+        /// <summary>Help file of DtmDescription.xml (attribute HelpFile), relative to Dlg.GetInstallationRoot.</summary>
+        public string HelpFileName { get; private set; }
+
+        /// <summary>The menus the DTM added through DTGMenuManager.AddMenu, in order, each once.</summary>
+        public IEnumerable<string> Functions
+        {
+            get
+            {
+                List<string> ids = new List<string>();
+                foreach (DTGMenu menu in _store.Menus)
+                {
+                    ids.Add(menu.Identifier);
+                }
+                return ids;
+            }
+        }
+
+        /// <summary>The frame's user level, kept in &&private&&UserLevel (default Operator).</summary>
+        public SV4USER UserLevel
+        {
+            get
+            {
+                return _userLevel;
+            }
+            set
+            {
+                _userLevel = value;
+                _store.SetValue(UserLevelItem, (int)value);
+            }
+        }
+
+        /// <summary>Connect is enabled only while disconnected, Disconnect only while connected
+        /// (state of the last EnableDisableMenus), every other function always.</summary>
+        public bool IsFunctionEnabled(string menuId)
+        {
+            bool connected = _store.MenuConnectState == ConnectState.Connected;
+            if (menuId == "Connect")
+            {
+                return !connected;
+            }
+            if (menuId == "Disconnect")
+            {
+                return connected;
+            }
+            return true;
+        }
+
+        /// <summary>Connects the device, sets &&private&&Connect to Connected and runs the sequence
+        /// "Connect" when Sequences.xml defines one.</summary>
+        public bool Connect()
+        {
+            if (_device == null || !_device.Connect())
+            {
+                DebugTrace.LogError(ComponentName, Severity.Warning, "Device connection failed");
+                return false;
+            }
+            _store.SetValue(ConnectItem, (int)ConnectState.Connected);
+            if (_store.IsSequenceName("Connect"))
+            {
+                GeneralCodes result = _store.RunSequence("Connect");
+                if (result != GeneralCodes.OK)
+                {
+                    DebugTrace.LogError(ComponentName, Severity.Warning, "Sequence Connect: " + result);
+                }
+            }
+            return true;
+        }
+
+        public void Disconnect()
+        {
+            if (_device != null)
+            {
+                _device.Disconnect();
+            }
+            _store.SetValue(ConnectItem, (int)ConnectState.Disconnected);
+        }
+
+        /// <summary>Creates the class that DtmDescription.xml maps to <paramref name="menuId"/> and
+        /// calls its IDtmActiveXControl.Init. Null when there is none or Init fails.</summary>
+        public Control OpenFunction(string menuId, out string invokeId)
+        {
+            invokeId = Guid.NewGuid().ToString();
+            string className;
+            if (menuId == null || !_functionClasses.TryGetValue(menuId, out className))
+            {
+                DebugTrace.LogError(ComponentName, Severity.Warning, "No class for function " + menuId);
+                return null;
+            }
+            object instance = CreateInstance(className);
+            Control control = instance as Control;
+            IDtmActiveXControl activeX = instance as IDtmActiveXControl;
+            if (control == null || activeX == null)
+            {
+                DebugTrace.LogError(ComponentName, Severity.Error, className + " is not a control with IDtmActiveXControl");
+                IDisposable disposable = instance as IDisposable;
+                if (disposable != null)
+                {
+                    disposable.Dispose();
+                }
+                return null;
+            }
+            _openFunctions[invokeId] = activeX;
+            bool initialised;
+            try
+            {
+                initialised = activeX.Init(invokeId, menuId, this);
+            }
+            catch (Exception ex)
+            {
+                DebugTrace.LogError(ComponentName, Severity.Error, className + ".Init failed: " + ex);
+                initialised = false;
+            }
+            if (!initialised)
+            {
+                _openFunctions.Remove(invokeId);
+                control.Dispose();
+                return null;
+            }
+            return control;
+        }
+
+        /// <summary>Releases the function (PrepareToRelease) and raises CloseRequested.</summary>
+        public void CloseActivex(string invokeId)
+        {
+            IDtmActiveXControl activeX;
+            if (invokeId == null || !_openFunctions.TryGetValue(invokeId, out activeX))
+            {
+                return;
+            }
+            _openFunctions.Remove(invokeId);
+            try
+            {
+                activeX.PrepareToRelease();
+            }
+            catch (Exception ex)
+            {
+                DebugTrace.LogError(ComponentName, Severity.Error, "PrepareToRelease failed: " + ex);
+            }
+            EventHandler<string> handler = CloseRequested;
+            if (handler != null)
+            {
+                handler(this, invokeId);
+            }
+        }
+
+        #region IFDTManagerCallback
+
+        public IAppletItemManager FetchAppletItemmanager()
+        {
+            return _store;
+        }
+
+        public IDTMStartAlwaysCallback FetchStartAlwaysView()
+        {
+            return _startAlwaysView;
+        }
+
+        public bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall)
+        {
+            return true;
+        }
+
+        public bool NormalSequenceRequest(string invokeId, string sequenceName)
+        {
+            return _store.RunSequence(sequenceName) == GeneralCodes.OK;
+        }
+
+        public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
+        {
+            DebugTrace.LogError(ComponentName, Severity.Information, "Audit trail: " + parameterName + " '" + changedFrom + "' -> '" + changedTo + "'");
+        }
+
+        #endregion
+
+        /// <summary>Failed when not connected; else runs the sequence "LoadFromDevice" when
+        /// Sequences.xml defines one, OK otherwise.</summary>
+        internal GeneralCodes LoadFromDevice()
+        {
+            if (!_store.IsConnected)
+            {
+                return GeneralCodes.Failed;
+            }
+            return _store.IsSequenceName("LoadFromDevice") ? _store.RunSequence("LoadFromDevice") : GeneralCodes.OK;
+        }
+
+        /// <summary>Reads DtmDescription.xml; returns the start-always view's type name.</summary>
+        private string ReadDescription()
+        {
+            XmlDocument document = DataFiles.Load(DataFolder, "DtmDescription.xml");
+            if (document == null || document.DocumentElement == null)
+            {
+                return string.Empty;
+            }
+            XmlElement root = document.DocumentElement;
+            HelpFileName = DataFiles.Attribute(root, "HelpFile");
+            foreach (XmlNode function in root.SelectNodes("Function"))
+            {
+                string menu = DataFiles.Attribute(function, "Menu");
+                if (menu.Length > 0)
+                {
+                    _functionClasses[menu] = DataFiles.Attribute(function, "Class");
+                }
+            }
+            return DataFiles.Attribute(root, "StartAlwaysView");
+        }
+
+        /// <summary>Creates "Namespace.Class, Assembly"; the assembly is looked up by the runtime and,
+        /// failing that, as a dll next to this library.</summary>
+        private static object CreateInstance(string typeName)
+        {
+            if (string.IsNullOrEmpty(typeName))
+            {
+                return null;
+            }
+            try
+            {
+                Type type = Type.GetType(typeName, false);
+                if (type == null)
+                {
+                    string[] parts = typeName.Split(',');
+                    if (parts.Length > 1)
+                    {
+                        string folder = Path.GetDirectoryName(typeof(GenericDtm).Assembly.Location);
+                        string path = Path.Combine(folder ?? ".", parts[1].Trim() + ".dll");
+                        if (File.Exists(path))
+                        {
+                            type = Assembly.LoadFrom(path).GetType(parts[0].Trim(), false);
+                        }
+                    }
+                }
+                if (type == null)
+                {
+                    DebugTrace.LogError(ComponentName, Severity.Error, "Type not found: " + typeName);
+                    return null;
+                }
+                return Activator.CreateInstance(type);
+            }
+            catch (Exception ex)
+            {
+                DebugTrace.LogError(ComponentName, Severity.Error, "Cannot create " + typeName + ": " + ex);
+                return null;
+            }
+        }
+    }
+}

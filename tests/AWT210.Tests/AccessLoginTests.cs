@@ -1,0 +1,60 @@
+using System.Linq;
+using System.Windows.Forms;
+using AWT210SAV;
+using Xunit;
+
+namespace AWT210.Tests
+{
+    [CollectionDefinition("Frame", DisableParallelization = true)]
+    public class FrameCollection
+    {
+    }
+
+    [Collection("Frame")]
+    public class AccessLoginTests
+    {
+        [Fact]
+        public void RightPasswordShowsSuccessAndRaisesTheAccessLevel()
+        {
+            using (FrameHarness harness = new FrameHarness())
+            {
+                harness.Dtm.Connect();
+                Control extras = harness.Open("Access");
+                harness.Login(extras, "Advanced", harness.Device.Password);
+
+                Assert.Contains("Login Successfull", harness.Messages);
+                Assert.Equal(AccessLevels.Advanced, harness.AlwaysView.AccessLevel);
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordShowsInvalidPasswordAndKeepsTheLevel()
+        {
+            using (FrameHarness harness = new FrameHarness())
+            {
+                harness.Dtm.Connect();
+                Control extras = harness.Open("Access");
+                harness.Login(extras, "Advanced", harness.Device.Password + "9");
+
+                Assert.Contains(harness.Messages, text => text.Contains("Invalid Password"));
+                Assert.DoesNotContain("Login Successfull", harness.Messages);
+                Assert.Equal(AccessLevels.Read_only, harness.AlwaysView.AccessLevel);
+            }
+        }
+
+        [Fact]
+        public void OfflineLoginCompletesWithoutTheDevice()
+        {
+            using (FrameHarness harness = new FrameHarness())
+            {
+                object serviceCode = harness.Device.GetValue("Hart_ServiceCode");
+                Control extras = harness.Open("Access");
+                harness.Login(extras, "Advanced", harness.Device.Password);
+
+                Assert.Empty(harness.Messages);
+                Assert.Equal(serviceCode, harness.Device.GetValue("Hart_ServiceCode"));
+                Assert.Equal(AccessLevels.Read_only, harness.AlwaysView.AccessLevel);
+            }
+        }
+    }
+}
