@@ -1,3 +1,5 @@
+using System;
+using System.Windows.Forms;
 using System.Xml;
 using DRAVEVIO.DTM500.Library;
 using AWT210SAV;
@@ -7,7 +9,8 @@ namespace AWT210DTM
 {
     /// <summary>
     /// Shared code of the DTM views (Extras, Parameterize): the objects the views hand over at
-    /// Init and the navigation tree read from NavigationTree.xml in the BaseInformation folder.
+    /// Init, the navigation tree read from NavigationTree.xml in the BaseInformation folder, and
+    /// the header bar, data source and close handling of Parameterize.
     /// </summary>
     internal static class DTMHelper
     {
@@ -18,6 +21,177 @@ namespace AWT210DTM
         internal static DTGSVItems ObjSvItems { get; set; }
 
         internal static IDlg ObjDlg { get; set; }
+
+        internal static IAppletItemManager AppletItemManager { get; set; }
+
+        internal static void LoadResourceStrings(ref string paraOverview, IAlwaysView alwaysView)
+        {
+            paraOverview = alwaysView.LoadResString("PARAMETERIZE");
+        }
+
+        /// <summary>
+        /// Hides the header bar entries Parameterize does not offer.
+        /// </summary>
+        internal static void ParameterizeInitialize(DTGHeaderBar headerBar)
+        {
+            headerBar.EnableButtonOptions = false;
+            headerBar.VisibleButtonOptions = false;
+            headerBar.NewToolStripMenuItem.Visible = false;
+            headerBar.ImpFileToolStripMenuItem.Visible = false;
+            headerBar.ExpFileToolStripMenuItem.Visible = false;
+            headerBar.UsCrtnStngAllToolStripMenuItem.Visible = false;
+            headerBar.UsDftStngToolStripMenuItem.Visible = false;
+            headerBar.UsToolStripMenuItem.Visible = false;
+            headerBar.ViewSettingToolStripMenuItem.Visible = false;
+        }
+
+        /// <summary>
+        /// Maps the tool bar and identification check states to a header layout.
+        /// </summary>
+        internal static void ShowHeaderBarParameterize(DTGHeaderBar headerBar)
+        {
+            bool toolBar = headerBar.ToolBarToolStripMenuItem.CheckState == CheckState.Checked;
+            bool identification = headerBar.IdentficationToolStripMenuItem.CheckState == CheckState.Checked;
+            if (toolBar && identification)
+                headerBar.ShowMenuAndIdent = false;
+            else if (toolBar)
+                headerBar.ShowMenuAndTool = true;
+            else if (!identification)
+                headerBar.ShowOnlyMenuBar = true;
+            else
+                headerBar.ShowMenuAndIdent = true;
+        }
+
+        internal static void NavigationToolStripMenuItem(DTGHeaderBar headerBar, SplitContainer splitContainer)
+        {
+            headerBar.CheckNavigationButton = headerBar.NavigationToolStripMenuItem.Checked;
+            splitContainer.Panel1Collapsed = !headerBar.NavigationToolStripMenuItem.Checked;
+        }
+
+        internal static void IdentficationToolStripMenuItem(DTGHeaderBar headerBar)
+        {
+            headerBar.CheckIdentificationButton = headerBar.IdentficationToolStripMenuItem.Checked;
+            ShowHeaderBarParameterize(headerBar);
+        }
+
+        /// <summary>
+        /// Asks the frame to open the About view through the private FDT items, registering them
+        /// first if the view has not.
+        /// </summary>
+        internal static void AboutToolStripMenuItemParameterize(IAppletItemManager appletItemManager, IDlg dlg, ref int invokeIdHandle,
+            ref string invokeId, string name, ref int viewNameHandle, ref int operationHandle)
+        {
+            PutFdtItem(appletItemManager, dlg, "&&private_FDT&&FDT_InvokeId", ref invokeIdHandle, invokeId, name);
+            PutFdtItem(appletItemManager, dlg, "&&private_FDT&&ActiveX_Viewname", ref viewNameHandle, "DRAVEVIO.DTM500.Library.DTGAbout", name);
+            PutFdtItem(appletItemManager, dlg, "&&private_FDT&&FDT_Operation", ref operationHandle, "IFdtActiveX::OpenActiveXControlRequest", name);
+        }
+
+        private static void PutFdtItem(IAppletItemManager appletItemManager, IDlg dlg, string itemName, ref int handle, string value, string name)
+        {
+            if (handle == -1)
+                appletItemManager.fncRegisterViewAtAppletItem(itemName, false, 0, ref handle, 0, 0);
+            if (appletItemManager.fncPutStringValue(handle, value) != GeneralCodes.OK)
+                dlg.DTGErrorMsg(name, SeverityLevel.FatalError, "Updating AppletItems in ActiveX - " + itemName + " FAILED");
+        }
+
+        /// <summary>
+        /// Switches the data source to the stored data set (1).
+        /// </summary>
+        internal static void OnDBClicked(DTGSVItems svItems, IDlg dlg, DTGHeaderBar headerBar, IAlwaysView alwaysView, ref double dataSet, string invokeId)
+        {
+            SetDataSource(svItems, dlg, headerBar, ref dataSet, 1d);
+        }
+
+        /// <summary>
+        /// Switches the data source to the device (2).
+        /// </summary>
+        internal static void OnDvcClicked(DTGSVItems svItems, IDlg dlg, DTGHeaderBar headerBar, IAlwaysView alwaysView, ref double dataSet, string invokeId)
+        {
+            SetDataSource(svItems, dlg, headerBar, ref dataSet, 2d);
+        }
+
+        private static void SetDataSource(DTGSVItems svItems, IDlg dlg, DTGHeaderBar headerBar, ref double dataSet, double source)
+        {
+            if (dataSet == source)
+                return;
+            if (svItems.PutItemValue("&&private&&CurrentSource", source) != GeneralCodes.OK)
+            {
+                dlg.DTGErrorMsg(headerBar.Name, SeverityLevel.Error, "Failure in changing data-source");
+                return;
+            }
+            dataSet = source;
+            headerBar.CheckDevice = source == 2d;
+            headerBar.CheckDataBase = source == 1d;
+        }
+
+        internal static void ParamPrintButtonClick(IAppletItemManager appletItemManager)
+        {
+            IView printView = new DTMPrintView();
+            if (appletItemManager.fncRegisterView(printView) == GeneralCodes.OK)
+                printView.Show();
+        }
+
+        internal static void ParameterizeCloseGUI(DTGSVItems svItems, string invokeId)
+        {
+            svItems.CloseActivex(invokeId);
+        }
+
+        /// <summary>
+        /// Reports the exception and closes the view, so a failure leaves no half-initialised
+        /// window open.
+        /// </summary>
+        internal static void CloseOnError(DTGSVItems svItems, Exception exception, IDlg dlg, IAlwaysView alwaysView, string invokeId, string messageId = "DTM_FATAL_ERROR")
+        {
+            DTGDebuggerHelper.GetInstance.DTGTraceMessage("Parameterize", Severity.FatalError, exception.Message + exception.StackTrace);
+            if (dlg != null && alwaysView != null)
+                dlg.DTGErrorMsg(alwaysView.LoadResString("PARAMETERIZE"), SeverityLevel.Error, alwaysView.LoadResString(messageId));
+            if (svItems != null)
+                svItems.CloseActivex(invokeId);
+        }
+
+        /// <summary>
+        /// In an MDI frame the frame's own menu, identification and status bar replace the view's.
+        /// </summary>
+        internal static void IsLaunchedFromMdi(DTGHeaderBar headerBar, DTGStatusBar statusBar)
+        {
+            headerBar.HeaderBarMenuStrip.Items.Clear();
+            headerBar.EnableIdentificationButton = false;
+            statusBar.Visible = false;
+            headerBar.ShowOnlyToolBar = true;
+            headerBar.CheckNavigationButton = false;
+            headerBar.NavigationToolStripMenuItem.Checked = false;
+        }
+
+        internal static void SetDatasourceButton(bool isDevice, out DTGHeaderBar headerBar, DTGHeaderBar currentHeaderBar)
+        {
+            headerBar = currentHeaderBar;
+            headerBar.CheckDevice = isDevice;
+            headerBar.CheckDataBase = !isDevice;
+        }
+
+        internal static void EnableDisableHeaderButton(bool connected, DTGHeaderBar headerBar)
+        {
+            headerBar.EnableFromDeviceButton = connected;
+            headerBar.EnableToDeviceButton = connected;
+            headerBar.EnableButtonDevice = connected;
+        }
+
+        /// <summary>
+        /// Invalid edits are discarded if the user agrees; the view then closes unless Apply was
+        /// pressed. Otherwise the edits stay pending and the view stays open.
+        /// </summary>
+        internal static void SaveInValidDataModified(IDlg dlg, IAlwaysView alwaysView, DTGCtrlItemHandler itemHandler, DTGSVItems svItems,
+            string invokeId, EnumCaller caller, ref bool dontSave)
+        {
+            if (dlg.DTGMessageBox(alwaysView.LoadResString("DTM_MBOX_INVALID_DATA"), MessageBoxButtons.YesNo, MessageBoxIcon.Question,
+                    MessageBoxDefaultButton.Button1, default(MessageBoxOptions), alwaysView.LoadResString("DTM_INVALID_DATA"), "", 0) != DialogResult.Yes)
+                return;
+            itemHandler.DiscardDataChanges();
+            if (caller == EnumCaller.Apply)
+                return;
+            dontSave = true;
+            svItems.CloseActivex(invokeId);
+        }
 
         /// <summary>
         /// Builds the tree of the view: each Node element becomes a node whose Tag and Name are its

@@ -267,7 +267,7 @@ namespace AWT210DTM
         {
             // Notifications that carry the in-service-mode bit are ignored. Every path returns OK,
             // so the host never sees a failure from this view.
-            if ((lStateInfo & (int)MemberStateInfo.InServiceMode) > 0)
+            if ((lStateInfo & (int)StateInfo.Ignore) > 0)
                 return ViewResult.OK;
 
             DTGSVItem objDtgsvItem = _objDtgItems.GetItemByHandle(lAppletItemHandle);
@@ -332,7 +332,7 @@ namespace AWT210DTM
                 // The dialog instance is fetched lazily, only when an error has to be reported.
                 if (_objDlg == null)
                     _objDlg = Dlg.GetInstance;
-                _objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.Failure, exp.Message + exp.StackTrace);
+                _objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.FatalError, exp.Message + exp.StackTrace);
             }
         }
 
@@ -420,7 +420,7 @@ namespace AWT210DTM
             this.dtgLabelTextUnit1.RegisterStatusText = false;
             this.dtgLabelTextUnit1.RegisterStatusUnit = false;
             this.dtgLabelTextUnit1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLabelTextUnit1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ConfirmIcon;
+            this.dtgLabelTextUnit1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.dtgLabelTextUnit1.SetPrecision = -1;
             this.dtgLabelTextUnit1.ShowIcon = true;
             this.dtgLabelTextUnit1.Size = new System.Drawing.Size(552, 20);
@@ -474,7 +474,7 @@ namespace AWT210DTM
             this.txtDeviceAddress1.RegisterStatusText = false;
             this.txtDeviceAddress1.RegisterStatusUnit = false;
             this.txtDeviceAddress1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtDeviceAddress1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ConfirmIcon;
+            this.txtDeviceAddress1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtDeviceAddress1.SetPrecision = -1;
             this.txtDeviceAddress1.ShowIcon = true;
             this.txtDeviceAddress1.Size = new System.Drawing.Size(552, 20);
@@ -528,7 +528,7 @@ namespace AWT210DTM
             this.txtHARTTag1.RegisterStatusText = false;
             this.txtHARTTag1.RegisterStatusUnit = false;
             this.txtHARTTag1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtHARTTag1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ConfirmIcon;
+            this.txtHARTTag1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtHARTTag1.SetPrecision = -1;
             this.txtHARTTag1.ShowIcon = true;
             this.txtHARTTag1.Size = new System.Drawing.Size(552, 20);
@@ -581,7 +581,7 @@ namespace AWT210DTM
             this.txtHARTDescriptor1.RegisterStatusText = false;
             this.txtHARTDescriptor1.RegisterStatusUnit = false;
             this.txtHARTDescriptor1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtHARTDescriptor1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ConfirmIcon;
+            this.txtHARTDescriptor1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtHARTDescriptor1.SetPrecision = -1;
             this.txtHARTDescriptor1.ShowIcon = true;
             this.txtHARTDescriptor1.Size = new System.Drawing.Size(552, 20);
@@ -634,7 +634,7 @@ namespace AWT210DTM
             this.txtHARTLongTag1.RegisterStatusText = false;
             this.txtHARTLongTag1.RegisterStatusUnit = false;
             this.txtHARTLongTag1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtHARTLongTag1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ConfirmIcon;
+            this.txtHARTLongTag1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtHARTLongTag1.SetPrecision = -1;
             this.txtHARTLongTag1.ShowIcon = true;
             this.txtHARTLongTag1.Size = new System.Drawing.Size(552, 20);
@@ -687,7 +687,7 @@ namespace AWT210DTM
             this.txtMessage1.RegisterStatusText = false;
             this.txtMessage1.RegisterStatusUnit = false;
             this.txtMessage1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtMessage1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ConfirmIcon;
+            this.txtMessage1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtMessage1.SetPrecision = -1;
             this.txtMessage1.ShowIcon = true;
             this.txtMessage1.Size = new System.Drawing.Size(552, 20);
@@ -740,7 +740,7 @@ namespace AWT210DTM
             this.txtManufID1.RegisterStatusText = false;
             this.txtManufID1.RegisterStatusUnit = false;
             this.txtManufID1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtManufID1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ConfirmIcon;
+            this.txtManufID1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtManufID1.SetPrecision = -1;
             this.txtManufID1.ShowIcon = true;
             this.txtManufID1.Size = new System.Drawing.Size(552, 20);
@@ -793,7 +793,7 @@ namespace AWT210DTM
             this.txtDeviceID1.RegisterStatusText = false;
             this.txtDeviceID1.RegisterStatusUnit = false;
             this.txtDeviceID1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtDeviceID1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ConfirmIcon;
+            this.txtDeviceID1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtDeviceID1.SetPrecision = -1;
             this.txtDeviceID1.ShowIcon = true;
             this.txtDeviceID1.Size = new System.Drawing.Size(552, 20);

@@ -70,7 +70,7 @@ namespace AWT210DTM
 					//Register the current Easy setup view with AppletItemManager in Device DTM Manager
 					if(_objFDTManagerRef.InvokeSVAppletRegisterView(ref _objIView, invokeId, functionCall) == false)
 					{
-			   			DTGDebuggerHelper.GetInstance.DTGTraceMessage(STR_COMPONENT_NAME, Severity.DLL_DEBUG, "Returning since not registered.");
+			   			DTGDebuggerHelper.GetInstance.DTGTraceMessage(STR_COMPONENT_NAME, Severity.Debug, "Returning since not registered.");
 						return false;				
 					}
 					_objAppManager = _objFDTManagerRef.FetchAppletItemmanager();
@@ -80,7 +80,7 @@ namespace AWT210DTM
 			   	// sensor-type combo is already wired when the manager starts the form.
 			   	dtgCtrlItemHandler1.Register(_objAppManager, this);
 				// register applet with applet item manager
-				if (_objAppManager.fncStartFormbyRef(ref _objIView, "AWT210DTM.EasySetupDeviceType") == GeneralCodes.SV_SUCCESS)
+				if (_objAppManager.fncStartFormbyRef(ref _objIView, "AWT210DTM.EasySetupDeviceType") == GeneralCodes.OK)
 			   	{
 				   // The invoke id is stored only on success. PrepareToRelease later uses it to
 				   // close the master applet when the page was launched from easy setup.
@@ -172,9 +172,9 @@ namespace AWT210DTM
 			else
 			{
 				_blnInNext = true;
-				// A repeated call while the flag is set is treated as back navigation: it clears
-				// the flag and leaves nextControlIndex and isLastControl unchanged. The call after
-				// that routes forward again.
+				// The flag is set only while this call runs. The picked board is committed first, so
+				// its notification sets the board type the routing below follows.
+				dtgCtrlItemHandler1.CommitDataChanges();
 				switch(_frontEndInterfaceFrontEndBoardType)
 				{
 					// It is THERMO BOARD
@@ -199,6 +199,7 @@ namespace AWT210DTM
 						break;
 				}
 				isLastControl = false;
+				_blnInNext = false;
 			}
 		}
 
@@ -221,12 +222,12 @@ namespace AWT210DTM
 		/// <returns></returns>
 		public ViewResult Destroy()
 		{
-			return ViewResult.SVError_Success;
+			return ViewResult.OK;
 		}
 
 		public ViewResult Hide()
 		{
-			return ViewResult.SVError_Success;
+			return ViewResult.OK;
 		}
 
 		/// <summary>
@@ -240,15 +241,15 @@ namespace AWT210DTM
 		public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
 		{
 			// this is not our data
-			if((lStateInfo & SVStateInfo.SV_VF_REGISTER) > 0)
-				return ViewResult.SVError_Success;
+			if((lStateInfo & StateInfo.Ignore) > 0)
+				return ViewResult.OK;
 
 			DTGSVItem objDTGItem = _objDtgItems.GetItemByHandle(lAppletItemHandle);
 
 			// Unknown handles and unnamed items are ignored but still reported as success.
 			if((objDTGItem==null) || (objDTGItem.ItemName == null))
 			{
-				return ViewResult.SVError_Success;
+				return ViewResult.OK;
 			}
 
 			switch(objDTGItem.ItemName)	
@@ -263,7 +264,7 @@ namespace AWT210DTM
                 }
             }
 
-			return ViewResult.SVError_Success;
+			return ViewResult.OK;
 		}
 
 		/// <summary>
@@ -280,16 +281,16 @@ namespace AWT210DTM
 			_objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
 			// A failed registration is only logged and success is still returned. The board type
 			// then never updates and the Next routing falls back to the index passed in.
-			if(null == _objDtgItems.Register(DataTypeId.DataType_UnsignedInt, "FrontEndInterface_frontEndBoardType", false, DTGSVItemType.ITEM_Supportive))
+			if(null == _objDtgItems.Register(DataTypeId.Integer, "FrontEndInterface_frontEndBoardType", false, DTGSVItemType.Parameter))
 				DRAVEVIO.DTM500.Library.DebugTrace.LogError("Input/Output", "Failed to Register SVD Object FrontEndInterface_frontEndBoardType");
-            if (null == _objDtgItems.Register(DataTypeId.DataType_Float, "Current_Out_trimDacUpperEndpoint", false, DTGSVItemType.ITEM_Supportive))
+            if (null == _objDtgItems.Register(DataTypeId.Float, "Current_Out_trimDacUpperEndpoint", false, DTGSVItemType.Parameter))
 				DRAVEVIO.DTM500.Library.DebugTrace.LogError("Input/Output", "Failed to Register SVD Object Current_Out_trimDacUpperEndpoint");
-			return ViewResult.SVError_Success;
+			return ViewResult.OK;
 		}
 
 		public ViewResult Show()
 		{
-			return ViewResult.SVError_Success;
+			return ViewResult.OK;
 		}
 
 		#endregion
@@ -349,7 +350,7 @@ namespace AWT210DTM
 				// not rethrown. _blnDisposed stays false, so a later call retries.
 				if(_objDlg == null)
                     _objDlg = Dlg.GetInstance;
-				_objDlg.DTGErrorMsg(STR_COMPONENT_NAME , SeverityLevel.SEVERITY_ERROR , nullEx.Message + nullEx.StackTrace );
+				_objDlg.DTGErrorMsg(STR_COMPONENT_NAME , SeverityLevel.FatalError , nullEx.Message + nullEx.StackTrace );
 			}
 		}
 		#endregion private Methods
@@ -426,7 +427,7 @@ namespace AWT210DTM
 			this.cmbSensorType2.SelectedIndex = -1;
 			this.cmbSensorType2.SelectedItem = null;
 			this.cmbSensorType2.SelectedValue = null;
-			this.cmbSensorType2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.CON_GRP_KEY;
+			this.cmbSensorType2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
 			this.cmbSensorType2.ShowIcon = true;
 			this.cmbSensorType2.Size = new System.Drawing.Size(315, 21);
 			this.cmbSensorType2.Sorted = false;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -118,7 +118,7 @@ namespace AWT210DTM
                     // fails, Init returns false and _strInvokeID stays unset.
                     if (!_objFDTManagerRef.InvokeSVAppletRegisterView(ref _objIView, invokeId, functionCall))
                     {
-                        DTGDebuggerHelper.GetInstance.DTGTraceMessage(STR_COMPONENT_NAME, Severity.erFATAL, "Returning since not registered.");
+                        DTGDebuggerHelper.GetInstance.DTGTraceMessage(STR_COMPONENT_NAME, Severity.FatalError, "Returning since not registered.");
                         return false;
                     }
                     _objAppManager = _objFDTManagerRef.FetchAppletItemmanager();
@@ -130,7 +130,7 @@ namespace AWT210DTM
                 // no invoke ID for PrepareToRelease to close.
                 GeneralCodes enmReurnCode = _objAppManager.fncStartFormbyRef(ref _objIView, "AWT210DTM.EasySetupEC");
 
-                if (enmReurnCode != GeneralCodes.enmOK)
+                if (enmReurnCode != GeneralCodes.OK)
                 {
                     return false;
                 }
@@ -166,7 +166,7 @@ namespace AWT210DTM
             if (_objAlwaysView == null)
                 return null;
 
-            return _objAlwaysView.LoadResIcon(resourceId);
+            return (Icon)_objAlwaysView.LoadResIcon(resourceId);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace AWT210DTM
             if (_objAlwaysView == null)
                 return null;
 
-            return _objAlwaysView.LoadResImage(resourceId);
+            return (System.Drawing.Image)_objAlwaysView.LoadResImage(resourceId);
         }
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace AWT210DTM
         /// <returns>ViewResult</returns>
         public ViewResult Destroy()
         {
-            return ViewResult.viewOK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace AWT210DTM
         /// <returns>ViewResult</returns>
         public ViewResult Hide()
         {
-            return ViewResult.viewOK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -288,14 +288,14 @@ namespace AWT210DTM
             // Notifications with bit 16 of the state info set are dropped before the item lookup,
             // so they neither update the cached values nor re-run the rules.
             if ((lStateInfo & 16) > 0)
-                return ViewResult.viewOK;
+                return ViewResult.OK;
             DTGSVItem objSvitemFetched = _objDtgItems.GetItemByHandle(lAppletItemHandle);
 
             // If no match found return
             if (objSvitemFetched == null)
-                return ViewResult.viewOK;
+                return ViewResult.OK;
             if (objSvitemFetched.ItemName == null)
-                return ViewResult.viewOK;
+                return ViewResult.OK;
 
             // Only the three values that SetRules reads are cached here. Any other registered
             // item, such as Hart_dummy_254, still falls through and triggers a rules refresh.
@@ -324,7 +324,7 @@ namespace AWT210DTM
             else
                 SetRules();
 
-            return ViewResult.viewOK;
+            return ViewResult.OK;
         }
 
 
@@ -341,18 +341,18 @@ namespace AWT210DTM
 
             // A failed registration is only logged, so the page still opens. Without the item,
             // though, no notification for it arrives and its cached value stays 0.
-            if (_objDtgItems.Register(DataTypeId.vtVisibleString, "MeasurementEc_analyzerTypeEc", false, DTGSVItemType.scalarType) == null)
+            if (_objDtgItems.Register(DataTypeId.Integer, "MeasurementEc_analyzerTypeEc", false, DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("Sensor Setup EC", "Failed to Register SVD Object MeasurementEc_analyzerTypeEc");
 
-            if (_objDtgItems.Register(DataTypeId.vtVisibleString, "MeasurementEc_concSolution", false, DTGSVItemType.scalarType) == null)
+            if (_objDtgItems.Register(DataTypeId.Integer, "MeasurementEc_concSolution", false, DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("Sensor Setup EC", "Failed to Register SVD Object MeasurementEc_concSolution");
 
-            if (_objDtgItems.Register(DataTypeId.vtVisibleString, "MeasurementEc_sensorGroup", false, DTGSVItemType.scalarType) == null)
+            if (_objDtgItems.Register(DataTypeId.Integer, "MeasurementEc_sensorGroup", false, DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("AlwaysView", "Failed to Register SVD Object MeasurementEc_sensorGroup");
-            if (_objDtgItems.Register(DataTypeId.vtVisibleString, "Hart_dummy_254", false, DTGSVItemType.scalarType) == null)
+            if (_objDtgItems.Register(DataTypeId.Integer, "Hart_dummy_254", false, DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");
 
-            return ViewResult.viewOK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace AWT210DTM
         /// <returns>ViewResult</returns>
         public ViewResult Show()
         {
-            return ViewResult.viewOK;
+            return ViewResult.OK;
         }
 
 
@@ -395,7 +395,7 @@ namespace AWT210DTM
             List<string> recordList;
             // The download sequence is rebuilt only if it already holds records. An empty or
             // missing sequence is left as it is and gets none of the EC records.
-            if (sequence.GetAllRecordsOfSequence("EasySetup_Download", out recordList) == RecSeqStatus.enmRSSequenceContainsRecord)
+            if (sequence.GetAllRecordsOfSequence("EasySetup_Download", out recordList) == RecSeqStatus.Success)
             {
                 // All existing records are removed first, so pressing Next more than once does not
                 // queue duplicate writes.
@@ -407,6 +407,7 @@ namespace AWT210DTM
                 lstRecords.Add("WriteSensorGroup_Ec_1203");// Sensor Group
                 lstRecords.Add("WriteConcSol_Ec_1206");//Conc. Solution
                 lstRecords.Add("WriteConcText_Ec_1207");//Conc. Unit Text
+                lstRecords.Add("WriteUserCurve_Ec_1208");//User curve
                 lstRecords.Add("WriteManualTemp_Ec_1212");//Manual Temp
                 lstRecords.Add("WriteTCType_Ec_1211");//TC type
                 lstRecords.Add("WriteTagDescriptorDate_18");
@@ -414,7 +415,7 @@ namespace AWT210DTM
                 lstRecords.Add("WriteLongTag_22");
                 lstRecords.Add("WriteNumberofResponsePreambles_59");
                 lstRecords.Add("WritePollingAdress_6");
-                sequence.AddRecordsToSequence("EasySetup_Download", lstRecords, SequenceType.sqGet);
+                sequence.AddRecordsToSequence("EasySetup_Download", lstRecords, SequenceType.Write);
 
             }
         }
@@ -480,7 +481,7 @@ namespace AWT210DTM
             {
                 if (_objDlg == null)
                     _objDlg = Dlg.GetInstance;
-                _objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.severityException, ex.Message + ex.StackTrace);
+                _objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.FatalError, ex.Message + ex.StackTrace);
             }
         }
 
@@ -536,15 +537,15 @@ namespace AWT210DTM
         private void InitializeComponent()
         {
             this.SensorTypePV = new System.Windows.Forms.GroupBox();
-            this.userCurveUserDefTCCurve3 = new ABB.DTM500.Library.DTGUserCurveNew();
-            this.ConcCurveName = new ABB.DTM500.Library.DTGLabelTextUnit();
-            this.MeasurementType = new ABB.DTM500.Library.DTGLblCmbUnit();
-            this.ConcSolution = new ABB.DTM500.Library.DTGLblCmbUnit();
-            this.ConcUnit = new ABB.DTM500.Library.DTGLblCmbUnit();
-            this.SensorGroup = new ABB.DTM500.Library.DTGLblCmbUnit();
+            this.userCurveUserDefTCCurve3 = new DRAVEVIO.DTM500.Library.DTGUserCurveNew();
+            this.ConcCurveName = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+            this.MeasurementType = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            this.ConcSolution = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            this.ConcUnit = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            this.SensorGroup = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
             this.TemperatureSensorCompensation = new System.Windows.Forms.GroupBox();
-            this.TemperatureUnit = new ABB.DTM500.Library.DTGLblCmbUnit();
-            this.dtgCtrlItemHandler1 = new ABB.DTM500.Library.DTGCtrlItemHandler();
+            this.TemperatureUnit = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            this.dtgCtrlItemHandler1 = new DRAVEVIO.DTM500.Library.DTGCtrlItemHandler();
             this.SensorTypePV.SuspendLayout();
             this.TemperatureSensorCompensation.SuspendLayout();
             this.SuspendLayout();
@@ -566,11 +567,11 @@ namespace AWT210DTM
             // 
             // userCurveUserDefTCCurve3
             // 
-            this.userCurveUserDefTCCurve3.CurveMode = ABB.DTM500.Library.EnumCurveMode.EnumTableTypeIndifference;
+            this.userCurveUserDefTCCurve3.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.Normal;
             this.userCurveUserDefTCCurve3.CurveReadyForDownload = true;
             this.userCurveUserDefTCCurve3.EnableReadCmdItem = false;
             this.userCurveUserDefTCCurve3.EnableWriteCmdItem = false;
-            this.userCurveUserDefTCCurve3.FreeCurveStartupMode = ABB.DTM500.Library.EnumFreeCurveStartupMode.FreeCurveStartupMode_Default;
+            this.userCurveUserDefTCCurve3.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.Default;
             this.userCurveUserDefTCCurve3.HelpContextID = 0;
             this.userCurveUserDefTCCurve3.Location = new System.Drawing.Point(8, 171);
             this.userCurveUserDefTCCurve3.MaxNoOfRows = 6;
@@ -589,7 +590,7 @@ namespace AWT210DTM
             this.userCurveUserDefTCCurve3.X_MaxValue = 1000000;
             this.userCurveUserDefTCCurve3.X_MinValue = 0;
             this.userCurveUserDefTCCurve3.Y_AxisTitle = "Concentration";
-            this.userCurveUserDefTCCurve3.Y_CurveBehaviour = ABB.DTM500.Library.EnumCurveBehaviour.EnumStrictlyMonotonicallyIncreasing;
+            this.userCurveUserDefTCCurve3.Y_CurveBehaviour = DRAVEVIO.DTM500.Library.EnumCurveBehaviour.StrictlyIncreasing;
             this.userCurveUserDefTCCurve3.Y_MaxValue = 1000000;
             this.userCurveUserDefTCCurve3.Y_MinValue = 0;
             this.userCurveUserDefTCCurve3.OnImportAndLoadfromDB += new System.EventHandler(this.userCurveUserDefTCCurve3_OnImportAndLoadfromDB);
@@ -630,7 +631,7 @@ namespace AWT210DTM
             this.ConcCurveName.RegisterStatusText = false;
             this.ConcCurveName.RegisterStatusUnit = false;
             this.ConcCurveName.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.ConcCurveName.SetIcon = ABB.DTM500.Library.ParameterIcon.sapIndicator;
+            this.ConcCurveName.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.ConcCurveName.SetPrecision = -1;
             this.ConcCurveName.ShowIcon = true;
             this.ConcCurveName.Size = new System.Drawing.Size(331, 20);
@@ -685,7 +686,7 @@ namespace AWT210DTM
             this.MeasurementType.SelectedIndex = -1;
             this.MeasurementType.SelectedItem = null;
             this.MeasurementType.SelectedValue = null;
-            this.MeasurementType.SetIcon = ABB.DTM500.Library.ComboParameterIcon.sapIndicator;
+            this.MeasurementType.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.MeasurementType.ShowIcon = true;
             this.MeasurementType.Size = new System.Drawing.Size(375, 21);
             this.MeasurementType.Sorted = false;
@@ -738,7 +739,7 @@ namespace AWT210DTM
             this.ConcSolution.SelectedIndex = -1;
             this.ConcSolution.SelectedItem = null;
             this.ConcSolution.SelectedValue = null;
-            this.ConcSolution.SetIcon = ABB.DTM500.Library.ComboParameterIcon.sapIndicator;
+            this.ConcSolution.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.ConcSolution.ShowIcon = true;
             this.ConcSolution.Size = new System.Drawing.Size(375, 21);
             this.ConcSolution.Sorted = false;
@@ -789,7 +790,7 @@ namespace AWT210DTM
             this.ConcUnit.SelectedIndex = -1;
             this.ConcUnit.SelectedItem = null;
             this.ConcUnit.SelectedValue = null;
-            this.ConcUnit.SetIcon = ABB.DTM500.Library.ComboParameterIcon.sapIndicator;
+            this.ConcUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.ConcUnit.ShowIcon = true;
             this.ConcUnit.Size = new System.Drawing.Size(375, 21);
             this.ConcUnit.Sorted = false;
@@ -840,7 +841,7 @@ namespace AWT210DTM
             this.SensorGroup.SelectedIndex = -1;
             this.SensorGroup.SelectedItem = null;
             this.SensorGroup.SelectedValue = null;
-            this.SensorGroup.SetIcon = ABB.DTM500.Library.ComboParameterIcon.sapIndicator;
+            this.SensorGroup.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.SensorGroup.ShowIcon = true;
             this.SensorGroup.Size = new System.Drawing.Size(375, 21);
             this.SensorGroup.Sorted = false;
@@ -901,7 +902,7 @@ namespace AWT210DTM
             this.TemperatureUnit.SelectedIndex = -1;
             this.TemperatureUnit.SelectedItem = null;
             this.TemperatureUnit.SelectedValue = null;
-            this.TemperatureUnit.SetIcon = ABB.DTM500.Library.ComboParameterIcon.sapIndicator;
+            this.TemperatureUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.TemperatureUnit.ShowIcon = true;
             this.TemperatureUnit.Size = new System.Drawing.Size(272, 21);
             this.TemperatureUnit.Sorted = false;
@@ -946,14 +947,14 @@ namespace AWT210DTM
 
 
         System.Windows.Forms.GroupBox SensorTypePV;
-        ABB.DTM500.Library.DTGLblCmbUnit MeasurementType;
-        ABB.DTM500.Library.DTGLblCmbUnit ConcSolution;
-        ABB.DTM500.Library.DTGLblCmbUnit ConcUnit;
-        ABB.DTM500.Library.DTGLblCmbUnit SensorGroup;
+        DRAVEVIO.DTM500.Library.DTGLblCmbUnit MeasurementType;
+        DRAVEVIO.DTM500.Library.DTGLblCmbUnit ConcSolution;
+        DRAVEVIO.DTM500.Library.DTGLblCmbUnit ConcUnit;
+        DRAVEVIO.DTM500.Library.DTGLblCmbUnit SensorGroup;
         System.Windows.Forms.GroupBox TemperatureSensorCompensation;
-        ABB.DTM500.Library.DTGLblCmbUnit TemperatureUnit;
-        ABB.DTM500.Library.DTGLabelTextUnit ConcCurveName;
-        ABB.DTM500.Library.DTGUserCurveNew userCurveUserDefTCCurve3;
+        DRAVEVIO.DTM500.Library.DTGLblCmbUnit TemperatureUnit;
+        DRAVEVIO.DTM500.Library.DTGLabelTextUnit ConcCurveName;
+        DRAVEVIO.DTM500.Library.DTGUserCurveNew userCurveUserDefTCCurve3;
         DTGCtrlItemHandler dtgCtrlItemHandler1;
 
 

@@ -126,9 +126,8 @@ namespace AWT210DTM
     void IResource.NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError)
     {
 
-      // Next is handled on alternate calls only. The first call commits edits, queues the download
-      // records and reports page 7 as next. The following call just clears the flag and leaves the
-      // ref arguments untouched.
+      // The flag is set only while a call runs. Each call commits edits, queues the download
+      // records and reports page 7 as next.
       if (_blnInNext)
       {
         _blnInNext = false;
@@ -140,6 +139,7 @@ namespace AWT210DTM
         SetRecordsFoTc();
         nextControlIndex = 7;
         isLastControl = false;
+        _blnInNext = false;
       }
     }
 
@@ -164,7 +164,7 @@ namespace AWT210DTM
 
       // Invalidated notifications return before the item lookup, so the cached selection values
       // and field visibility stay as they were.
-      if ((lStateInfo & (int)eDTGSVStateFlag.Invalidated) > 0)
+      if ((lStateInfo & (int)StateInfo.Ignore) > 0)
         return (ViewResult)GeneralCodes.OK;
 
       #endregion
@@ -214,12 +214,12 @@ namespace AWT210DTM
       // registration is only logged, and this method still returns OK.
       _objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
 
-            if (null == _objDtgItems.Register(DataTypeId.Undefined, "MEASUREMENTTC_analyzerTypeTc", false, DTGSVItemType.DTGSVItemTypeAll))
+            if (null == _objDtgItems.Register(DataTypeId.Integer, "MEASUREMENTTC_analyzerTypeTc", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup TC", "Failed to Register SVD Object MEASUREMENTTC_analyzerTypeTc");
 
-            if (null == _objDtgItems.Register(DataTypeId.Undefined, "MEASUREMENTTC_concSolution", false, DTGSVItemType.DTGSVItemTypeAll))
+            if (null == _objDtgItems.Register(DataTypeId.Integer, "MEASUREMENTTC_concSolution", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup TC", "Failed to Register SVD Object MEASUREMENTTC_concSolution");
-            if (null == _objDtgItems.Register(DataTypeId.Undefined, "Hart_dummy_254", false, DTGSVItemType.DTGSVItemTypeAll))
+            if (null == _objDtgItems.Register(DataTypeId.Integer, "Hart_dummy_254", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");
 
             return (ViewResult)GeneralCodes.OK;
@@ -296,7 +296,7 @@ namespace AWT210DTM
       // nothing is queued for the download.
       RecSeqStatus eRecSeqStatus = objSeqr.GetAllRecordsOfSequence("EasySetup_Download", out objKeysFound);
 
-      if (eRecSeqStatus == RecSeqStatus.AllRecordsObtainedSuccessfully)
+      if (eRecSeqStatus == RecSeqStatus.Success)
       {
         #region Cleanup
 
@@ -313,6 +313,7 @@ namespace AWT210DTM
         "WritePVType_Tc_1102",
         "WriteConcSol_Tc_1104", 
         "WriteConcText_Tc_1105", 
+        "WriteUserCurve_Tc_1106",
         "WriteManualTemp_Tc_1110",
         "WriteTCType_Tc_1109",
         "WriteTagDescriptorDate_18",
@@ -320,7 +321,7 @@ namespace AWT210DTM
         "WriteLongTag_22",
         "WriteNumberofResponsePreambles_59",
         "WritePollingAdress_6"};
-        objSeqr.AddRecordsToSequence("EasySetup_Download", objKeys, SequenceType.DownloadVariables);
+        objSeqr.AddRecordsToSequence("EasySetup_Download", objKeys, SequenceType.Write);
 
         #endregion
       }
@@ -392,11 +393,11 @@ namespace AWT210DTM
       // 
       // userCurveUserDefTCCurve2
       // 
-      this.userCurveUserDefTCCurve2.CurveMode = EnumCurveMode.UserCurve;
+      this.userCurveUserDefTCCurve2.CurveMode = EnumCurveMode.Normal;
       this.userCurveUserDefTCCurve2.CurveReadyForDownload = true;
       this.userCurveUserDefTCCurve2.EnableReadCmdItem = false;
       this.userCurveUserDefTCCurve2.EnableWriteCmdItem = false;
-      this.userCurveUserDefTCCurve2.FreeCurveStartupMode = EnumFreeCurveStartupMode.Table;
+      this.userCurveUserDefTCCurve2.FreeCurveStartupMode = EnumFreeCurveStartupMode.Default;
       this.userCurveUserDefTCCurve2.HelpContextID = 0;
       this.userCurveUserDefTCCurve2.Location = new System.Drawing.Point(8, 136);
       this.userCurveUserDefTCCurve2.MaxNoOfRows = 22;
@@ -456,7 +457,7 @@ namespace AWT210DTM
       this.ConcCurveName.RegisterStatusText = false;
       this.ConcCurveName.RegisterStatusUnit = false;
       this.ConcCurveName.ScrollBars = System.Windows.Forms.ScrollBars.None;
-      this.ConcCurveName.SetIcon = ParameterIcon.Normal;
+      this.ConcCurveName.SetIcon = ParameterIcon.None;
       this.ConcCurveName.SetPrecision = -1;
       this.ConcCurveName.ShowIcon = true;
       this.ConcCurveName.Size = new System.Drawing.Size(331, 20);
@@ -511,7 +512,7 @@ namespace AWT210DTM
       this.MeasurementType.SelectedIndex = -1;
       this.MeasurementType.SelectedItem = null;
       this.MeasurementType.SelectedValue = null;
-      this.MeasurementType.SetIcon = ComboParameterIcon.Normal;
+      this.MeasurementType.SetIcon = ComboParameterIcon.None;
       this.MeasurementType.ShowIcon = true;
       this.MeasurementType.Size = new System.Drawing.Size(375, 21);
       this.MeasurementType.Sorted = false;
@@ -562,7 +563,7 @@ namespace AWT210DTM
       this.ConcSolution.SelectedIndex = -1;
       this.ConcSolution.SelectedItem = null;
       this.ConcSolution.SelectedValue = null;
-      this.ConcSolution.SetIcon = ComboParameterIcon.Normal;
+      this.ConcSolution.SetIcon = ComboParameterIcon.None;
       this.ConcSolution.ShowIcon = true;
       this.ConcSolution.Size = new System.Drawing.Size(375, 21);
       this.ConcSolution.Sorted = false;
@@ -613,7 +614,7 @@ namespace AWT210DTM
       this.ConcUnit.SelectedIndex = -1;
       this.ConcUnit.SelectedItem = null;
       this.ConcUnit.SelectedValue = null;
-      this.ConcUnit.SetIcon = ComboParameterIcon.Normal;
+      this.ConcUnit.SetIcon = ComboParameterIcon.None;
       this.ConcUnit.ShowIcon = true;
       this.ConcUnit.Size = new System.Drawing.Size(375, 21);
       this.ConcUnit.Sorted = false;
@@ -674,7 +675,7 @@ namespace AWT210DTM
       this.TemperatureUnit.SelectedIndex = -1;
       this.TemperatureUnit.SelectedItem = null;
       this.TemperatureUnit.SelectedValue = null;
-      this.TemperatureUnit.SetIcon = ComboParameterIcon.Normal;
+      this.TemperatureUnit.SetIcon = ComboParameterIcon.None;
       this.TemperatureUnit.ShowIcon = true;
       this.TemperatureUnit.Size = new System.Drawing.Size(263, 21);
       this.TemperatureUnit.Sorted = false;

@@ -95,7 +95,7 @@ namespace AWT210DTM
 
                     GeneralCodes ret = _objAppManager.fncStartFormbyRef(ref _objIView, "AWT210DTM.EasySetupTE");
 
-                    if (ret != GeneralCodes.fncAllOK)
+                    if (ret != GeneralCodes.OK)
                         return false;
 
                     // The invoke id is stored only after a successful start. PrepareToRelease
@@ -165,9 +165,8 @@ namespace AWT210DTM
 
         void IResource.NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError)
         {
-            // Calls alternate: the first call does the work and sets the flag, and the next call
-            // only clears it and returns. A repeated Next notification is therefore swallowed, and
-            // the one after that commits again.
+            // The flag is set only while a call runs, so every Next commits and rebuilds the
+            // download records.
             if (_blnInNext)
             {
                 _blnInNext = false;
@@ -181,6 +180,7 @@ namespace AWT210DTM
             // This hands the wizard the index of the page to show next. isError is never set here.
             nextControlIndex = 7;
             isLastControl = false;
+            _blnInNext = false;
 
 
         }
@@ -203,12 +203,12 @@ namespace AWT210DTM
 
         public ViewResult Destroy()
         {
-            return ViewResult.fncResultOK;
+            return ViewResult.OK;
         }
 
         public ViewResult Hide()
         {
-            return ViewResult.fncResultOK;
+            return ViewResult.OK;
         }
 
         public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -216,11 +216,11 @@ namespace AWT210DTM
             // Notifications with bit 16 set in the state info are ignored, and the rules stay as
             // they were.
             if ((lStateInfo & 16) > 0)
-                return ViewResult.fncResultOK;
+                return ViewResult.OK;
             
             DTGSVItem item = this._objDtgItems.GetItemByHandle(lAppletItemHandle);
             if (item == null || item.ItemName == null)
-                return ViewResult.fncResultOK;
+                return ViewResult.OK;
 
             switch (item.ItemName)
             {
@@ -240,7 +240,7 @@ namespace AWT210DTM
             else
                 this.SetRules();
 
-            return ViewResult.fncResultOK;
+            return ViewResult.OK;
         }
 
         public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
@@ -249,18 +249,18 @@ namespace AWT210DTM
             // changes reach NotifyChanged, and a failed registration is only logged.
             this._objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
 
-            if (null == this._objDtgItems.Register(DataTypeId.fncNSIAppletSVData, "MeasurementTe_analyzerTypeTe", false, DTGSVItemType.SingleSVD))
+            if (null == this._objDtgItems.Register(DataTypeId.Integer, "MeasurementTe_analyzerTypeTe", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object MeasurementTe_analyzerTypeTe");
-            if (null == this._objDtgItems.Register(DataTypeId.fncNSIAppletSVData, "MVMeasurement_tempCompType", false, DTGSVItemType.SingleSVD))
+            if (null == this._objDtgItems.Register(DataTypeId.Integer, "MVMeasurement_tempCompType", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object MVMeasurement_tempCompType");
-            if (null == this._objDtgItems.Register(DataTypeId.fncNSIAppletSVData, "Hart_dummy_254", false, DTGSVItemType.SingleSVD))
+            if (null == this._objDtgItems.Register(DataTypeId.Integer, "Hart_dummy_254", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");
-            return ViewResult.fncResultOK;
+            return ViewResult.OK;
         }
 
         public ViewResult Show()
         {
-            return ViewResult.fncResultOK;
+            return ViewResult.OK;
         }
 
         #endregion
@@ -338,7 +338,7 @@ namespace AWT210DTM
             // records are removed first, so pressing Next again does not add them a second time.
             // If the read fails, the sequence is left unchanged.
             RecSeqStatus status = objSeq.GetAllRecordsOfSequence("EasySetup_Download", out outRemoveRecordName);
-            if (status == RecSeqStatus.OpSuccess)
+            if (status == RecSeqStatus.Success)
             {
                 objSeq.RemoveRecordsOfSequence("EasySetup_Download", outRemoveRecordName);
 
@@ -350,6 +350,7 @@ namespace AWT210DTM
                 seqRecords.Add("WritePVType_Te_1032");
                 seqRecords.Add("WriteCellConstant_Te_1033");
                 seqRecords.Add("WriteConcText_Te_1036");
+                seqRecords.Add("WriteUserCurve_Te_1038");
                 seqRecords.Add("WriteTagDescriptorDate_18");
                 seqRecords.Add("WriteMessage_17");
                 seqRecords.Add("WriteLongTag_22");
@@ -357,7 +358,7 @@ namespace AWT210DTM
                 seqRecords.Add("WritePollingAdress_6");
                 //to Add the records in the Sequence
 
-                objSeq.AddRecordsToSequence("EasySetup_Download", seqRecords, SequenceType.Download);
+                objSeq.AddRecordsToSequence("EasySetup_Download", seqRecords, SequenceType.Write);
             }
 
         }
@@ -440,11 +441,11 @@ namespace AWT210DTM
             // 
             // userCurveUserDefTCCurve1
             // 
-            this.userCurveUserDefTCCurve1.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.Default;
+            this.userCurveUserDefTCCurve1.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.Normal;
             this.userCurveUserDefTCCurve1.CurveReadyForDownload = true;
             this.userCurveUserDefTCCurve1.EnableReadCmdItem = false;
             this.userCurveUserDefTCCurve1.EnableWriteCmdItem = false;
-            this.userCurveUserDefTCCurve1.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.ImportFromList;
+            this.userCurveUserDefTCCurve1.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.Default;
             this.userCurveUserDefTCCurve1.HelpContextID = 0;
             this.userCurveUserDefTCCurve1.Location = new System.Drawing.Point(6, 143);
             this.userCurveUserDefTCCurve1.MaxNoOfRows = 6;
@@ -504,7 +505,7 @@ namespace AWT210DTM
             this.ConcCurveName.RegisterStatusText = false;
             this.ConcCurveName.RegisterStatusUnit = false;
             this.ConcCurveName.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.ConcCurveName.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Clear;
+            this.ConcCurveName.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.ConcCurveName.SetPrecision = -1;
             this.ConcCurveName.ShowIcon = true;
             this.ConcCurveName.Size = new System.Drawing.Size(331, 20);
@@ -559,7 +560,7 @@ namespace AWT210DTM
             this.MeasurementType.SelectedIndex = -1;
             this.MeasurementType.SelectedItem = null;
             this.MeasurementType.SelectedValue = null;
-            this.MeasurementType.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Clear;
+            this.MeasurementType.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.MeasurementType.ShowIcon = true;
             this.MeasurementType.Size = new System.Drawing.Size(376, 21);
             this.MeasurementType.Sorted = false;
@@ -608,7 +609,7 @@ namespace AWT210DTM
             this.CellConstant.RegisterStatusText = false;
             this.CellConstant.RegisterStatusUnit = false;
             this.CellConstant.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.CellConstant.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Clear;
+            this.CellConstant.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.CellConstant.SetPrecision = 2;
             this.CellConstant.ShowIcon = true;
             this.CellConstant.Size = new System.Drawing.Size(323, 20);
@@ -663,7 +664,7 @@ namespace AWT210DTM
             this.ConcUnit.SelectedIndex = -1;
             this.ConcUnit.SelectedItem = null;
             this.ConcUnit.SelectedValue = null;
-            this.ConcUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Clear;
+            this.ConcUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.ConcUnit.ShowIcon = true;
             this.ConcUnit.Size = new System.Drawing.Size(376, 21);
             this.ConcUnit.Sorted = false;
@@ -724,7 +725,7 @@ namespace AWT210DTM
             this.TemperatureUnit.SelectedIndex = -1;
             this.TemperatureUnit.SelectedItem = null;
             this.TemperatureUnit.SelectedValue = null;
-            this.TemperatureUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Clear;
+            this.TemperatureUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.TemperatureUnit.ShowIcon = true;
             this.TemperatureUnit.Size = new System.Drawing.Size(272, 21);
             this.TemperatureUnit.Sorted = false;

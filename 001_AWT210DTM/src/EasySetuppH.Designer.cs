@@ -106,7 +106,7 @@ namespace AWT210DTM
             this.cmbTempCompAuto.SelectedIndex = -1;
             this.cmbTempCompAuto.SelectedItem = null;
             this.cmbTempCompAuto.SelectedValue = null;
-            this.cmbTempCompAuto.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbTempCompAuto.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTempCompAuto.ShowIcon = true;
             this.cmbTempCompAuto.Size = new System.Drawing.Size(369, 21);
             this.cmbTempCompAuto.Sorted = false;
@@ -158,7 +158,7 @@ namespace AWT210DTM
             this.TemperatureUnit.SelectedIndex = -1;
             this.TemperatureUnit.SelectedItem = null;
             this.TemperatureUnit.SelectedValue = null;
-            this.TemperatureUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.TemperatureUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.TemperatureUnit.ShowIcon = true;
             this.TemperatureUnit.Size = new System.Drawing.Size(364, 21);
             this.TemperatureUnit.Sorted = false;
@@ -211,7 +211,7 @@ namespace AWT210DTM
             this.TempCompType.SelectedIndex = -1;
             this.TempCompType.SelectedItem = null;
             this.TempCompType.SelectedValue = null;
-            this.TempCompType.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.TempCompType.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.TempCompType.ShowIcon = true;
             this.TempCompType.Size = new System.Drawing.Size(364, 21);
             this.TempCompType.Sorted = false;
@@ -260,7 +260,7 @@ namespace AWT210DTM
             this.ManualTemp.RegisterStatusText = false;
             this.ManualTemp.RegisterStatusUnit = false;
             this.ManualTemp.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.ManualTemp.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Normal;
+            this.ManualTemp.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.ManualTemp.SetPrecision = -1;
             this.ManualTemp.ShowIcon = true;
             this.ManualTemp.Size = new System.Drawing.Size(357, 20);
@@ -314,7 +314,7 @@ namespace AWT210DTM
             this.pHSolnCoeff.RegisterStatusText = false;
             this.pHSolnCoeff.RegisterStatusUnit = false;
             this.pHSolnCoeff.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.pHSolnCoeff.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Normal;
+            this.pHSolnCoeff.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.pHSolnCoeff.SetPrecision = -1;
             this.pHSolnCoeff.ShowIcon = true;
             this.pHSolnCoeff.Size = new System.Drawing.Size(357, 20);
@@ -367,7 +367,7 @@ namespace AWT210DTM
             this.mVSolnCoeff.RegisterStatusText = false;
             this.mVSolnCoeff.RegisterStatusUnit = false;
             this.mVSolnCoeff.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.mVSolnCoeff.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Normal;
+            this.mVSolnCoeff.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.mVSolnCoeff.SetPrecision = -1;
             this.mVSolnCoeff.ShowIcon = true;
             this.mVSolnCoeff.Size = new System.Drawing.Size(357, 20);
@@ -439,7 +439,7 @@ namespace AWT210DTM
             this.txtEndmV1.RegisterStatusText = false;
             this.txtEndmV1.RegisterStatusUnit = false;
             this.txtEndmV1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtEndmV1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Normal;
+            this.txtEndmV1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtEndmV1.SetPrecision = -1;
             this.txtEndmV1.ShowIcon = true;
             this.txtEndmV1.Size = new System.Drawing.Size(342, 20);
@@ -494,7 +494,7 @@ namespace AWT210DTM
             this.cmbHart_numberRquestPream1.SelectedIndex = -1;
             this.cmbHart_numberRquestPream1.SelectedItem = null;
             this.cmbHart_numberRquestPream1.SelectedValue = null;
-            this.cmbHart_numberRquestPream1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbHart_numberRquestPream1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbHart_numberRquestPream1.ShowIcon = true;
             this.cmbHart_numberRquestPream1.Size = new System.Drawing.Size(372, 21);
             this.cmbHart_numberRquestPream1.Sorted = false;
@@ -545,7 +545,7 @@ namespace AWT210DTM
             this.pHSensorType.SelectedIndex = -1;
             this.pHSensorType.SelectedItem = null;
             this.pHSensorType.SelectedValue = null;
-            this.pHSensorType.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.pHSensorType.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.pHSensorType.ShowIcon = true;
             this.pHSensorType.Size = new System.Drawing.Size(372, 21);
             this.pHSensorType.Sorted = false;
@@ -595,7 +595,7 @@ namespace AWT210DTM
             this.IsopotentialPoint.RegisterStatusText = false;
             this.IsopotentialPoint.RegisterStatusUnit = false;
             this.IsopotentialPoint.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.IsopotentialPoint.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Normal;
+            this.IsopotentialPoint.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.IsopotentialPoint.SetPrecision = -1;
             this.IsopotentialPoint.ShowIcon = true;
             this.IsopotentialPoint.Size = new System.Drawing.Size(352, 20);
@@ -650,7 +650,7 @@ namespace AWT210DTM
             this.AsymmetricPot.RegisterStatusText = false;
             this.AsymmetricPot.RegisterStatusUnit = false;
             this.AsymmetricPot.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.AsymmetricPot.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Normal;
+            this.AsymmetricPot.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.AsymmetricPot.SetPrecision = -1;
             this.AsymmetricPot.ShowIcon = true;
             this.AsymmetricPot.Size = new System.Drawing.Size(352, 20);
@@ -707,7 +707,7 @@ namespace AWT210DTM
             this.Valence.SelectedIndex = -1;
             this.Valence.SelectedItem = null;
             this.Valence.SelectedValue = null;
-            this.Valence.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.Valence.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.Valence.ShowIcon = true;
             this.Valence.Size = new System.Drawing.Size(372, 21);
             this.Valence.Sorted = false;
@@ -759,7 +759,7 @@ namespace AWT210DTM
             this.Magnitudes.SelectedIndex = -1;
             this.Magnitudes.SelectedItem = null;
             this.Magnitudes.SelectedValue = null;
-            this.Magnitudes.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.Magnitudes.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.Magnitudes.ShowIcon = true;
             this.Magnitudes.Size = new System.Drawing.Size(372, 21);
             this.Magnitudes.Sorted = false;
@@ -811,7 +811,7 @@ namespace AWT210DTM
             this.EndMagnitude.SelectedIndex = -1;
             this.EndMagnitude.SelectedItem = null;
             this.EndMagnitude.SelectedValue = null;
-            this.EndMagnitude.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.EndMagnitude.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.EndMagnitude.ShowIcon = true;
             this.EndMagnitude.Size = new System.Drawing.Size(372, 21);
             this.EndMagnitude.Sorted = false;
@@ -863,7 +863,7 @@ namespace AWT210DTM
             this.PVUnit.SelectedIndex = -1;
             this.PVUnit.SelectedItem = null;
             this.PVUnit.SelectedValue = null;
-            this.PVUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.PVUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.PVUnit.ShowIcon = true;
             this.PVUnit.Size = new System.Drawing.Size(372, 21);
             this.PVUnit.Sorted = false;

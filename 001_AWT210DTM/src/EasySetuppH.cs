@@ -210,9 +210,8 @@ namespace AWT210DTM
         /// </summary>
         void IResource.NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError)
         {
-            // Calls alternate. The first call commits the edits, rebuilds the download records and
-            // points the wizard at page 7. The next call only clears the flag and returns, leaving
-            // nextControlIndex and isLastControl as the caller passed them.
+            // The flag is set only while a call runs. Each call commits the edits, rebuilds the
+            // download records and points the wizard at page 7.
             if (_blnInNext)
             {
                 _blnInNext = false;
@@ -228,6 +227,7 @@ namespace AWT210DTM
             this.SetRecordsForPH();
             nextControlIndex =  7;
             isLastControl = false;
+            _blnInNext = false;
         }
         /// <summary>
         /// To perform the audit trail for dropdowns in easy setup
@@ -252,11 +252,11 @@ namespace AWT210DTM
         /// <returns>This method will return the result of the operation.</returns>
         public ViewResult Destroy()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
         public ViewResult Hide()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
         /// <summary>
         /// Notify method to check values of one or more applet items have changed
@@ -269,11 +269,11 @@ namespace AWT210DTM
         {
             // Returns before the item lookup when bit 16 of the state is set, so an invalidated
             // item neither updates the cached values nor re-runs SetRules.
-            if ((lStateInfo & 16) > 0 ) return ViewResult.Ok; //Check whether applet item is invalidate or not
+            if ((lStateInfo & 16) > 0 ) return ViewResult.OK; //Check whether applet item is invalidate or not
             DTGSVItem objDtgSvItem = _objDtgItems.GetItemByHandle(lAppletItemHandle);
             // Handles that are not registered on this page, or items without a name, are ignored
             // and leave the layout unchanged.
-            if (null == objDtgSvItem || null == objDtgSvItem.ItemName) return ViewResult.Ok;
+            if (null == objDtgSvItem || null == objDtgSvItem.ItemName) return ViewResult.OK;
             switch (objDtgSvItem.ItemName)
             {
             case "MeasurementPh_analyzerTypePh":
@@ -308,7 +308,7 @@ namespace AWT210DTM
                 this.BeginInvoke(new System.Windows.Forms.MethodInvoker(this.SetRules));
             else
                 this.SetRules();
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
         /// <summary>
         /// To register SVDs
@@ -320,28 +320,28 @@ namespace AWT210DTM
             this._objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
             // A failed registration is only logged. The page keeps running, and notifications for
             // that item never reach NotifyChanged.
-            if (null == this._objDtgItems.Register(DataTypeId.kUnsigned8, "MeasurementPh_analyzerTypePh", false, DTGSVItemType.RunTime))
+            if (null == this._objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_analyzerTypePh", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MeasurementPh_analyzerTypePh");
-            if (null == this._objDtgItems.Register(DataTypeId.kUnsigned8, "MeasurementPh_pHSensor", false, DTGSVItemType.RunTime))
+            if (null == this._objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_pHSensor", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MeasurementPh_pHSensor");
-            if (null == this._objDtgItems.Register(DataTypeId.kUnsigned8, "MVMeasurement_tempCompType", false, DTGSVItemType.RunTime))
+            if (null == this._objDtgItems.Register(DataTypeId.Integer, "MVMeasurement_tempCompType", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");
-            if (null == this._objDtgItems.Register(DataTypeId.kUnsigned8, "MVMeasurement_tempCompType_Auto", false, DTGSVItemType.RunTime))
+            if (null == this._objDtgItems.Register(DataTypeId.Integer, "MVMeasurement_tempCompType_Auto", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");
             // Hart_dummy_254 is registered so that changes to it are notified; NotifyChanged
             // handles no case for it beyond re-running SetRules.
-            if (null == this._objDtgItems.Register(DataTypeId.kUnsigned8, "Hart_dummy_254", false, DTGSVItemType.RunTime))
+            if (null == this._objDtgItems.Register(DataTypeId.Integer, "Hart_dummy_254", false, DTGSVItemType.Parameter))
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");
 
 
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
         /// <summary>
         /// Show view
         /// </summary>
         public ViewResult Show()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         } 
         #endregion
         #region private methods
@@ -410,7 +410,7 @@ namespace AWT210DTM
             {
                 // The dialog instance is fetched lazily, only when an error has to be reported.
                 if (this._objDlg == null) this._objDlg = Dlg.GetInstance;
-                this._objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.General, NullRefException.Message + NullRefException.StackTrace);
+                this._objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.FatalError, NullRefException.Message + NullRefException.StackTrace);
             }
         }
         /// <summary>
@@ -423,7 +423,7 @@ namespace AWT210DTM
             RecSeqStatus CreateStatus = objseq.GetAllRecordsOfSequence("EasySetup_Download", out ListSeq);
             // The sequence is rebuilt only if it already exists. Otherwise nothing is removed or
             // added, and no download records are registered from this page.
-            if (CreateStatus == RecSeqStatus.EXISTED)
+            if (CreateStatus == RecSeqStatus.Success)
             {
                 // All current records are removed first, so repeated Next clicks do not accumulate
                 // duplicates. The sequence ends up holding exactly the fixed list below, in this
@@ -436,13 +436,15 @@ namespace AWT210DTM
                 listbulksRecToDownload.Add("WriteIonConcConfig_Ph_2059");
                 listbulksRecToDownload.Add("WritePhSolnCoeff_Ph_2064");
                 listbulksRecToDownload.Add("WriteMvSolnCoeff_Ph_2065");
+                listbulksRecToDownload.Add("WriteTCType_Ph_2061");
+                listbulksRecToDownload.Add("WriteManualTemp_Ph_2062");
                 //added for hart param
                 listbulksRecToDownload.Add("WriteTagDescriptorDate_18");
                 listbulksRecToDownload.Add("WriteMessage_17");
                 listbulksRecToDownload.Add("WriteLongTag_22");
                 listbulksRecToDownload.Add("WriteNumberofResponsePreambles_59");
                 listbulksRecToDownload.Add("WritePollingAdress_6");
-                objseq.AddRecordsToSequence("EasySetup_Download", listbulksRecToDownload, SequenceType.kActionSequence);
+                objseq.AddRecordsToSequence("EasySetup_Download", listbulksRecToDownload, SequenceType.Write);
             }
         }
         #endregion

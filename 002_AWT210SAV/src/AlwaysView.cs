@@ -252,7 +252,7 @@ namespace AWT210SAV
 
         /// <summary>
         /// Called by the frame with the applet item manager: registers the private items, the menus
-        /// and the records, and reads the start state of the items it follows.
+        /// and the records. The start state of the followed items arrives through NotifyChanged.
         /// </summary>
         public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
@@ -273,9 +273,6 @@ namespace AWT210SAV
             _objRecordMgr = new RecordMgr(new DTGRecordManager(clsAppletItemManager), _objSequenceManager, this);
             _objRecordMgr.OnAbortSequence += new EventHandler<AbortSeqEventArgs>(objRecordMgr_OnAbortSequence);
             _objRecordMgr.Register();
-
-            foreach (string name in new string[] { PRIV_CONNECT, Constants.USERLEVEL, PRIV_LOCKED, PRIV_COUNTRY_CODE, SVD_BOARD_TYPE })
-                UpdateState(name, 0);
             return ViewResult.OK;
         }
 
@@ -296,8 +293,10 @@ namespace AWT210SAV
         /// </summary>
         private void UpdateState(string itemName, int lStateInfo)
         {
+            int intValue = 0;
             object value = _objSvItems.GetItemCurrentValue(itemName);
-            int intValue = value is bool ? Convert.ToInt32((bool)value) : Convert.ToInt32(value ?? 0, CultureInfo.InvariantCulture);
+            if (value is bool || value is IConvertible && !(value is string))
+                intValue = Convert.ToInt32(value, CultureInfo.InvariantCulture);
             switch (itemName)
             {
                 case PRIV_CONNECT:

@@ -14,6 +14,7 @@ namespace AWT210Frame
     /// <summary>
     /// A simulated transmitter. It keeps its own item table, started from the data folder's Items.xml start
     /// values, and answers every record's command from it: written items are stored, read items are returned.
+    /// A written fixed output value drives the actual output; command 140 restores the factory settings.
     /// </summary>
     public class SimulatedDevice : IDeviceChannel
     {
@@ -30,6 +31,13 @@ namespace AWT210Frame
         public const int CodeNoConnection = 132;
 
         internal const int LoginCommand = 168;
+
+        /// <summary>Device-specific command that restores the factory settings (record ResetToFactory_140).</summary>
+        internal const int FactoryResetCommand = 140;
+
+        internal const string FixedOutputItem = "Current_Out_fixedOutputValue";
+        internal const string ActualOutputItem = "Current_Out_actualOutputValue";
+        internal const string PollAddressItem = "Hart_pollAddr";
         internal const string ServiceCodeItem = "Hart_ServiceCode";
         internal const string AccessLevelItem = "Hart_HartAccessLevel";
         internal const string SoftwareProtectionItem = "ElettronicServices_swWriteProtection";
@@ -38,6 +46,10 @@ namespace AWT210Frame
         private readonly object sync = new object();
         private readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.Ordinal);
         private readonly Dictionary<string, string> types = new Dictionary<string, string>(StringComparer.Ordinal);
+        private readonly Dictionary<string, object> startValues = new Dictionary<string, object>(StringComparer.Ordinal);
+
+        /// <summary>The loop current before a fixed output value was set; null in normal operation.</summary>
+        private object outputBeforeFixed;
 
         public SimulatedDevice(string dataFolder)
         {
@@ -152,6 +164,11 @@ namespace AWT210Frame
                 return Login(request);
             }
 
+            if (command == FactoryResetCommand)
+            {
+                return FactoryReset();
+            }
+
             if (request == null || request.Count == 0)
             {
                 return CodeSuccess;
@@ -168,6 +185,62 @@ namespace AWT210Frame
                 Store(written.Key, written.Value);
             }
 
+            if (request.ContainsKey(FixedOutputItem))
+            {
+                ApplyFixedOutput();
+            }
+
+            return CodeSuccess;
+        }
+
+        /// <summary>
+        /// A fixed output value other than 0 drives the loop current (the actual output reads it); 0 returns to
+        /// normal operation with the loop current from before.
+        /// </summary>
+        private void ApplyFixedOutput()
+        {
+            object fixedValue;
+            values.TryGetValue(FixedOutputItem, out fixedValue);
+            object number = Convert(fixedValue, "Float");
+            bool isFixed = number is double && (double)number != 0.0;
+            if (isFixed)
+            {
+                if (outputBeforeFixed == null)
+                {
+                    object actual;
+                    values.TryGetValue(ActualOutputItem, out actual);
+                    outputBeforeFixed = actual ?? 0.0;
+                }
+
+                Store(ActualOutputItem, number);
+            }
+            else if (outputBeforeFixed != null)
+            {
+                Store(ActualOutputItem, outputBeforeFixed);
+                outputBeforeFixed = null;
+            }
+        }
+
+        /// <summary>
+        /// Factory reset: every item gets its start value again, except the HART poll address and the hardware
+        /// write-protect switch. Refused while write protection is on.
+        /// </summary>
+        private int FactoryReset()
+        {
+            if (IsWriteProtected(false))
+            {
+                return CodeWriteProtected;
+            }
+
+            foreach (KeyValuePair<string, object> start in startValues)
+            {
+                if (start.Key != PollAddressItem && start.Key != HardwareProtectionItem)
+                {
+                    values[start.Key] = CopyOf(start.Value);
+                }
+            }
+
+            outputBeforeFixed = null;
             return CodeSuccess;
         }
 
@@ -276,6 +349,7 @@ namespace AWT210Frame
                 string type = item.GetAttribute("Type");
                 types[name] = type;
                 values[name] = item.HasAttribute("Value") ? Convert(item.GetAttribute("Value"), type) : Convert(null, type);
+                startValues[name] = CopyOf(values[name]);
             }
         }
 

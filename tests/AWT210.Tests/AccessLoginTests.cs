@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using AWT210SAV;
+using DRAVEVIO.DTM500.Library;
 using Xunit;
 
 namespace AWT210.Tests
@@ -43,13 +44,21 @@ namespace AWT210.Tests
         }
 
         [Fact]
-        public void OfflineLoginCompletesWithoutTheDevice()
+        public void OfflineTheViewIsDisabledAndRecordsCompleteWithoutTheDevice()
         {
             using (FrameHarness harness = new FrameHarness())
             {
                 object serviceCode = harness.Device.GetValue("Hart_ServiceCode");
                 Control extras = harness.Open("Access");
-                harness.Login(extras, "Advanced", harness.Device.Password);
+                Assert.False(extras.Enabled);
+
+                IAppletItemManager items = harness.AlwaysView.GetIAppletItemManager;
+                int handle;
+                items.GetItemHandle("Hart_ServiceCode", out handle);
+                int[] password = { 48, 48, 48, 48 };
+                items.fncPutOctetsValue(handle, ref password);
+                Assert.Equal(GeneralCodes.OK, harness.AlwaysView.StartSequence("WriteServicePassword", true));
+                Assert.Equal(GeneralCodes.OK, harness.AlwaysView.StartSequence("WriteServicePassword", true));
 
                 Assert.Empty(harness.Messages);
                 Assert.Equal(serviceCode, harness.Device.GetValue("Hart_ServiceCode"));

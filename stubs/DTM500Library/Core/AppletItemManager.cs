@@ -208,6 +208,14 @@ namespace DRAVEVIO.DTM500.Library
             {
                 registered(view, viewHandle);
             }
+            // Initial update: the new view gets the current value of every item it registered.
+            foreach (ItemSlot slot in new List<ItemSlot>(_itemsByName.Values))
+            {
+                if (slot.Views.Contains(viewHandle) && _views.ContainsKey(viewHandle))
+                {
+                    NotifyView(view, slot, 0);
+                }
+            }
             return GeneralCodes.OK;
         }
 
@@ -435,18 +443,22 @@ namespace DRAVEVIO.DTM500.Library
             foreach (int viewHandle in new List<int>(slot.Views))
             {
                 IView view;
-                if (!_views.TryGetValue(viewHandle, out view))
+                if (_views.TryGetValue(viewHandle, out view))
                 {
-                    continue;
+                    NotifyView(view, slot, stateInfo);
                 }
-                try
-                {
-                    view.NotifyChanged(slot.Handle, false, stateInfo, 0);
-                }
-                catch (Exception ex)
-                {
-                    DebugTrace.LogError(ComponentName, Severity.Error, "NotifyChanged of " + view.GetType().FullName + " for " + slot.Name + " failed: " + ex);
-                }
+            }
+        }
+
+        private static void NotifyView(IView view, ItemSlot slot, int stateInfo)
+        {
+            try
+            {
+                view.NotifyChanged(slot.Handle, false, stateInfo, 0);
+            }
+            catch (Exception ex)
+            {
+                DebugTrace.LogError(ComponentName, Severity.Error, "NotifyChanged of " + view.GetType().FullName + " for " + slot.Name + " failed: " + ex);
             }
         }
 

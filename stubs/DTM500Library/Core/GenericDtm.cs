@@ -24,6 +24,7 @@ namespace DRAVEVIO.DTM500.Library
         private readonly AppletItemManager _store;
         private readonly IDeviceChannel _device;
         private readonly Dictionary<string, string> _functionClasses = new Dictionary<string, string>(StringComparer.Ordinal);
+        private readonly Dictionary<string, XmlNode> _wizards = new Dictionary<string, XmlNode>(StringComparer.Ordinal);
         private readonly Dictionary<string, IDtmActiveXControl> _openFunctions = new Dictionary<string, IDtmActiveXControl>();
         private readonly IDTMStartAlwaysCallback _startAlwaysView;
         private SV4USER _userLevel = SV4USER.Operator;
@@ -142,13 +143,14 @@ namespace DRAVEVIO.DTM500.Library
         public Control OpenFunction(string menuId, out string invokeId)
         {
             invokeId = Guid.NewGuid().ToString();
-            string className;
-            if (menuId == null || !_functionClasses.TryGetValue(menuId, out className))
+            string className = typeof(EasySetupWizard).FullName;
+            XmlNode wizard = null;
+            if (menuId == null || (!_wizards.TryGetValue(menuId, out wizard) && !_functionClasses.TryGetValue(menuId, out className)))
             {
                 DebugTrace.LogError(ComponentName, Severity.Warning, "No class for function " + menuId);
                 return null;
             }
-            object instance = CreateInstance(className);
+            object instance = wizard != null ? new EasySetupWizard(wizard) : CreateInstance(className);
             Control control = instance as Control;
             IDtmActiveXControl activeX = instance as IDtmActiveXControl;
             if (control == null || activeX == null)
@@ -162,6 +164,8 @@ namespace DRAVEVIO.DTM500.Library
                 return null;
             }
             _openFunctions[invokeId] = activeX;
+            // An FDT frame activates the control, creating its window, before it calls Init.
+            control.CreateControl();
             bool initialised;
             try
             {
@@ -263,12 +267,16 @@ namespace DRAVEVIO.DTM500.Library
                     _functionClasses[menu] = DataFiles.Attribute(function, "Class");
                 }
             }
+            foreach (XmlNode wizard in root.SelectNodes("Wizard"))
+            {
+                _wizards[DataFiles.Attribute(wizard, "Menu")] = wizard;
+            }
             return DataFiles.Attribute(root, "StartAlwaysView");
         }
 
         /// <summary>Creates "Namespace.Class, Assembly"; the assembly is looked up by the runtime and,
         /// failing that, as a dll next to this library.</summary>
-        private static object CreateInstance(string typeName)
+        internal static object CreateInstance(string typeName)
         {
             if (string.IsNullOrEmpty(typeName))
             {

@@ -324,9 +324,10 @@ namespace Telerik.WinControls.UI
             get { return _items.Count; }
         }
 
+        /// <summary>An index past the end gives null; the views test Nodes[0] == null on an empty tree.</summary>
         public RadTreeNode this[int index]
         {
-            get { return _items[index]; }
+            get { return index >= 0 && index < _items.Count ? _items[index] : null; }
         }
 
         public void Add(RadTreeNode node)
