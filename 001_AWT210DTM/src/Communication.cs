@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 using DRAVEVIO.DTM500.Library;
 using DRAVEVIO.DTM500.Library.Debug;
-using Jigfdt.FDT100;
+using Jigfdt.Fdt100;
 
 namespace AWT210DTM
 {
@@ -270,7 +270,7 @@ namespace AWT210DTM
             this.txtHARTTag1.Multiline = false;
             this.txtHARTTag1.Name = "txtHARTTag1";
             this.txtHARTTag1.ObjectNameDispVal = "";
-            this.txtHARTTag1.ObjectNameText = "Hart_tag";
+            this.txtHARTTag1.ObjectNameText = "hart_tag";
             this.txtHARTTag1.ObjectNameUnit = "";
             this.txtHARTTag1.PasswordChar = '\0';
             this.txtHARTTag1.ReadOnly = false;

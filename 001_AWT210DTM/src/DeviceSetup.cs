@@ -63,12 +63,12 @@ namespace AWT210DTM
 
         public ViewResult Destroy()
         {
-            return ViewResult.ViewOk;
+            return ViewResult.OK;
         }
 
         public ViewResult Hide()
         {
-            return ViewResult.ViewOk;
+            return ViewResult.OK;
         }
 
         public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -78,7 +78,7 @@ namespace AWT210DTM
             if (_objSvItems == null)
             {
                 DebugTrace.LogError(COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                return ViewResult.ViewDataFailure;
+                return ViewResult.Error;
             }
 
             try
@@ -87,7 +87,7 @@ namespace AWT210DTM
                 if (objSVItem == null || objSVItem.ItemName == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to retrieve any items using DTGSVItem ");
-                    return ViewResult.ViewDataFailure;
+                    return ViewResult.Error;
                 }
 
                 object objItemValue = _objSvItems.GetItemCurrentValue(objSVItem);
@@ -114,7 +114,7 @@ namespace AWT210DTM
                 // sequence is ignored.
                 switch (objSVItem.ItemType)
                 {
-                    case DTGSVItemType.DTGSV_ITEMTYPE_ACTION:
+                    case DTGSVItemType.Sequence:
                         DTGSequence objSequence = _objSequenceManager.GetSequenceByIdentifier(objSVItem.ItemName);
                         if (objSequence != null)
                             objSequence.RaiseEvent(objSVItem.ItemName, objItemValue, lStateInfo, bShadowValue);
@@ -127,7 +127,7 @@ namespace AWT210DTM
                 // or an unknown handle returns ViewDataFailure.
                 DebugTrace.LogError("DeviceReset", ("Exception:" + (ex.Message + ex.StackTrace)));
             }
-            return ViewResult.ViewOk;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace AWT210DTM
             _objSequenceManager = new DTGSequenceManager(_objSvItems);
 
             if (_objSvItems.Register(DataTypeId.Boolean, "&&private&&Connect", false, 
-                                     DTGSVItemType.DTGSV_ITEMTYPE_ELEMENT) == null)
+                                     DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("DeviceSetup", "Failed to Register private applet item connect");
 
             _objSeqReset = _objSequenceManager.RegisterSequence("ResetTofactory", 0);
@@ -159,12 +159,12 @@ namespace AWT210DTM
                 this.CheckAccess();
             }
 
-            return ViewResult.ViewOk;
+            return ViewResult.OK;
         }
 
         public ViewResult Show()
         {
-            return ViewResult.ViewOk;
+            return ViewResult.OK;
         }
 
         private void SetConnectState()
@@ -244,7 +244,7 @@ namespace AWT210DTM
         {
             try
             {
-                if (e.SeqState == DRAVEVIO.DTM500.Library.Sequence.Error)
+                if (e.SeqState == DRAVEVIO.DTM500.Library.Sequence.WriteActive)
                 {
                     // The flag carries the error forward to the Idle notification that follows it.
                     _blnWriteActive = true;   //for running error
@@ -270,14 +270,14 @@ namespace AWT210DTM
                 }
                 if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle)
                 {
-                    _objSeqReset.DOAction(Sequence.Break);
+                    _objSeqReset.DOAction(Sequence.Adjust);
                 }
             }
             catch(Exception)
             {
                 if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle)
                 {
-                    _objSeqReset.DOAction(Sequence.Break);
+                    _objSeqReset.DOAction(Sequence.Adjust);
                 }
             }
         }
@@ -289,8 +289,8 @@ namespace AWT210DTM
         internal void CheckAccess()
         {
             if (_alwaysView.GetFDTLockStatus ||
-                ((_alwaysView.UserLevel != SV4USER.SV4USER_MAINTENANCE) &&
-                 (_alwaysView.UserLevel != SV4USER.SV4USER_SERVICE)))
+                ((_alwaysView.UserLevel != SV4USER.Operator) &&
+                 (_alwaysView.UserLevel != SV4USER.Specialist)))
             {
                 this.button1.Enabled = false;
                 this.btnResetToDefaults1.Enabled = false; // Disable Reset Button
@@ -507,7 +507,7 @@ namespace AWT210DTM
             this.txtHardwareWriteProtection1.RegisterStatusText = false;
             this.txtHardwareWriteProtection1.RegisterStatusUnit = false;
             this.txtHardwareWriteProtection1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtHardwareWriteProtection1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Error;
+            this.txtHardwareWriteProtection1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtHardwareWriteProtection1.SetPrecision = -1;
             this.txtHardwareWriteProtection1.ShowIcon = true;
             this.txtHardwareWriteProtection1.Size = new System.Drawing.Size(302, 20);
@@ -562,7 +562,7 @@ namespace AWT210DTM
             this.cmbSoftwareWriteProtection1.SelectedIndex = -1;
             this.cmbSoftwareWriteProtection1.SelectedItem = null;
             this.cmbSoftwareWriteProtection1.SelectedValue = null;
-            this.cmbSoftwareWriteProtection1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Error;
+            this.cmbSoftwareWriteProtection1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbSoftwareWriteProtection1.ShowIcon = false;
             this.cmbSoftwareWriteProtection1.Size = new System.Drawing.Size(397, 21);
             this.cmbSoftwareWriteProtection1.Sorted = false;

@@ -74,14 +74,14 @@ namespace AWT210DTM
             cmbSensorType2.MaxDropDownItems = 8;
             cmbSensorType2.MaxLength = 0;
             cmbSensorType2.Name = "cmbSensorType2";
-            cmbSensorType2.ObjectNameCombo = "FrontEndInterface_frontEndBoardType_Temp";
+            cmbSensorType2.ObjectNameCombo = "FrontEndInterface_frontEndBoardType";
             cmbSensorType2.ObjectNameUnit = "";
             cmbSensorType2.RegisterStatusCombo = false;
             cmbSensorType2.RegisterStatusUnit = false;
             cmbSensorType2.SelectedIndex = -1;
             cmbSensorType2.SelectedItem = null;
             cmbSensorType2.SelectedValue = null;
-            cmbSensorType2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Variable;
+            cmbSensorType2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             cmbSensorType2.ShowIcon = true;
             cmbSensorType2.Size = new System.Drawing.Size(317, 21);
             cmbSensorType2.Sorted = false;

@@ -521,7 +521,7 @@ namespace AWT210DTM
             this.txtHARTTag1.Multiline = false;
             this.txtHARTTag1.Name = "txtHARTTag1";
             this.txtHARTTag1.ObjectNameDispVal = "";
-            this.txtHARTTag1.ObjectNameText = "Hart_tag";
+            this.txtHARTTag1.ObjectNameText = "hart_tag";
             this.txtHARTTag1.ObjectNameUnit = "";
             this.txtHARTTag1.PasswordChar = '\0';
             this.txtHARTTag1.ReadOnly = false;

@@ -361,43 +361,43 @@ namespace AWT210DTM
 
       // Items registered here are the ones NotifyChanged can receive and the trim handlers write.
       // Any name used elsewhere in this class must be registered here as well.
-      if (null == _objDtgItems.Register(DataTypeId.UnsignedInteger8, "FrontEndInterface_frontEndBoardType"))
+      if (null == _objDtgItems.Register(DataTypeId.Integer, "FrontEndInterface_frontEndBoardType"))
         DebugTrace.LogError("Input/Output", "Failed to Register SVD Object FrontEndInterface_frontEndBoardType");
 
-      if (null == _objDtgItems.Register(DataTypeId.UnsignedInteger8, "MeasurementPh_linearity"))
+      if (null == _objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_linearity"))
         DebugTrace.LogError("Input/Output", "Failed to Register SVD Object MeasurementPh_linearity");
 
-      if (null == _objDtgItems.Register(DataTypeId.UnsignedInteger8, "Current_Out_loopCurrentMode"))
+      if (null == _objDtgItems.Register(DataTypeId.Integer, "Current_Out_loopCurrentMode"))
         DebugTrace.LogError("Input/Output", "Failed to Register SVD Object Current_Out_loopCurrentMode");
 
-      if (null == _objDtgItems.Register(DataTypeId.Real32, "Current_Out_UserTrimValue"))
+      if (null == _objDtgItems.Register(DataTypeId.Float, "Current_Out_UserTrimValue"))
         DebugTrace.LogError("Input/Output", "Failed to Register SVD Object Current_Out_UserTrimValue");
 
-      if (null == _objDtgItems.Register(DataTypeId.Real32, "Current_Out_trimDacLowerEndpoint"))
+      if (null == _objDtgItems.Register(DataTypeId.Float, "Current_Out_trimDacLowerEndpoint"))
         DebugTrace.LogError("Input/Output", "Failed to Register SVD Object Current_Out_trimDacLowerEndpoint");
 
-      if (null == _objDtgItems.Register(DataTypeId.Real32, "Current_Out_trimDacUpperEndpoint"))
+      if (null == _objDtgItems.Register(DataTypeId.Float, "Current_Out_trimDacUpperEndpoint"))
         DebugTrace.LogError("Input/Output", "Failed to Register SVD Object Current_Out_trimDacUpperEndpoint");
 
-      if (null == _objDtgItems.Register(DataTypeId.Real32, "Current_Out_fixedOutputValue"))
+      if (null == _objDtgItems.Register(DataTypeId.Float, "Current_Out_fixedOutputValue"))
         DebugTrace.LogError("Input/Output", "Failed to Register SVD Object Current_Out_fixedOutputValue");
 
-      if (null == _objDtgItems.Register(DataTypeId.UnsignedInteger8, "MeasurementPh_analyzerTypePh"))
+      if (null == _objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_analyzerTypePh"))
         DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MeasurementPh_analyzerTypePh");
 
-      if (null == _objDtgItems.Register(DataTypeId.UnsignedInteger8, "MEASUREMENTTC_analyzerTypeTc"))
+      if (null == _objDtgItems.Register(DataTypeId.Integer, "MEASUREMENTTC_analyzerTypeTc"))
         DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MEASUREMENTTC_analyzerTypeTc");
 
-      if (null == _objDtgItems.Register(DataTypeId.UnsignedInteger8, "MeasurementEc_analyzerTypeEc"))
+      if (null == _objDtgItems.Register(DataTypeId.Integer, "MeasurementEc_analyzerTypeEc"))
         DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MeasurementEc_analyzerTypeEc");
 
-      if (null == _objDtgItems.Register(DataTypeId.UnsignedInteger8, "MeasurementTe_analyzerTypeTe"))
+      if (null == _objDtgItems.Register(DataTypeId.Integer, "MeasurementTe_analyzerTypeTe"))
         DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MeasurementTe_analyzerTypeTe");
 
-      if (null == _objDtgItems.Register(DataTypeId.UnsignedInteger8, "MVMeasurement_condUnitsMode"))
+      if (null == _objDtgItems.Register(DataTypeId.Integer, "MVMeasurement_condUnitsMode"))
         DebugTrace.LogError("AlwaysView", "Failed to Register SVD Object MeasurementEc_sensorGroup");
 
-      if (null == _objDtgItems.Register(DataTypeId.UnsignedInteger8, "MeasurementEc_sensorGroup"))
+      if (null == _objDtgItems.Register(DataTypeId.Integer, "MeasurementEc_sensorGroup"))
         DebugTrace.LogError("AlwaysView", "Failed to Register SVD Object MeasurementEc_sensorGroup");
 
       return DRAVEVIO.DTM500.Library.ViewResult.OK;
@@ -491,7 +491,7 @@ namespace AWT210DTM
             this.cmbPVUnit1.SelectedIndex = -1;
             this.cmbPVUnit1.SelectedItem = null;
             this.cmbPVUnit1.SelectedValue = null;
-            this.cmbPVUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.RosetteIcon;
+            this.cmbPVUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbPVUnit1.ShowIcon = true;
             this.cmbPVUnit1.Size = new System.Drawing.Size(313, 21);
             this.cmbPVUnit1.Sorted = false;
@@ -507,11 +507,11 @@ namespace AWT210DTM
             // 
             // userCurveUserDefTCCurve2
             // 
-            this.userCurveUserDefTCCurve2.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.EDIT_MODE;
+            this.userCurveUserDefTCCurve2.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.Normal;
             this.userCurveUserDefTCCurve2.CurveReadyForDownload = true;
             this.userCurveUserDefTCCurve2.EnableReadCmdItem = false;
             this.userCurveUserDefTCCurve2.EnableWriteCmdItem = false;
-            this.userCurveUserDefTCCurve2.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.NEW;
+            this.userCurveUserDefTCCurve2.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.Default;
             this.userCurveUserDefTCCurve2.HelpContextID = 0;
             this.userCurveUserDefTCCurve2.Location = new System.Drawing.Point(355, 19);
             this.userCurveUserDefTCCurve2.MaxNoOfRows = 5;
@@ -530,7 +530,7 @@ namespace AWT210DTM
             this.userCurveUserDefTCCurve2.X_MaxValue = 100;
             this.userCurveUserDefTCCurve2.X_MinValue = 0;
             this.userCurveUserDefTCCurve2.Y_AxisTitle = "";
-            this.userCurveUserDefTCCurve2.Y_CurveBehaviour = DRAVEVIO.DTM500.Library.EnumCurveBehaviour.MONOTONIC_INCR;
+            this.userCurveUserDefTCCurve2.Y_CurveBehaviour = DRAVEVIO.DTM500.Library.EnumCurveBehaviour.StrictlyIncreasing;
             this.userCurveUserDefTCCurve2.Y_MaxValue = 100;
             this.userCurveUserDefTCCurve2.Y_MinValue = 0;
             this.userCurveUserDefTCCurve2.OnImportAndLoadfromDB += new System.EventHandler(this.userCurveUserDefTCCurve2_OnImportAndLoadfromDB);
@@ -570,7 +570,7 @@ namespace AWT210DTM
             this.txtPVRangeLow1.RegisterStatusText = false;
             this.txtPVRangeLow1.RegisterStatusUnit = false;
             this.txtPVRangeLow1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtPVRangeLow1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.RosetteIcon;
+            this.txtPVRangeLow1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtPVRangeLow1.SetPrecision = 2;
             this.txtPVRangeLow1.ShowIcon = true;
             this.txtPVRangeLow1.Size = new System.Drawing.Size(331, 20);
@@ -623,7 +623,7 @@ namespace AWT210DTM
             this.txtPVRangeHigh1.RegisterStatusText = false;
             this.txtPVRangeHigh1.RegisterStatusUnit = false;
             this.txtPVRangeHigh1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtPVRangeHigh1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.RosetteIcon;
+            this.txtPVRangeHigh1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtPVRangeHigh1.SetPrecision = 2;
             this.txtPVRangeHigh1.ShowIcon = true;
             this.txtPVRangeHigh1.Size = new System.Drawing.Size(331, 20);
@@ -676,7 +676,7 @@ namespace AWT210DTM
             this.txtDamping1.RegisterStatusText = false;
             this.txtDamping1.RegisterStatusUnit = false;
             this.txtDamping1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtDamping1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.RosetteIcon;
+            this.txtDamping1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtDamping1.SetPrecision = 2;
             this.txtDamping1.ShowIcon = true;
             this.txtDamping1.Size = new System.Drawing.Size(306, 20);
@@ -731,7 +731,7 @@ namespace AWT210DTM
             this.cmbFaultCurrent1.SelectedIndex = -1;
             this.cmbFaultCurrent1.SelectedItem = null;
             this.cmbFaultCurrent1.SelectedValue = null;
-            this.cmbFaultCurrent1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.RosetteIcon;
+            this.cmbFaultCurrent1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbFaultCurrent1.ShowIcon = true;
             this.cmbFaultCurrent1.Size = new System.Drawing.Size(313, 21);
             this.cmbFaultCurrent1.Sorted = false;
@@ -782,7 +782,7 @@ namespace AWT210DTM
             this.cmbOutputType1.SelectedIndex = -1;
             this.cmbOutputType1.SelectedItem = null;
             this.cmbOutputType1.SelectedValue = null;
-            this.cmbOutputType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.RosetteIcon;
+            this.cmbOutputType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbOutputType1.ShowIcon = true;
             this.cmbOutputType1.Size = new System.Drawing.Size(313, 21);
             this.cmbOutputType1.Sorted = false;
@@ -919,7 +919,7 @@ namespace AWT210DTM
             this.txtEnterMeasuredCurrent1.RegisterStatusText = false;
             this.txtEnterMeasuredCurrent1.RegisterStatusUnit = false;
             this.txtEnterMeasuredCurrent1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtEnterMeasuredCurrent1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.RosetteIcon;
+            this.txtEnterMeasuredCurrent1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtEnterMeasuredCurrent1.SetPrecision = -1;
             this.txtEnterMeasuredCurrent1.ShowIcon = false;
             this.txtEnterMeasuredCurrent1.Size = new System.Drawing.Size(323, 20);
@@ -972,7 +972,7 @@ namespace AWT210DTM
             this.txtCurrentOutput1.RegisterStatusText = false;
             this.txtCurrentOutput1.RegisterStatusUnit = false;
             this.txtCurrentOutput1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtCurrentOutput1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.RosetteIcon;
+            this.txtCurrentOutput1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtCurrentOutput1.SetPrecision = -1;
             this.txtCurrentOutput1.ShowIcon = true;
             this.txtCurrentOutput1.Size = new System.Drawing.Size(291, 20);

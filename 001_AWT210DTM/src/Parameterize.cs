@@ -141,13 +141,13 @@ namespace AWT210DTM
             GeneralCodes objCodes = _svItems.PutItemValue("&&private&&CurrentSource", 2d);
             if (objCodes == GeneralCodes.OK)
             {
-                _objDlg.DTGErrorMsg(Name, SeverityLevel.SL_INFORMATIONAL, "Sucess in changing data-source to Device");
+                _objDlg.DTGErrorMsg(Name, SeverityLevel.Information, "Sucess in changing data-source to Device");
                 dtgHeaderBar1.CheckDevice = true;
                 dtgHeaderBar1.CheckDataBase = false;
             }
             else
             {
-                _objDlg.DTGErrorMsg(Name, SeverityLevel.SL_ERROR, "Failure in changing data-source to Device");
+                _objDlg.DTGErrorMsg(Name, SeverityLevel.Error, "Failure in changing data-source to Device");
             }
         }
         /// <summary>
@@ -243,7 +243,7 @@ namespace AWT210DTM
             RecSeqStatus status = objSeq.GetAllRecordsOfSequence("Parameterize_Download", out List<string> strRecords);
             // If the sequence is not found, nothing is changed, and StartSequence runs whatever
             // the frame holds under this name.
-            if (status == RecSeqStatus.SEQUENCE_FOUND)
+            if (status == RecSeqStatus.Success)
             {
                 // The sequence is rebuilt only if it already exists. Its old records are removed
                 // first so the list for the current board type replaces them rather than being
@@ -265,7 +265,7 @@ namespace AWT210DTM
                     case BoardTypes.EC:
                         node = GetSequenceNode("Parameterize_Download_Ec");
                         break;
-                    case BoardTypes.NONE:
+                    case BoardTypes.UNKNOWN:
                         break;
                 }
 
@@ -287,7 +287,7 @@ namespace AWT210DTM
                         parameters.Add(strParameter);
                     }
                 }
-                objSeq.AddRecordsToSequence("Parameterize_Download", parameters, SequenceType.WRITE_SEQUENCE);
+                objSeq.AddRecordsToSequence("Parameterize_Download", parameters, SequenceType.Write);
             }
 
 
@@ -303,7 +303,7 @@ namespace AWT210DTM
             BoardTypes boardType = _objAlwaysView.GetBoardType;
             ISequence obj = _objAppManager.GetISequenceInstance;
             RecSeqStatus status = obj.GetAllRecordsOfSequence("Parameterize_Upload", out List<string> strRecords);
-            if (status == RecSeqStatus.SEQUENCE_FOUND)
+            if (status == RecSeqStatus.Success)
             {
                 obj.RemoveRecordsOfSequence("Parameterize_Upload", strRecords);
                 var parameters = new List<string>();
@@ -322,7 +322,7 @@ namespace AWT210DTM
                     case BoardTypes.EC:
                         node = GetSequenceNode("Parameterize_Upload_Ec");
                         break;
-                    case BoardTypes.NONE:
+                    case BoardTypes.UNKNOWN:
                         break;
                 }
 
@@ -341,7 +341,7 @@ namespace AWT210DTM
                 }
                 // The upload list is registered as READ_INSTANCE, while the download list uses
                 // WRITE_SEQUENCE. The direction depends on this type, not on the sequence name.
-                obj.AddRecordsToSequence("Parameterize_Upload", parameters, SequenceType.READ_INSTANCE);
+                obj.AddRecordsToSequence("Parameterize_Upload", parameters, SequenceType.Read);
             }
         }
 
@@ -404,7 +404,7 @@ namespace AWT210DTM
             // A lock, or any level other than Operator or Maintain, turns the dialog read-only.
             // Only the Close button (Button4) stays, and print, save and the transfer buttons are
             // disabled.
-            if (_blnFdtLocked == true || (_objAlwaysView.UserLevel != SV4USER.Operator && _objAlwaysView.UserLevel != SV4USER.Maintain))
+            if (_blnFdtLocked == true || (_objAlwaysView.UserLevel != SV4USER.Operator && _objAlwaysView.UserLevel != SV4USER.Specialist))
             {
                 dtgButtonControl1.ShowButton1 = false;
                 dtgButtonControl1.ShowButton2 = false;
@@ -429,9 +429,9 @@ namespace AWT210DTM
             }
             // Transfer buttons are adjusted only while connected. When not connected they keep
             // whatever the branch above or an earlier call left.
-            if (_connectState == ConnectState.CS_CONNECT)
+            if (_connectState == ConnectState.Connected)
             {
-                if (_objAlwaysView.UserLevel == SV4USER.Operator || _objAlwaysView.UserLevel == SV4USER.Maintain)
+                if (_objAlwaysView.UserLevel == SV4USER.Operator || _objAlwaysView.UserLevel == SV4USER.Specialist)
                 {
                     dtgHeaderBar1.EnableToDeviceButton = true;
                     dtgHeaderBar1.EnableFromDeviceButton = true;
@@ -599,6 +599,7 @@ namespace AWT210DTM
                     // source.
                     if ((_dblDataSet == 2d))
                     {
+                        SetDownloadSequence();
                         this._objAlwaysView.StartSequence("Parameterize_Download", false);
                     }
                 }
@@ -678,7 +679,7 @@ namespace AWT210DTM
             }
             catch (NullReferenceException exception)
             {
-                _objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.SL_ERROR, _objAlwaysView.LoadResString("ERROR_HELP"));
+                _objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.Error, _objAlwaysView.LoadResString("ERROR_HELP"));
                 _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.Error, "Exception:" + exception.Message);
             }
 
@@ -911,12 +912,12 @@ namespace AWT210DTM
                         // counts as connected; every other state disables editing of the device
                         // type and hides nothing from Device Setup's reset.
                         _connectState = (ConnectState) Convert.ToInt16(_svItems.GetItemCurrentValue(PRIV_APPLETITEM_CONNECT),ObjCurrentCultureInfo.NumberFormat);
-                        ctrDeviceType1.DisableControls(!(_connectState == ConnectState.CS_CONNECT));
-                        ctrDeviceSetup1.EnableReset(_connectState == ConnectState.CS_CONNECT);
+                        ctrDeviceType1.DisableControls(!(_connectState == ConnectState.Connected));
+                        ctrDeviceSetup1.EnableReset(_connectState == ConnectState.Connected);
                         // The Device Type node is shown only while disconnected. The device type
                         // can only be chosen offline.
-                        ShowHideDeviceSetup(!(_connectState == ConnectState.CS_CONNECT));
-                        _blnConnected = (_connectState == ConnectState.CS_CONNECT);
+                        ShowHideDeviceSetup(!(_connectState == ConnectState.Connected));
+                        _blnConnected = (_connectState == ConnectState.Connected);
                         ctrInputOutput1.ConnectState = _blnConnected;
                         ctrSensorSetupEC1.ConnectState = _blnConnected;
                         ctrSensorSetupTC1.ConnectState = _blnConnected;
@@ -1004,35 +1005,35 @@ namespace AWT210DTM
                 // The culture comes from the frame's country code. The Convert calls in
                 // NotifyChanged use it.
                 ObjCurrentCultureInfo = new CultureInfo(_objAlwaysView.GetCountryCode);
-                if (null == _svItems.Register(DataTypeId.Number, PRIV_APPLETITEM_CURRENTSOURCE, 
-                    false, DTGSVItemType.ApplItem))
+                if (null == _svItems.Register(DataTypeId.Integer, PRIV_APPLETITEM_CURRENTSOURCE, 
+                    false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(STR_COMPONENT_NAME,
                                         "Failed to Register private applet item PRIV_APPLETITEM_CURRENTSOURCE");
-                if (null == _svItems.Register(DataTypeId.Number, PRIV_APPLETITEM_CONNECT, 
-                    false, DTGSVItemType.ApplItem))
+                if (null == _svItems.Register(DataTypeId.Integer, PRIV_APPLETITEM_CONNECT, 
+                    false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(STR_COMPONENT_NAME,
                                         "Failed to Register private applet item connect");
                 if (null == _svItems.Register(DataTypeId.Boolean, PRIV_APPLETITEM_PREPARE_TO_RELEASE_COMM, 
-                    false, DTGSVItemType.ApplItem))
+                    false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(STR_COMPONENT_NAME,
                                         "Failed to Register private applet item PRIV_APPLETITEM_PREPARE_TO_RELEASE_COMM");
                 if (null == _svItems.Register(DataTypeId.Boolean, PRIV_APPLETITEM_PREPARE_TO_RELEASE, false, 
-                    DTGSVItemType.ApplItem))
+                    DTGSVItemType.Parameter))
                     DebugTrace.LogError(STR_COMPONENT_NAME,
                                         "Failed to Register private applet item PRIV_APPLETITEM_PREPARE_TO_RELEASE");
-                if (_svItems.Register(DataTypeId.Boolean, APPLETITEM_FDT_LOCKED, false, DTGSVItemType.ApplItem) == null)
+                if (_svItems.Register(DataTypeId.Boolean, APPLETITEM_FDT_LOCKED, false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to Register the Private Applet Item FDT LOCKED");
-                if (null == _svItems.Register(DataTypeId.Number, SVAPPLETITEM_FRONTENDINTERFACE_FRONTENDBOARDTYPE, 
-                    false, DTGSVItemType.ApplItem))
+                if (null == _svItems.Register(DataTypeId.Integer, SVAPPLETITEM_FRONTENDINTERFACE_FRONTENDBOARDTYPE, 
+                    false, DTGSVItemType.Parameter))
                     DebugTrace.LogError("AlwaysView",
                                         "Failed to Register SVD Object FrontEndInterface_frontEndBoardType");
 
-                if (null == _svItems.Register(DataTypeId.Number, SVAPPLETITEM_OUTLOOPCURRENTMODE,
-                                                   false, DTGSVItemType.ApplItem))
+                if (null == _svItems.Register(DataTypeId.Integer, SVAPPLETITEM_OUTLOOPCURRENTMODE,
+                                                   false, DTGSVItemType.Parameter))
                         DebugTrace.LogError("Input/Output",
                                             "Failed to Register SVD Object Current_Out_loopCurrentMode");
 
-                if (null == _svItems.Register(DataTypeId.Number, PRIVATE_MEASUREMENT_TEMP_UNIT, false, DTGSVItemType.ApplItem))
+                if (null == _svItems.Register(DataTypeId.Integer, PRIVATE_MEASUREMENT_TEMP_UNIT, false, DTGSVItemType.Parameter))
                     DebugTrace.LogError("Sensor Setup PH",
                                         "Failed to Register SVD Object MVMeasurement_tempCompType");
                
@@ -1069,6 +1070,7 @@ namespace AWT210DTM
         private void _objAlwaysView_SensorBoardType(object sender, CustomEventArgs e)
         {
             int value = e.GetValue;
+            ShowSensorTypeNode((BoardTypes)value);
         }
 
         /// <summary>
@@ -1132,7 +1134,7 @@ namespace AWT210DTM
                     if (_blnConnected)
                         ShowControl("SENSOR_SETUP_EC");
                     break;
-                case BoardTypes.NONE:
+                case BoardTypes.UNKNOWN:
                     break;
             }
         }
@@ -1216,7 +1218,7 @@ namespace AWT210DTM
                         _sensorSetupRegTe = true;
                     }
                     break;
-                case BoardTypes.NONE:
+                case BoardTypes.UNKNOWN:
                     break;
             }
         }
@@ -1612,6 +1614,7 @@ namespace AWT210DTM
                     _objAlwaysView.FDTLockStatus -= ObjAlwaysViewUserLevelUpdate;
                     _objAlwaysView.OnCultureChanged -=  objAlwaysView_OnCultureChanged;
                     _objAlwaysView.UserLevelUpdate -= ObjAlwaysViewUserLevelUpdate;
+                    _objAlwaysView.SensorBoardType -= _objAlwaysView_SensorBoardType;
                
                 }
                 dtgCtrlItemHandler1 = null;
@@ -1978,7 +1981,7 @@ namespace AWT210DTM
             ctrSensorSetupTE1.Name = "ctrSensorSetupTE1";
             ctrSensorSetupTE1.Size = new Size(724, 519);
             ctrSensorSetupTE1.TabIndex = 2;
-            ctrSensorSetupTE1.Tag = "Sensor SetupTE";
+            ctrSensorSetupTE1.Tag = "Sensor Setup TE";
             // 
             // ctrSensorSetupTC1
             // 
@@ -2047,7 +2050,7 @@ namespace AWT210DTM
             dtgStatusBar1.ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState.Disconnected;
             dtgStatusBar1.CustomSequenceRegiser = false;
             dtgStatusBar1.DataSetSource = DataSource.DataBase;
-            dtgStatusBar1.DeviceDiagnosisStatus = DeviceDiagnosisStatus.Normal;
+            dtgStatusBar1.DeviceDiagnosisStatus = DeviceDiagnosisStatus.NIM_OK;
             dtgStatusBar1.DirectMode = false;
             dtgStatusBar1.Dock = DockStyle.Bottom;
             dtgStatusBar1.InstanceDataSet = InstanceDataSet.Unknown;

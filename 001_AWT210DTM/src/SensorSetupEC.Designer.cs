@@ -105,7 +105,7 @@ namespace AWT210DTM
             this.cmbConductivityUnit.SelectedIndex = -1;
             this.cmbConductivityUnit.SelectedItem = null;
             this.cmbConductivityUnit.SelectedValue = null;
-            this.cmbConductivityUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.kNone;
+            this.cmbConductivityUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbConductivityUnit.ShowIcon = true;
             this.cmbConductivityUnit.Size = new System.Drawing.Size(350, 21);
             this.cmbConductivityUnit.Sorted = false;
@@ -154,7 +154,7 @@ namespace AWT210DTM
             this.txtConcCurveName1.RegisterStatusText = false;
             this.txtConcCurveName1.RegisterStatusUnit = false;
             this.txtConcCurveName1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtConcCurveName1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.kNone;
+            this.txtConcCurveName1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtConcCurveName1.SetPrecision = -1;
             this.txtConcCurveName1.ShowIcon = true;
             this.txtConcCurveName1.Size = new System.Drawing.Size(321, 20);
@@ -209,7 +209,7 @@ namespace AWT210DTM
             this.cmbMeasurementType4.SelectedIndex = -1;
             this.cmbMeasurementType4.SelectedItem = null;
             this.cmbMeasurementType4.SelectedValue = null;
-            this.cmbMeasurementType4.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.kNone;
+            this.cmbMeasurementType4.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbMeasurementType4.ShowIcon = true;
             this.cmbMeasurementType4.Size = new System.Drawing.Size(350, 21);
             this.cmbMeasurementType4.Sorted = false;
@@ -262,7 +262,7 @@ namespace AWT210DTM
             this.cmbConcSolution2.SelectedIndex = -1;
             this.cmbConcSolution2.SelectedItem = null;
             this.cmbConcSolution2.SelectedValue = null;
-            this.cmbConcSolution2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.kNone;
+            this.cmbConcSolution2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbConcSolution2.ShowIcon = true;
             this.cmbConcSolution2.Size = new System.Drawing.Size(350, 21);
             this.cmbConcSolution2.Sorted = false;
@@ -313,7 +313,7 @@ namespace AWT210DTM
             this.cmbConcUnit3.SelectedIndex = -1;
             this.cmbConcUnit3.SelectedItem = null;
             this.cmbConcUnit3.SelectedValue = null;
-            this.cmbConcUnit3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.kNone;
+            this.cmbConcUnit3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbConcUnit3.ShowIcon = true;
             this.cmbConcUnit3.Size = new System.Drawing.Size(350, 21);
             this.cmbConcUnit3.Sorted = false;
@@ -364,7 +364,7 @@ namespace AWT210DTM
             this.cmbSensorGroup1.SelectedIndex = -1;
             this.cmbSensorGroup1.SelectedItem = null;
             this.cmbSensorGroup1.SelectedValue = null;
-            this.cmbSensorGroup1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.kNone;
+            this.cmbSensorGroup1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbSensorGroup1.ShowIcon = true;
             this.cmbSensorGroup1.Size = new System.Drawing.Size(350, 21);
             this.cmbSensorGroup1.Sorted = false;
@@ -384,7 +384,7 @@ namespace AWT210DTM
             this.userCurveUserDefTCCurve3.CurveReadyForDownload = true;
             this.userCurveUserDefTCCurve3.EnableReadCmdItem = false;
             this.userCurveUserDefTCCurve3.EnableWriteCmdItem = false;
-            this.userCurveUserDefTCCurve3.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.None;
+            this.userCurveUserDefTCCurve3.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.Default;
             this.userCurveUserDefTCCurve3.HelpContextID = 0;
             this.userCurveUserDefTCCurve3.Location = new System.Drawing.Point(8, 165);
             this.userCurveUserDefTCCurve3.MaxNoOfRows = 6;
@@ -434,7 +434,7 @@ namespace AWT210DTM
             this.usrCurveAutoTc.CurveReadyForDownload = true;
             this.usrCurveAutoTc.EnableReadCmdItem = false;
             this.usrCurveAutoTc.EnableWriteCmdItem = false;
-            this.usrCurveAutoTc.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.None;
+            this.usrCurveAutoTc.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.Default;
             this.usrCurveAutoTc.HelpContextID = 0;
             this.usrCurveAutoTc.Location = new System.Drawing.Point(364, 20);
             this.usrCurveAutoTc.MaxNoOfRows = 6;
@@ -496,7 +496,7 @@ namespace AWT210DTM
             this.cmbTemperatureUnit3.SelectedIndex = -1;
             this.cmbTemperatureUnit3.SelectedItem = null;
             this.cmbTemperatureUnit3.SelectedValue = null;
-            this.cmbTemperatureUnit3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.kNone;
+            this.cmbTemperatureUnit3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTemperatureUnit3.ShowIcon = true;
             this.cmbTemperatureUnit3.Size = new System.Drawing.Size(350, 21);
             this.cmbTemperatureUnit3.Sorted = false;
@@ -549,7 +549,7 @@ namespace AWT210DTM
             this.cmbTempCompType4.SelectedIndex = -1;
             this.cmbTempCompType4.SelectedItem = null;
             this.cmbTempCompType4.SelectedValue = null;
-            this.cmbTempCompType4.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.kNone;
+            this.cmbTempCompType4.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTempCompType4.ShowIcon = true;
             this.cmbTempCompType4.Size = new System.Drawing.Size(350, 21);
             this.cmbTempCompType4.Sorted = false;
@@ -599,7 +599,7 @@ namespace AWT210DTM
             this.txtManualTemp2.RegisterStatusText = false;
             this.txtManualTemp2.RegisterStatusUnit = false;
             this.txtManualTemp2.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtManualTemp2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.kNone;
+            this.txtManualTemp2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtManualTemp2.SetPrecision = 2;
             this.txtManualTemp2.ShowIcon = true;
             this.txtManualTemp2.Size = new System.Drawing.Size(333, 20);
@@ -655,7 +655,7 @@ namespace AWT210DTM
             this.cmbAutoTCOption3.SelectedIndex = -1;
             this.cmbAutoTCOption3.SelectedItem = null;
             this.cmbAutoTCOption3.SelectedValue = null;
-            this.cmbAutoTCOption3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.kNone;
+            this.cmbAutoTCOption3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbAutoTCOption3.ShowIcon = true;
             this.cmbAutoTCOption3.Size = new System.Drawing.Size(350, 21);
             this.cmbAutoTCOption3.Sorted = false;
@@ -704,7 +704,7 @@ namespace AWT210DTM
             this.txtTCCoeff2.RegisterStatusText = false;
             this.txtTCCoeff2.RegisterStatusUnit = false;
             this.txtTCCoeff2.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtTCCoeff2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.kNone;
+            this.txtTCCoeff2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtTCCoeff2.SetPrecision = -1;
             this.txtTCCoeff2.ShowIcon = true;
             this.txtTCCoeff2.Size = new System.Drawing.Size(333, 20);
@@ -757,7 +757,7 @@ namespace AWT210DTM
             this.txtReferenceTemp3.RegisterStatusText = false;
             this.txtReferenceTemp3.RegisterStatusUnit = false;
             this.txtReferenceTemp3.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtReferenceTemp3.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.kNone;
+            this.txtReferenceTemp3.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtReferenceTemp3.SetPrecision = 2;
             this.txtReferenceTemp3.ShowIcon = true;
             this.txtReferenceTemp3.Size = new System.Drawing.Size(333, 20);
@@ -813,7 +813,7 @@ namespace AWT210DTM
             this.cmbTempSensorType4.SelectedIndex = -1;
             this.cmbTempSensorType4.SelectedItem = null;
             this.cmbTempSensorType4.SelectedValue = null;
-            this.cmbTempSensorType4.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.kNone;
+            this.cmbTempSensorType4.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTempSensorType4.ShowIcon = true;
             this.cmbTempSensorType4.Size = new System.Drawing.Size(350, 21);
             this.cmbTempSensorType4.Sorted = false;
@@ -864,7 +864,7 @@ namespace AWT210DTM
             this.cmbTCTypeDetected4.SelectedIndex = -1;
             this.cmbTCTypeDetected4.SelectedItem = null;
             this.cmbTCTypeDetected4.SelectedValue = null;
-            this.cmbTCTypeDetected4.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.kNone;
+            this.cmbTCTypeDetected4.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTCTypeDetected4.ShowIcon = true;
             this.cmbTCTypeDetected4.Size = new System.Drawing.Size(350, 21);
             this.cmbTCTypeDetected4.Sorted = false;

@@ -110,13 +110,13 @@ namespace AWT210DTM
         private GeneralCodes PutItemValue(string objectname, string value)
         {
             int handle;
-            if (_appletItemManager.GetItemHandle(objectname, out handle) == GeneralCodes.kSuccess)
+            if (_appletItemManager.GetItemHandle(objectname, out handle) == GeneralCodes.OK)
             {
                 return _appletItemManager.fncPutValueAsString(handle, value);
             }
             else
             {
-                return GeneralCodes.kErrorNotRegistered;
+                return GeneralCodes.Failed;
             }
         }
 
@@ -209,21 +209,21 @@ namespace AWT210DTM
         {
             _objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
             _appletItemManager = clsAppletItemManager;
-            if (null == _objDtgItems.Register(DataTypeId.cSqLong, "MeasurementEc_analyzerTypeEc"))
+            if (null == _objDtgItems.Register(DataTypeId.Integer, "MeasurementEc_analyzerTypeEc"))
                 DebugTrace.LogError("Sensor Setup EC", "Failed to Register SVD Object MeasurementEc_analyzerTypeEc");
-            if (null == _objDtgItems.Register(DataTypeId.cSqLong, "MeasurementEc_concSolution"))
+            if (null == _objDtgItems.Register(DataTypeId.Integer, "MeasurementEc_concSolution"))
                 DebugTrace.LogError("Sensor Setup EC", "Failed to Register SVD Object MeasurementEc_concSolution");
-            if (null == _objDtgItems.Register(DataTypeId.cSqLong, "MVMeasurement_tempCompType"))
+            if (null == _objDtgItems.Register(DataTypeId.Integer, "MVMeasurement_tempCompType"))
                 DebugTrace.LogError("Sensor Setup EC", "Failed to Register SVD Object MVMeasurement_tempCompType" );
-            if (null == _objDtgItems.Register(DataTypeId.cSqLong, "MeasurementEc_tempAutoTCOption"))
+            if (null == _objDtgItems.Register(DataTypeId.Integer, "MeasurementEc_tempAutoTCOption"))
                 DebugTrace.LogError("Sensor Setup EC", "Failed to Register SVD Object MeasurementEc_tempAutoTCOption");
-            if (null == _objDtgItems.Register(DataTypeId.cVoid, "&&ObjectLimit&&MVMeasurement_deviceVariable0_UnitCode"))
+            if (null == _objDtgItems.Register(DataTypeId.Integer, "&&ObjectLimit&&MVMeasurement_deviceVariable0_UnitCode"))
                 DebugTrace.LogError("AlwaysView", "Failed to Register SVD Object &&ObjectLimit&&MVMeasurement_deviceVariable1_UnitCode");
-            if (null == _objDtgItems.Register(DataTypeId.cSqLong, "MeasurementEc_sensorGroup"))
+            if (null == _objDtgItems.Register(DataTypeId.Integer, "MeasurementEc_sensorGroup"))
                 DebugTrace.LogError("AlwaysView", "Failed to Register SVD Object MeasurementEc_sensorGroup");
-             if (null == _objDtgItems.Register(DataTypeId.cSqLong, "Hart_dummy_254"))
+             if (null == _objDtgItems.Register(DataTypeId.Integer, "Hart_dummy_254"))
                  DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object MEASUREMENTTC_tempAutoTCOption");
-             return ViewResult.kViewSuccess;
+             return ViewResult.OK;
             
         }
 
@@ -234,11 +234,11 @@ namespace AWT210DTM
         public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
             if ((lStateInfo & 16) > 0)
-                return ViewResult.kViewSuccess;
+                return ViewResult.OK;
 
             DTGSVItem colItem = _objDtgItems.GetItemByHandle(lAppletItemHandle);
             if ((null == colItem) || (null == colItem.ItemName))
-                return ViewResult.kViewSuccess;
+                return ViewResult.OK;
 
             // Each case refreshes one cached value and then re-applies SetRules. Items that are
             // registered but not listed here, such as the unit code item, are ignored.
@@ -296,7 +296,7 @@ namespace AWT210DTM
                     SetRules();
                     break;
             }
-            return ViewResult.kViewSuccess;
+            return ViewResult.OK;
         }
         #endregion
 
@@ -325,17 +325,17 @@ namespace AWT210DTM
          /// </summary>
          public ViewResult Destroy()
          {
-             return ViewResult.kViewSuccess;
+             return ViewResult.OK;
          }
 
          public ViewResult Hide()
          {
-             return ViewResult.kViewSuccess;
+             return ViewResult.OK;
          }
 
          public ViewResult Show()
          {
-             return ViewResult.kViewSuccess;
+             return ViewResult.OK;
          }
 
          #endregion

@@ -80,7 +80,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Destroy()
         {
-            return ViewResult.KBSetSuccessfully;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Hide()
         {
-            return ViewResult.KBSetSuccessfully;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -106,12 +106,12 @@ namespace AWT210DTM
             // When bit 16 is set in the state info, the notification is dropped. The cached values
             // are not updated and SetRules does not run.
             if ((lStateInfo & 16) > 0)
-                return ViewResult.KBSetSuccessfully;
+                return ViewResult.OK;
 
             // Handles that were not registered by this view resolve to null here and are ignored.
             DTGSVItem objSVDItem = _objDtgItems.GetItemByHandle(lAppletItemHandle);
             if (objSVDItem == null || objSVDItem.ItemName == null)
-                return ViewResult.KBSetSuccessfully;
+                return ViewResult.OK;
 
             switch (objSVDItem.ItemName)
             {
@@ -141,7 +141,7 @@ namespace AWT210DTM
             else
                 SetRules();
 
-            return ViewResult.KBSetSuccessfully;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -161,27 +161,27 @@ namespace AWT210DTM
 
             // A failed registration is only logged. The matching cached field then keeps its
             // previous value (0 at start), and setup continues.
-            if (_objDtgItems.Register(DataTypeId.Enumerated, "MEASUREMENTTC_analyzerTypeTc", false,
-                DTGSVItemType.DTG_SVWATCH_ITEM) == null)
+            if (_objDtgItems.Register(DataTypeId.Integer, "MEASUREMENTTC_analyzerTypeTc", false,
+                DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("Sensor Setup TC", "Failed to Register SVD Object MEASUREMENTTC_analyzerTypeTc");
 
-            if (_objDtgItems.Register(DataTypeId.Enumerated, "MEASUREMENTTC_concSolution", false,
-                DTGSVItemType.DTG_SVWATCH_ITEM) == null)
+            if (_objDtgItems.Register(DataTypeId.Integer, "MEASUREMENTTC_concSolution", false,
+                DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("Sensor Setup TC", "Failed to Register SVD Object MEASUREMENTTC_concSolution");
 
-            if (_objDtgItems.Register(DataTypeId.Enumerated, "MVMeasurement_tempCompType", false,
-                    DTGSVItemType.DTG_SVWATCH_ITEM) == null)
+            if (_objDtgItems.Register(DataTypeId.Integer, "MVMeasurement_tempCompType", false,
+                    DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object MVMeasurement_tempCompType");
 
-            if (_objDtgItems.Register(DataTypeId.Enumerated, "MEASUREMENTTC_tempAutoTCOption", false,
-                               DTGSVItemType.DTG_SVWATCH_ITEM) == null)
+            if (_objDtgItems.Register(DataTypeId.Integer, "MEASUREMENTTC_tempAutoTCOption", false,
+                               DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object MEASUREMENTTC_tempAutoTCOption");
-            if (_objDtgItems.Register(DataTypeId.Enumerated, "Hart_dummy_254", false,
-                               DTGSVItemType.DTG_SVWATCH_ITEM) == null)
+            if (_objDtgItems.Register(DataTypeId.Integer, "Hart_dummy_254", false,
+                               DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object Hart_dummy_254");
 
 
-            return ViewResult.KBSetSuccessfully;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Show()
         {
-            return ViewResult.KBSetSuccessfully;
+            return ViewResult.OK;
         }
         #endregion
         private void usrCurveAutoTc_WriteUserCurve(object sender, EventArgs e)
@@ -255,7 +255,7 @@ namespace AWT210DTM
             {
                 return _appletItemManager.fncPutValueAsString(iHandle, value);
             }
-            return GeneralCodes.FAIL;
+            return GeneralCodes.Failed;
 
         }
         /// <summary>
@@ -315,7 +315,7 @@ namespace AWT210DTM
         /// </summary>
         internal void UnitChanged(uint unitValue)
         {
-            if (unitValue == (uint)TemperatureUnit.DEGC)
+            if (unitValue == (uint)AWT210SAV.Constants.TEMPERATURE_DEGC)
             {
                 // update tooltip in Sensor Setup- Manaual Temp)
                 txtManaualTemp2.ToolTipText = "-20...+300";
@@ -324,7 +324,7 @@ namespace AWT210DTM
                 txtReferenceTemp2.ToolTipText = "-4...+392";
             }
 
-            if (unitValue == (uint)TemperatureUnit.DEGF)
+            if (unitValue == (uint)AWT210SAV.Constants.TEMPERATURE_DEGF)
             {
                 // changes tooltip in Sensor Setup- Manaual Temp)
                 txtManaualTemp2.ToolTipText = "-4...+572";
@@ -496,7 +496,7 @@ namespace AWT210DTM
             this.cmbConductivityUnit.SelectedIndex = -1;
             this.cmbConductivityUnit.SelectedItem = null;
             this.cmbConductivityUnit.SelectedValue = null;
-            this.cmbConductivityUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbConductivityUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbConductivityUnit.ShowIcon = true;
             this.cmbConductivityUnit.Size = new System.Drawing.Size(350, 21);
             this.cmbConductivityUnit.Sorted = false;
@@ -545,7 +545,7 @@ namespace AWT210DTM
             this.txtConcCurveName1.RegisterStatusText = false;
             this.txtConcCurveName1.RegisterStatusUnit = false;
             this.txtConcCurveName1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtConcCurveName1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Normal;
+            this.txtConcCurveName1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtConcCurveName1.SetPrecision = -1;
             this.txtConcCurveName1.ShowIcon = true;
             this.txtConcCurveName1.Size = new System.Drawing.Size(321, 20);
@@ -600,7 +600,7 @@ namespace AWT210DTM
             this.cmbMeasurementType3.SelectedIndex = -1;
             this.cmbMeasurementType3.SelectedItem = null;
             this.cmbMeasurementType3.SelectedValue = null;
-            this.cmbMeasurementType3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbMeasurementType3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbMeasurementType3.ShowIcon = true;
             this.cmbMeasurementType3.Size = new System.Drawing.Size(350, 21);
             this.cmbMeasurementType3.Sorted = false;
@@ -651,7 +651,7 @@ namespace AWT210DTM
             this.cmbConcSolution1.SelectedIndex = -1;
             this.cmbConcSolution1.SelectedItem = null;
             this.cmbConcSolution1.SelectedValue = null;
-            this.cmbConcSolution1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbConcSolution1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbConcSolution1.ShowIcon = true;
             this.cmbConcSolution1.Size = new System.Drawing.Size(350, 21);
             this.cmbConcSolution1.Sorted = false;
@@ -702,7 +702,7 @@ namespace AWT210DTM
             this.cmbConcUnit2.SelectedIndex = -1;
             this.cmbConcUnit2.SelectedItem = null;
             this.cmbConcUnit2.SelectedValue = null;
-            this.cmbConcUnit2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbConcUnit2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbConcUnit2.ShowIcon = true;
             this.cmbConcUnit2.Size = new System.Drawing.Size(350, 21);
             this.cmbConcUnit2.Sorted = false;
@@ -718,7 +718,7 @@ namespace AWT210DTM
             // 
             // userCurveUserDefTCCurve2
             // 
-            this.userCurveUserDefTCCurve2.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.FreeCurve;
+            this.userCurveUserDefTCCurve2.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.Normal;
             this.userCurveUserDefTCCurve2.CurveReadyForDownload = true;
             this.userCurveUserDefTCCurve2.EnableReadCmdItem = false;
             this.userCurveUserDefTCCurve2.EnableWriteCmdItem = false;
@@ -768,7 +768,7 @@ namespace AWT210DTM
             // 
             // usrCurveAutoTc
             // 
-            this.usrCurveAutoTc.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.FreeCurve;
+            this.usrCurveAutoTc.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.Normal;
             this.usrCurveAutoTc.CurveReadyForDownload = true;
             this.usrCurveAutoTc.EnableReadCmdItem = false;
             this.usrCurveAutoTc.EnableWriteCmdItem = false;
@@ -779,7 +779,7 @@ namespace AWT210DTM
             this.usrCurveAutoTc.MaxNoOfRowsNeeded = true;
             this.usrCurveAutoTc.Name = "usrCurveAutoTc";
             this.usrCurveAutoTc.ObjectNameFixedCurves = "";
-            this.usrCurveAutoTc.ObjectNamePointCount = "MeasurementTc_AutoTcUsrDefTableCount";
+            this.usrCurveAutoTc.ObjectNamePointCount = "MEASUREMENTTC_AutoTcUsrDefTableCount";
             this.usrCurveAutoTc.ObjectNameX = "MEASUREMENTTC_tempAutoUsrDefXCopy";
             this.usrCurveAutoTc.ObjectNameY = "MEASUREMENTTC_tempAutoUsrDefY";
             this.usrCurveAutoTc.Size = new System.Drawing.Size(575, 390);
@@ -834,7 +834,7 @@ namespace AWT210DTM
             this.cmbTemperatureUnit2.SelectedIndex = -1;
             this.cmbTemperatureUnit2.SelectedItem = null;
             this.cmbTemperatureUnit2.SelectedValue = null;
-            this.cmbTemperatureUnit2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbTemperatureUnit2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTemperatureUnit2.ShowIcon = true;
             this.cmbTemperatureUnit2.Size = new System.Drawing.Size(350, 21);
             this.cmbTemperatureUnit2.Sorted = false;
@@ -886,7 +886,7 @@ namespace AWT210DTM
             this.cmbTempCompType3.SelectedIndex = -1;
             this.cmbTempCompType3.SelectedItem = null;
             this.cmbTempCompType3.SelectedValue = null;
-            this.cmbTempCompType3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbTempCompType3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTempCompType3.ShowIcon = true;
             this.cmbTempCompType3.Size = new System.Drawing.Size(350, 21);
             this.cmbTempCompType3.Sorted = false;
@@ -935,7 +935,7 @@ namespace AWT210DTM
             this.txtManaualTemp2.RegisterStatusText = false;
             this.txtManaualTemp2.RegisterStatusUnit = false;
             this.txtManaualTemp2.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtManaualTemp2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Normal;
+            this.txtManaualTemp2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtManaualTemp2.SetPrecision = 2;
             this.txtManaualTemp2.ShowIcon = true;
             this.txtManaualTemp2.Size = new System.Drawing.Size(333, 20);
@@ -990,7 +990,7 @@ namespace AWT210DTM
             this.cmbAutoTCOption2.SelectedIndex = -1;
             this.cmbAutoTCOption2.SelectedItem = null;
             this.cmbAutoTCOption2.SelectedValue = null;
-            this.cmbAutoTCOption2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbAutoTCOption2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbAutoTCOption2.ShowIcon = true;
             this.cmbAutoTCOption2.Size = new System.Drawing.Size(350, 21);
             this.cmbAutoTCOption2.Sorted = false;
@@ -1039,7 +1039,7 @@ namespace AWT210DTM
             this.txtTCCoeff1.RegisterStatusText = false;
             this.txtTCCoeff1.RegisterStatusUnit = false;
             this.txtTCCoeff1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtTCCoeff1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Normal;
+            this.txtTCCoeff1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtTCCoeff1.SetPrecision = -1;
             this.txtTCCoeff1.ShowIcon = true;
             this.txtTCCoeff1.Size = new System.Drawing.Size(333, 20);
@@ -1092,7 +1092,7 @@ namespace AWT210DTM
             this.txtReferenceTemp2.RegisterStatusText = false;
             this.txtReferenceTemp2.RegisterStatusUnit = false;
             this.txtReferenceTemp2.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtReferenceTemp2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Normal;
+            this.txtReferenceTemp2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtReferenceTemp2.SetPrecision = 2;
             this.txtReferenceTemp2.ShowIcon = true;
             this.txtReferenceTemp2.Size = new System.Drawing.Size(333, 20);
@@ -1147,7 +1147,7 @@ namespace AWT210DTM
             this.cmbTempSensorType3.SelectedIndex = -1;
             this.cmbTempSensorType3.SelectedItem = null;
             this.cmbTempSensorType3.SelectedValue = null;
-            this.cmbTempSensorType3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbTempSensorType3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTempSensorType3.ShowIcon = true;
             this.cmbTempSensorType3.Size = new System.Drawing.Size(350, 21);
             this.cmbTempSensorType3.Sorted = false;
@@ -1198,7 +1198,7 @@ namespace AWT210DTM
             this.cmbTCTypeDetected3.SelectedIndex = -1;
             this.cmbTCTypeDetected3.SelectedItem = null;
             this.cmbTCTypeDetected3.SelectedValue = null;
-            this.cmbTCTypeDetected3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Normal;
+            this.cmbTCTypeDetected3.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTCTypeDetected3.ShowIcon = true;
             this.cmbTCTypeDetected3.Size = new System.Drawing.Size(350, 21);
             this.cmbTCTypeDetected3.Sorted = false;

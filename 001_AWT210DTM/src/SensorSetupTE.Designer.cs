@@ -105,7 +105,7 @@ namespace AWT210DTM
             this.cmbConductivityUnit.SelectedIndex = -1;
             this.cmbConductivityUnit.SelectedItem = null;
             this.cmbConductivityUnit.SelectedValue = null;
-            this.cmbConductivityUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Both;
+            this.cmbConductivityUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbConductivityUnit.ShowIcon = true;
             this.cmbConductivityUnit.Size = new System.Drawing.Size(350, 21);
             this.cmbConductivityUnit.Sorted = false;
@@ -154,7 +154,7 @@ namespace AWT210DTM
             this.txtConcCurveName1.RegisterStatusText = false;
             this.txtConcCurveName1.RegisterStatusUnit = false;
             this.txtConcCurveName1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtConcCurveName1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Both;
+            this.txtConcCurveName1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtConcCurveName1.SetPrecision = -1;
             this.txtConcCurveName1.ShowIcon = true;
             this.txtConcCurveName1.Size = new System.Drawing.Size(321, 20);
@@ -209,7 +209,7 @@ namespace AWT210DTM
             this.cmbMeasurementType2.SelectedIndex = -1;
             this.cmbMeasurementType2.SelectedItem = null;
             this.cmbMeasurementType2.SelectedValue = null;
-            this.cmbMeasurementType2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Both;
+            this.cmbMeasurementType2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbMeasurementType2.ShowIcon = true;
             this.cmbMeasurementType2.Size = new System.Drawing.Size(350, 21);
             this.cmbMeasurementType2.Sorted = false;
@@ -260,7 +260,7 @@ namespace AWT210DTM
             this.txtCellConstant1.RegisterStatusText = false;
             this.txtCellConstant1.RegisterStatusUnit = false;
             this.txtCellConstant1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtCellConstant1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Both;
+            this.txtCellConstant1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtCellConstant1.SetPrecision = 2;
             this.txtCellConstant1.ShowIcon = true;
             this.txtCellConstant1.Size = new System.Drawing.Size(312, 20);
@@ -280,11 +280,11 @@ namespace AWT210DTM
             // 
             // userCurveUserDefTCCurve1
             // 
-            this.userCurveUserDefTCCurve1.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.DTGCURVEBUTTON;
+            this.userCurveUserDefTCCurve1.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.Normal;
             this.userCurveUserDefTCCurve1.CurveReadyForDownload = true;
             this.userCurveUserDefTCCurve1.EnableReadCmdItem = false;
             this.userCurveUserDefTCCurve1.EnableWriteCmdItem = false;
-            this.userCurveUserDefTCCurve1.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.OFF;
+            this.userCurveUserDefTCCurve1.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.Default;
             this.userCurveUserDefTCCurve1.HelpContextID = 0;
             this.userCurveUserDefTCCurve1.Location = new System.Drawing.Point(10, 136);
             this.userCurveUserDefTCCurve1.MaxNoOfRows = 6;
@@ -303,7 +303,7 @@ namespace AWT210DTM
             this.userCurveUserDefTCCurve1.X_MaxValue = 10000000F;
             this.userCurveUserDefTCCurve1.X_MinValue = -10000000F;
             this.userCurveUserDefTCCurve1.Y_AxisTitle = "Concentration";
-            this.userCurveUserDefTCCurve1.Y_CurveBehaviour = DRAVEVIO.DTM500.Library.EnumCurveBehaviour.Undefined;
+            this.userCurveUserDefTCCurve1.Y_CurveBehaviour = DRAVEVIO.DTM500.Library.EnumCurveBehaviour.None;
             this.userCurveUserDefTCCurve1.Y_MaxValue = 10000000F;
             this.userCurveUserDefTCCurve1.Y_MinValue = -10000000F;
             this.userCurveUserDefTCCurve1.OnImportAndLoadfromDB += new System.EventHandler(this.userCurveUserDefTCCurve1_OnImportAndLoadfromDB);
@@ -346,7 +346,7 @@ namespace AWT210DTM
             this.cmbConcUnit1.SelectedIndex = -1;
             this.cmbConcUnit1.SelectedItem = null;
             this.cmbConcUnit1.SelectedValue = null;
-            this.cmbConcUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Both;
+            this.cmbConcUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbConcUnit1.ShowIcon = true;
             this.cmbConcUnit1.Size = new System.Drawing.Size(350, 21);
             this.cmbConcUnit1.Sorted = false;
@@ -382,11 +382,11 @@ namespace AWT210DTM
             // 
             // usrCurveAutoTc
             // 
-            this.usrCurveAutoTc.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.DTGCURVEBUTTON;
+            this.usrCurveAutoTc.CurveMode = DRAVEVIO.DTM500.Library.EnumCurveMode.Normal;
             this.usrCurveAutoTc.CurveReadyForDownload = true;
             this.usrCurveAutoTc.EnableReadCmdItem = false;
             this.usrCurveAutoTc.EnableWriteCmdItem = false;
-            this.usrCurveAutoTc.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.OFF;
+            this.usrCurveAutoTc.FreeCurveStartupMode = DRAVEVIO.DTM500.Library.EnumFreeCurveStartupMode.Default;
             this.usrCurveAutoTc.HelpContextID = 0;
             this.usrCurveAutoTc.Location = new System.Drawing.Point(366, 19);
             this.usrCurveAutoTc.MaxNoOfRows = 6;
@@ -448,7 +448,7 @@ namespace AWT210DTM
             this.cmbTemperatureUnit1.SelectedIndex = -1;
             this.cmbTemperatureUnit1.SelectedItem = null;
             this.cmbTemperatureUnit1.SelectedValue = null;
-            this.cmbTemperatureUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Both;
+            this.cmbTemperatureUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTemperatureUnit1.ShowIcon = true;
             this.cmbTemperatureUnit1.Size = new System.Drawing.Size(350, 21);
             this.cmbTemperatureUnit1.Sorted = false;
@@ -501,7 +501,7 @@ namespace AWT210DTM
             this.cmbTempCompType2.SelectedIndex = -1;
             this.cmbTempCompType2.SelectedItem = null;
             this.cmbTempCompType2.SelectedValue = null;
-            this.cmbTempCompType2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Both;
+            this.cmbTempCompType2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTempCompType2.ShowIcon = true;
             this.cmbTempCompType2.Size = new System.Drawing.Size(350, 21);
             this.cmbTempCompType2.Sorted = false;
@@ -551,7 +551,7 @@ namespace AWT210DTM
             this.txtManaualTemp1.RegisterStatusText = false;
             this.txtManaualTemp1.RegisterStatusUnit = false;
             this.txtManaualTemp1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtManaualTemp1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Both;
+            this.txtManaualTemp1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtManaualTemp1.SetPrecision = 2;
             this.txtManaualTemp1.ShowIcon = true;
             this.txtManaualTemp1.Size = new System.Drawing.Size(342, 20);
@@ -607,7 +607,7 @@ namespace AWT210DTM
             this.cmbAutoTCOption1.SelectedIndex = -1;
             this.cmbAutoTCOption1.SelectedItem = null;
             this.cmbAutoTCOption1.SelectedValue = null;
-            this.cmbAutoTCOption1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Both;
+            this.cmbAutoTCOption1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbAutoTCOption1.ShowIcon = true;
             this.cmbAutoTCOption1.Size = new System.Drawing.Size(350, 21);
             this.cmbAutoTCOption1.Sorted = false;
@@ -656,7 +656,7 @@ namespace AWT210DTM
             this.txtTCCoeff1.RegisterStatusText = false;
             this.txtTCCoeff1.RegisterStatusUnit = false;
             this.txtTCCoeff1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtTCCoeff1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Both;
+            this.txtTCCoeff1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtTCCoeff1.SetPrecision = -1;
             this.txtTCCoeff1.ShowIcon = true;
             this.txtTCCoeff1.Size = new System.Drawing.Size(342, 20);
@@ -709,7 +709,7 @@ namespace AWT210DTM
             this.txtReferenceTemp1.RegisterStatusText = false;
             this.txtReferenceTemp1.RegisterStatusUnit = false;
             this.txtReferenceTemp1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtReferenceTemp1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Both;
+            this.txtReferenceTemp1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtReferenceTemp1.SetPrecision = 2;
             this.txtReferenceTemp1.ShowIcon = true;
             this.txtReferenceTemp1.Size = new System.Drawing.Size(342, 20);
@@ -765,7 +765,7 @@ namespace AWT210DTM
             this.cmbPureH2OType1.SelectedIndex = -1;
             this.cmbPureH2OType1.SelectedItem = null;
             this.cmbPureH2OType1.SelectedValue = null;
-            this.cmbPureH2OType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Both;
+            this.cmbPureH2OType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbPureH2OType1.ShowIcon = true;
             this.cmbPureH2OType1.Size = new System.Drawing.Size(350, 21);
             this.cmbPureH2OType1.Sorted = false;
@@ -816,7 +816,7 @@ namespace AWT210DTM
             this.cmbTempSensorType2.SelectedIndex = -1;
             this.cmbTempSensorType2.SelectedItem = null;
             this.cmbTempSensorType2.SelectedValue = null;
-            this.cmbTempSensorType2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Both;
+            this.cmbTempSensorType2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTempSensorType2.ShowIcon = true;
             this.cmbTempSensorType2.Size = new System.Drawing.Size(352, 21);
             this.cmbTempSensorType2.Sorted = false;
@@ -867,7 +867,7 @@ namespace AWT210DTM
             this.cmbTCTypeDetected2.SelectedIndex = -1;
             this.cmbTCTypeDetected2.SelectedItem = null;
             this.cmbTCTypeDetected2.SelectedValue = null;
-            this.cmbTCTypeDetected2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Both;
+            this.cmbTCTypeDetected2.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTCTypeDetected2.ShowIcon = true;
             this.cmbTCTypeDetected2.Size = new System.Drawing.Size(352, 21);
             this.cmbTCTypeDetected2.Sorted = false;

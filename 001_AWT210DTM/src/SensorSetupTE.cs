@@ -117,31 +117,31 @@ namespace AWT210DTM
             _objDtgItems = new DRAVEVIO.DTM500.Library.DTGSVItems(clsAppletItemManager, lViewHandle);
             _appletItemManager = clsAppletItemManager;
 
-            DRAVEVIO.DTM500.Library.DTGSVItem analyzerTypeTe = _objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.UInt32,
+            DRAVEVIO.DTM500.Library.DTGSVItem analyzerTypeTe = _objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer,
                                                                                "MeasurementTe_analyzerTypeTe",
                                                                                 false,
-                                                                                DRAVEVIO.DTM500.Library.DTGSVItemType.UseGeneric);
+                                                                                DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter);
             if (null == analyzerTypeTe)
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object MeasurementTe_analyzerTypeTe");
 
-            DRAVEVIO.DTM500.Library.DTGSVItem compType = _objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.UInt32,
+            DRAVEVIO.DTM500.Library.DTGSVItem compType = _objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer,
                                                                           "MVMeasurement_tempCompType",
                                                                            false,
-                                                                           DRAVEVIO.DTM500.Library.DTGSVItemType.UseGeneric);
+                                                                           DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter);
             if (null == compType)
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object MVMeasurement_tempCompType");
 
-            DRAVEVIO.DTM500.Library.DTGSVItem autoTCOption = _objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.UInt32,
+            DRAVEVIO.DTM500.Library.DTGSVItem autoTCOption = _objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer,
                                                                               "MeasurementTe_tempAutoTCOption",
                                                                                false,
-                                                                               DRAVEVIO.DTM500.Library.DTGSVItemType.UseGeneric);
+                                                                               DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter);
             if (null == autoTCOption)
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object MeasurementTe_tempAutoTCOption");
 
-            DRAVEVIO.DTM500.Library.DTGSVItem autoTCOption1 = _objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.UInt32,
+            DRAVEVIO.DTM500.Library.DTGSVItem autoTCOption1 = _objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer,
                                                                               "Hart_dummy_254",
                                                                                false,
-                                                                               DRAVEVIO.DTM500.Library.DTGSVItemType.UseGeneric);
+                                                                               DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter);
             if (null == autoTCOption1)
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError("Sensor Setup TE", "Failed to Register SVD Object MEASUREMENTTC_tempAutoTCOption");
 
@@ -205,7 +205,7 @@ namespace AWT210DTM
             {
                 return this._appletItemManager.fncPutValueAsString(handle, value);
             }
-            return DRAVEVIO.DTM500.Library.GeneralCodes.fail;
+            return DRAVEVIO.DTM500.Library.GeneralCodes.Failed;
         }
         
         /// <summary>

@@ -110,7 +110,7 @@ namespace AWT210DTM
             this.cmdTempCompTypeAuto.SelectedIndex = -1;
             this.cmdTempCompTypeAuto.SelectedItem = null;
             this.cmdTempCompTypeAuto.SelectedValue = null;
-            this.cmdTempCompTypeAuto.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmdTempCompTypeAuto.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmdTempCompTypeAuto.ShowIcon = true;
             this.cmdTempCompTypeAuto.Size = new System.Drawing.Size(350, 21);
             this.cmdTempCompTypeAuto.Sorted = false;
@@ -162,7 +162,7 @@ namespace AWT210DTM
             this.cmbTempUnit1.SelectedIndex = -1;
             this.cmbTempUnit1.SelectedItem = null;
             this.cmbTempUnit1.SelectedValue = null;
-            this.cmbTempUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmbTempUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTempUnit1.ShowIcon = true;
             this.cmbTempUnit1.Size = new System.Drawing.Size(350, 21);
             this.cmbTempUnit1.Sorted = false;
@@ -215,7 +215,7 @@ namespace AWT210DTM
             this.cmbTempCompType1.SelectedIndex = -1;
             this.cmbTempCompType1.SelectedItem = null;
             this.cmbTempCompType1.SelectedValue = null;
-            this.cmbTempCompType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmbTempCompType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTempCompType1.ShowIcon = true;
             this.cmbTempCompType1.Size = new System.Drawing.Size(350, 21);
             this.cmbTempCompType1.Sorted = false;
@@ -264,7 +264,7 @@ namespace AWT210DTM
             this.txtManualTemp1.RegisterStatusText = false;
             this.txtManualTemp1.RegisterStatusUnit = false;
             this.txtManualTemp1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtManualTemp1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.IconNone;
+            this.txtManualTemp1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtManualTemp1.SetPrecision = ((short)(2));
             this.txtManualTemp1.ShowIcon = true;
             this.txtManualTemp1.Size = new System.Drawing.Size(353, 20);
@@ -318,7 +318,7 @@ namespace AWT210DTM
             this.txtpHSolnCoeff1.RegisterStatusText = false;
             this.txtpHSolnCoeff1.RegisterStatusUnit = false;
             this.txtpHSolnCoeff1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtpHSolnCoeff1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.IconNone;
+            this.txtpHSolnCoeff1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtpHSolnCoeff1.SetPrecision = ((short)(-1));
             this.txtpHSolnCoeff1.ShowIcon = true;
             this.txtpHSolnCoeff1.Size = new System.Drawing.Size(342, 20);
@@ -371,7 +371,7 @@ namespace AWT210DTM
             this.txtmVSolnCoeff1.RegisterStatusText = false;
             this.txtmVSolnCoeff1.RegisterStatusUnit = false;
             this.txtmVSolnCoeff1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtmVSolnCoeff1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.IconNone;
+            this.txtmVSolnCoeff1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtmVSolnCoeff1.SetPrecision = ((short)(-1));
             this.txtmVSolnCoeff1.ShowIcon = true;
             this.txtmVSolnCoeff1.Size = new System.Drawing.Size(342, 20);
@@ -427,7 +427,7 @@ namespace AWT210DTM
             this.cmbTempSensorType1.SelectedIndex = -1;
             this.cmbTempSensorType1.SelectedItem = null;
             this.cmbTempSensorType1.SelectedValue = null;
-            this.cmbTempSensorType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmbTempSensorType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTempSensorType1.ShowIcon = true;
             this.cmbTempSensorType1.Size = new System.Drawing.Size(350, 21);
             this.cmbTempSensorType1.Sorted = false;
@@ -478,7 +478,7 @@ namespace AWT210DTM
             this.cmbTCTypeDetected1.SelectedIndex = -1;
             this.cmbTCTypeDetected1.SelectedItem = null;
             this.cmbTCTypeDetected1.SelectedValue = null;
-            this.cmbTCTypeDetected1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmbTCTypeDetected1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbTCTypeDetected1.ShowIcon = true;
             this.cmbTCTypeDetected1.Size = new System.Drawing.Size(352, 21);
             this.cmbTCTypeDetected1.Sorted = false;
@@ -555,7 +555,7 @@ namespace AWT210DTM
             this.txtEndmV1.RegisterStatusText = false;
             this.txtEndmV1.RegisterStatusUnit = false;
             this.txtEndmV1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtEndmV1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.IconNone;
+            this.txtEndmV1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtEndmV1.SetPrecision = ((short)(-1));
             this.txtEndmV1.ShowIcon = true;
             this.txtEndmV1.Size = new System.Drawing.Size(292, 20);
@@ -610,7 +610,7 @@ namespace AWT210DTM
             this.cmbMeasurementType1.SelectedIndex = -1;
             this.cmbMeasurementType1.SelectedItem = null;
             this.cmbMeasurementType1.SelectedValue = null;
-            this.cmbMeasurementType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmbMeasurementType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbMeasurementType1.ShowIcon = true;
             this.cmbMeasurementType1.Size = new System.Drawing.Size(310, 21);
             this.cmbMeasurementType1.Sorted = false;
@@ -661,7 +661,7 @@ namespace AWT210DTM
             this.cmbpHSensorType1.SelectedIndex = -1;
             this.cmbpHSensorType1.SelectedItem = null;
             this.cmbpHSensorType1.SelectedValue = null;
-            this.cmbpHSensorType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmbpHSensorType1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbpHSensorType1.ShowIcon = true;
             this.cmbpHSensorType1.Size = new System.Drawing.Size(310, 21);
             this.cmbpHSensorType1.Sorted = false;
@@ -711,7 +711,7 @@ namespace AWT210DTM
             this.txtIsopotentialPoint1.RegisterStatusText = false;
             this.txtIsopotentialPoint1.RegisterStatusUnit = false;
             this.txtIsopotentialPoint1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtIsopotentialPoint1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.IconNone;
+            this.txtIsopotentialPoint1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtIsopotentialPoint1.SetPrecision = ((short)(-1));
             this.txtIsopotentialPoint1.ShowIcon = true;
             this.txtIsopotentialPoint1.Size = new System.Drawing.Size(293, 20);
@@ -766,7 +766,7 @@ namespace AWT210DTM
             this.txtAsymmetricPot1.RegisterStatusText = false;
             this.txtAsymmetricPot1.RegisterStatusUnit = false;
             this.txtAsymmetricPot1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtAsymmetricPot1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.IconNone;
+            this.txtAsymmetricPot1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtAsymmetricPot1.SetPrecision = ((short)(-1));
             this.txtAsymmetricPot1.ShowIcon = true;
             this.txtAsymmetricPot1.Size = new System.Drawing.Size(293, 20);
@@ -821,7 +821,7 @@ namespace AWT210DTM
             this.cmbValence1.SelectedIndex = -1;
             this.cmbValence1.SelectedItem = null;
             this.cmbValence1.SelectedValue = null;
-            this.cmbValence1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmbValence1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbValence1.ShowIcon = true;
             this.cmbValence1.Size = new System.Drawing.Size(310, 21);
             this.cmbValence1.Sorted = false;
@@ -873,7 +873,7 @@ namespace AWT210DTM
             this.cmbMagnitudes1.SelectedIndex = -1;
             this.cmbMagnitudes1.SelectedItem = null;
             this.cmbMagnitudes1.SelectedValue = null;
-            this.cmbMagnitudes1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmbMagnitudes1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbMagnitudes1.ShowIcon = true;
             this.cmbMagnitudes1.Size = new System.Drawing.Size(310, 21);
             this.cmbMagnitudes1.Sorted = false;
@@ -925,7 +925,7 @@ namespace AWT210DTM
             this.cmbEndMagnitude1.SelectedIndex = -1;
             this.cmbEndMagnitude1.SelectedItem = null;
             this.cmbEndMagnitude1.SelectedValue = null;
-            this.cmbEndMagnitude1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmbEndMagnitude1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbEndMagnitude1.ShowIcon = true;
             this.cmbEndMagnitude1.Size = new System.Drawing.Size(310, 21);
             this.cmbEndMagnitude1.Sorted = false;
@@ -977,7 +977,7 @@ namespace AWT210DTM
             this.cmbPVUnit1.SelectedIndex = -1;
             this.cmbPVUnit1.SelectedItem = null;
             this.cmbPVUnit1.SelectedValue = null;
-            this.cmbPVUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.IconNone;
+            this.cmbPVUnit1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbPVUnit1.ShowIcon = true;
             this.cmbPVUnit1.Size = new System.Drawing.Size(310, 21);
             this.cmbPVUnit1.Sorted = false;

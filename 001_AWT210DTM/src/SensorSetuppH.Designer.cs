@@ -81,7 +81,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Destroy()
         {
-            return ViewResult.eOK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Hide()
         {
-            return ViewResult.eOK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -113,13 +113,13 @@ namespace AWT210DTM
             const int kKeyDataPut = 0x0008;                //Uploading data
 
             //If the device is busy nothing to do
-            if ((lStateInfo & kKeyDevBusy) > 0) return ViewResult.eOK;
+            if ((lStateInfo & kKeyDevBusy) > 0) return ViewResult.OK;
 
             DTGSVItem item = _objDtgItems.GetItemByHandle(lAppletItemHandle);
 
             if (item == null || item.ItemName == null)
             {
-                return ViewResult.eOK;
+                return ViewResult.OK;
             }
 
             switch (item.ItemName)
@@ -157,12 +157,12 @@ namespace AWT210DTM
             {
                 SetRules();
             }
-            return ViewResult.eOK;
+            return ViewResult.OK;
         }
 
         private void HidePencilIcon()
         {
-            this.cmdTempCompTypeAuto.SetIcon = ComboParameterIcon.IconNone;
+            this.cmdTempCompTypeAuto.SetIcon = ComboParameterIcon.None;
         }
 
         /// <summary>
@@ -180,20 +180,20 @@ namespace AWT210DTM
 
             // Measurement
             // here int was incorrect for PA = dtInt32
-            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.dtInt32, "MeasurementPh_analyzerTypePh", false, DTGSVItemType.DTGSYSTEM_MANAGED_SVITEM)) == null)
+            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_analyzerTypePh", false, DTGSVItemType.Parameter)) == null)
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MeasurementPh_analyzerTypePh");
-            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.dtInt32, "MeasurementPh_pHSensor", false, DTGSVItemType.DTGSYSTEM_MANAGED_SVITEM)) == null)
+            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_pHSensor", false, DTGSVItemType.Parameter)) == null)
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MeasurementPh_pHSensor");
-            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.dtInt32, "MVMeasurement_tempCompType", false, DTGSVItemType.DTGSYSTEM_MANAGED_SVITEM)) == null)
+            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.Integer, "MVMeasurement_tempCompType", false, DTGSVItemType.Parameter)) == null)
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");
-            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.dtInt32, "MVMeasurement_tempCompType", false, DTGSVItemType.DTGSYSTEM_MANAGED_SVITEM)) == null)
+            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.Integer, "MVMeasurement_tempCompType", false, DTGSVItemType.Parameter)) == null)
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");
-            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.dtInt32, "MVMeasurement_tempCompType_Auto", false, DTGSVItemType.DTGSYSTEM_MANAGED_SVITEM)) == null)
+            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.Integer, "MVMeasurement_tempCompType_Auto", false, DTGSVItemType.Parameter)) == null)
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");
-            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.dtInt32, "Hart_dummy_254", false, DTGSVItemType.DTGSYSTEM_MANAGED_SVITEM)) == null)
+            if ((objDtgItem = this._objDtgItems.Register(DataTypeId.Integer, "Hart_dummy_254", false, DTGSVItemType.Parameter)) == null)
                 DebugTrace.LogError("Sensor Setup PH", "Failed to Register SVD Object MVMeasurement_tempCompType");                   
                                                                                          
-            return ViewResult.eOK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Show()
         {
-            return ViewResult.eOK;
+            return ViewResult.OK;
         }
         #endregion
 

@@ -32,7 +32,7 @@ namespace AWT210.Tests
 
                 Assert.Equal(112L, harness.Device.GetValue("MeasurementPh_analyzerTypePh"));
                 Assert.Equal(30.0, harness.Device.GetValue("MVMeasurement_manualTemp"));
-                Assert.Equal("PH-TAG", harness.Device.GetValue("Hart_tag"));
+                Assert.Equal("PH-TAG", harness.Device.GetValue("hart_tag"));
                 Assert.NotNull(closed);
             }
         }
@@ -137,7 +137,7 @@ namespace AWT210.Tests
                 string closed = null;
                 harness.Dtm.CloseRequested += (sender, invokeId) => closed = invokeId;
                 object sensorGroup = harness.Device.GetValue("MeasurementEc_sensorGroup");
-                object tag = harness.Device.GetValue("Hart_tag");
+                object tag = harness.Device.GetValue("hart_tag");
                 Control wizard = OpenEasySetup(harness);
                 Pick(wizard, "cmbSensorType2", "Conductivity EC");
                 Click(wizard, "btnNext");
@@ -148,7 +148,7 @@ namespace AWT210.Tests
 
                 Assert.NotNull(closed);
                 Assert.Equal(sensorGroup, harness.Device.GetValue("MeasurementEc_sensorGroup"));
-                Assert.Equal(tag, harness.Device.GetValue("Hart_tag"));
+                Assert.Equal(tag, harness.Device.GetValue("hart_tag"));
             }
         }
 

@@ -8,7 +8,8 @@ namespace DRAVEVIO.DTM500.Library
     /// Invisible helper on a view. Register walks the control tree of its Parent (nested pages
     /// included) and registers every DTG control with a non-empty ObjectName*; it also hands the
     /// resource to the header bar, status bar and button row for their texts. Commit, discard and
-    /// the modified state then act on all of them.
+    /// the modified state then act on all of them (a user's edit is in its item at once, pending
+    /// until commit; discard brings back the values from before the edits).
     /// </summary>
     public class DTGCtrlItemHandler : UserControl
     {
@@ -46,7 +47,7 @@ namespace DRAVEVIO.DTM500.Library
             RegisterStatus = false;
         }
 
-        /// <summary>Writes every edited value into its item.</summary>
+        /// <summary>Commits the pending edits of the controls' items.</summary>
         public void CommitDataChanges()
         {
             foreach (IBoundControl control in _bound)
@@ -55,23 +56,23 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        /// <summary>Drops every edit; the controls show the item values again.</summary>
+        /// <summary>Drops every edit; the controls show the item values from before the edits again.</summary>
         public void DiscardDataChanges()
         {
             foreach (IBoundControl control in _bound)
             {
-                control.DiscardChanges();
+                control.Binder.Discard();
             }
         }
 
-        /// <summary>INVALIDDATAMODIFIED if any edit is invalid, else VALIDDATAMODIFIED if any control
-        /// is edited, else NORMAL.</summary>
+        /// <summary>INVALIDDATAMODIFIED if any control holds an invalid text, else VALIDDATAMODIFIED
+        /// if an item of the controls has a pending edit, else NORMAL.</summary>
         public DataState ControlDataModifiedStatus()
         {
             DataState state = DataState.DATASTATUS_NORMAL;
             foreach (IBoundControl control in _bound)
             {
-                DataState own = control.ModifiedState;
+                DataState own = control.Binder.ModifiedState;
                 if (own == DataState.DATASTATUS_INVALIDDATAMODIFIED)
                 {
                     return own;

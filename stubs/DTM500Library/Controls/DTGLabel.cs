@@ -11,7 +11,6 @@ namespace DRAVEVIO.DTM500.Library
     {
         private readonly ItemBinder _binder;
         private ToolTip _toolTip;
-        private int _generation;
 
         public DTGLabel()
         {
@@ -43,31 +42,16 @@ namespace DRAVEVIO.DTM500.Library
             get { return !string.IsNullOrEmpty(ObjectNameLabel); }
         }
 
-        bool IBoundControl.IsBound
+        ItemBinder IBoundControl.Binder
         {
-            get { return _binder.IsBound; }
-        }
-
-        int IBoundControl.BindingGeneration
-        {
-            get { return _generation; }
-        }
-
-        DataState IBoundControl.ModifiedState
-        {
-            get { return DataState.DATASTATUS_NORMAL; }
+            get { return _binder; }
         }
 
         public void Register(IAppletItemManager appletItemManager, IResource parentResource)
         {
-            _generation++;
-            if (!string.IsNullOrEmpty(LabelTextID) && string.IsNullOrEmpty(ObjectNameLabel))
+            if (string.IsNullOrEmpty(ObjectNameLabel))
             {
-                string text = ItemBinder.ResolveText(parentResource, LabelTextID);
-                if (text != LabelTextID)
-                {
-                    Text = text;
-                }
+                Text = ItemBinder.TextOr(parentResource, LabelTextID, Text);
             }
             if (!string.IsNullOrEmpty(ToolTipTextID))
             {
@@ -77,7 +61,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 _toolTip.SetToolTip(this, ItemBinder.ResolveText(parentResource, ToolTipTextID));
             }
-            _binder.Bind(appletItemManager, parentResource, new[] { ObjectNameLabel });
+            _binder.Bind(appletItemManager, parentResource, ObjectNameLabel);
             ShowValue();
         }
 
@@ -86,13 +70,10 @@ namespace DRAVEVIO.DTM500.Library
             _binder.Unbind();
         }
 
-        /// <summary>A label has nothing to commit.</summary>
+        /// <summary>Commits a pending edit of the shown item (a label makes none itself).</summary>
         public void CommitParameterChange()
         {
-        }
-
-        void IBoundControl.DiscardChanges()
-        {
+            _binder.Commit(SetPrecision);
         }
 
         private void OnItemChanged(string name)
@@ -107,7 +88,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (_binder.IsBound && !string.IsNullOrEmpty(ObjectNameLabel))
             {
-                Text = ValueText.Format(_binder.GetValue(ObjectNameLabel), _binder.Definition(ObjectNameLabel), SetPrecision, _binder.Text);
+                Text = _binder.Format(_binder.GetValue(ObjectNameLabel), ObjectNameLabel, SetPrecision);
             }
         }
 

@@ -8,8 +8,9 @@ namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
     /// A caption label, a TextBox and a unit label bound to one item (ObjectNameText) and its unit
-    /// (ObjectNameUnit: an item, or literal text when it names no item). Edits stay in the text box
-    /// until CommitParameterChange.
+    /// (ObjectNameUnit: an item, or literal text when it names no item). A typed text that parses
+    /// and is valid goes into the item at once (pending until CommitParameterChange); any other
+    /// text stays in the box, marked invalid.
     /// </summary>
     public class DTGLabelTextUnit : UserControl, IRegUnregister, IBoundControl
     {
@@ -21,7 +22,6 @@ namespace DRAVEVIO.DTM500.Library
         private readonly ItemBinder _binder;
         private ToolTip _toolTip;
         private string _captionUnit = string.Empty;
-        private string _shownText = string.Empty;
         private Color _backColorControl = SystemColors.Window;
         private int _leftLabel;
         private int _leftText = 100;
@@ -30,9 +30,6 @@ namespace DRAVEVIO.DTM500.Library
         private int _textWidth = 100;
         private int _widthUnit = 50;
         private bool _updating;
-        private bool _modified;
-        private bool _invalid;
-        private int _generation;
 
         public DTGLabelTextUnit()
         {
@@ -150,101 +147,31 @@ namespace DRAVEVIO.DTM500.Library
             get { return !string.IsNullOrEmpty(ObjectNameText) || !string.IsNullOrEmpty(ObjectNameUnit); }
         }
 
-        bool IBoundControl.IsBound
+        ItemBinder IBoundControl.Binder
         {
-            get { return _binder.IsBound; }
-        }
-
-        int IBoundControl.BindingGeneration
-        {
-            get { return _generation; }
-        }
-
-        DataState IBoundControl.ModifiedState
-        {
-            get
-            {
-                if (!_modified)
-                {
-                    return DataState.DATASTATUS_NORMAL;
-                }
-                return _invalid ? DataState.DATASTATUS_INVALIDDATAMODIFIED : DataState.DATASTATUS_VALIDDATAMODIFIED;
-            }
+            get { return _binder; }
         }
 
         /// <summary>Binds the control to ObjectNameText/ObjectNameUnit and resolves its resource texts
         /// through <paramref name="parentResource"/>. Registering again replaces the earlier binding.</summary>
         public void Register(IAppletItemManager appletItemManager, IResource parentResource)
         {
-            _generation++;
-            _modified = false;
-            _invalid = false;
-            string caption = ItemBinder.ResolveText(parentResource, LabelTextId);
-            if (!string.IsNullOrEmpty(LabelTextId) && caption != LabelTextId)
-            {
-                CaptionLabel = caption;
-            }
-            string unitName = ItemBinder.IsItem(appletItemManager, ObjectNameUnit) ? ObjectNameUnit : null;
-            _binder.Bind(appletItemManager, parentResource, new[] { ObjectNameText, unitName });
+            CaptionLabel = ItemBinder.TextOr(parentResource, LabelTextId, CaptionLabel);
+            _binder.Bind(appletItemManager, parentResource, ObjectNameText, ItemBinder.IsItem(appletItemManager, ObjectNameUnit) ? ObjectNameUnit : null);
             ShowValue();
             RefreshUnit();
-            ApplyLook();
         }
 
         public void UnRegister()
         {
             _binder.Unbind();
-            _modified = false;
-            _invalid = false;
             ApplyLook();
         }
 
-        /// <summary>Writes the edited text into the item. An unparsable or refused value marks the field invalid.</summary>
+        /// <summary>Commits the pending edit of the item (an invalid text stays as it is).</summary>
         public void CommitParameterChange()
         {
-            if (!_modified || !_binder.IsBound || string.IsNullOrEmpty(ObjectNameText))
-            {
-                return;
-            }
-            object value;
-            ItemDefinition definition = _binder.Definition(ObjectNameText);
-            if (!ValueText.TryParse(_textBox.Text, definition, _binder.GetValue(ObjectNameText), _binder.Text, MinLimt, MaxLimt, out value))
-            {
-                SetInvalid();
-                return;
-            }
-            string before = _shownText;
-            string typed = _textBox.Text;
-            _modified = false;
-            GeneralCodes result = _binder.PutValue(ObjectNameText, value);
-            if (result != GeneralCodes.OK && result != GeneralCodes.NoValueChanged)
-            {
-                SetText(typed);
-                _modified = true;
-                SetInvalid();
-                return;
-            }
-            _invalid = false;
-            ShowValue();
-            ApplyLook();
-            _binder.ReportState(ObjectNameText, DataState.DATASTATUS_NORMAL);
-            if (before != _shownText)
-            {
-                _binder.ReportAudit(ObjectNameText, before, _shownText);
-            }
-        }
-
-        void IBoundControl.DiscardChanges()
-        {
-            bool wasModified = _modified;
-            _modified = false;
-            _invalid = false;
-            ShowValue();
-            ApplyLook();
-            if (wasModified)
-            {
-                _binder.ReportState(ObjectNameText, DataState.DATASTATUS_NORMAL);
-            }
+            _binder.Commit(SetPrecision);
         }
 
         #endregion
@@ -449,7 +376,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private void OnItemChanged(string name)
         {
-            if (name == ObjectNameText && !_modified)
+            if (name == ObjectNameText)
             {
                 ShowValue();
             }
@@ -459,40 +386,20 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        /// <summary>Shows the item's value (dropping an invalid text).</summary>
         private void ShowValue()
         {
-            if (!_binder.IsBound || string.IsNullOrEmpty(ObjectNameText))
+            _binder.Invalid = false;
+            ApplyLook();
+            if (_binder.IsBound && !string.IsNullOrEmpty(ObjectNameText))
             {
-                return;
+                SetText(_binder.Format(_binder.GetValue(ObjectNameText), ObjectNameText, SetPrecision));
             }
-            _shownText = ValueText.Format(_binder.GetValue(ObjectNameText), _binder.Definition(ObjectNameText), SetPrecision, _binder.Text);
-            SetText(_shownText);
         }
 
-        /// <summary>Unit: the unit item's value, else ObjectNameUnit as literal text, else the unit
-        /// resource, else CaptionUnit, else the unit of the value item's definition.</summary>
         private void RefreshUnit()
         {
-            string unit = _captionUnit;
-            if (_binder.IsBound)
-            {
-                if (!string.IsNullOrEmpty(ObjectNameUnit))
-                {
-                    unit = _binder.IsItem(ObjectNameUnit)
-                        ? ValueText.Format(_binder.GetValue(ObjectNameUnit), _binder.Definition(ObjectNameUnit), -1, _binder.Text)
-                        : ObjectNameUnit;
-                }
-                else if (!string.IsNullOrEmpty(UnitTextId))
-                {
-                    unit = _binder.Text(UnitTextId);
-                }
-                else if (string.IsNullOrEmpty(unit))
-                {
-                    ItemDefinition definition = _binder.Definition(ObjectNameText);
-                    unit = definition == null ? string.Empty : _binder.Text(definition.Unit);
-                }
-            }
-            _unit.Text = unit;
+            _unit.Text = _binder.UnitText(ObjectNameUnit, UnitTextId, _captionUnit, ObjectNameText);
         }
 
         private void SetText(string text)
@@ -508,35 +415,22 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        /// <summary>A typed text that parses and is valid is an edit of the item; any other text stays local, invalid.</summary>
         private void TextBoxTextChanged(object sender, EventArgs e)
         {
             if (_updating || !_binder.IsBound || string.IsNullOrEmpty(ObjectNameText))
             {
                 return;
             }
-            DataState before = ((IBoundControl)this).ModifiedState;
-            _modified = _textBox.Text != _shownText;
             object value;
-            _invalid = _modified && !ValueText.TryParse(_textBox.Text, _binder.Definition(ObjectNameText),
-                _binder.GetValue(ObjectNameText), _binder.Text, MinLimt, MaxLimt, out value);
+            _binder.SetValid(ValueText.TryParse(_textBox.Text, _binder.Definition(ObjectNameText), _binder.GetValue(ObjectNameText),
+                _binder.Text, MinLimt, MaxLimt, out value) && _binder.Edit(ObjectNameText, value));
             ApplyLook();
-            DataState after = ((IBoundControl)this).ModifiedState;
-            if (after != before)
-            {
-                _binder.ReportState(ObjectNameText, after);
-            }
-        }
-
-        private void SetInvalid()
-        {
-            _invalid = true;
-            ApplyLook();
-            _binder.ReportState(ObjectNameText, DataState.DATASTATUS_INVALIDDATAMODIFIED);
         }
 
         private void ApplyLook()
         {
-            _textBox.BackColor = _invalid ? InvalidColor : (_textBox.ReadOnly ? SystemColors.Control : _backColorControl);
+            _textBox.BackColor = _binder.Invalid ? InvalidColor : (_textBox.ReadOnly ? SystemColors.Control : _backColorControl);
         }
 
         protected override void Dispose(bool disposing)

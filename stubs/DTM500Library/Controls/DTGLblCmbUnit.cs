@@ -10,8 +10,8 @@ namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
     /// A caption label, a ComboBox listing the enumeration texts of one item (ObjectNameCombo) and a
-    /// unit label. Text is the text of the shown value; a selection is an edit of the value that
-    /// stays local until CommitParameterChange (or the handler's CommitDataChanges).
+    /// unit label. Text is the text of the shown value; a selection is an edit that goes into the
+    /// item at once (pending until CommitParameterChange or the handler's CommitDataChanges).
     /// </summary>
     public class DTGLblCmbUnit : UserControl, IRegUnregister, IBoundControl
     {
@@ -34,9 +34,6 @@ namespace DRAVEVIO.DTM500.Library
         private int _widthUnit = 50;
         private bool _editable = true;
         private bool _updating;
-        private bool _modified;
-        private bool _invalid;
-        private int _generation;
 
         public DTGLblCmbUnit()
         {
@@ -153,98 +150,32 @@ namespace DRAVEVIO.DTM500.Library
             get { return !string.IsNullOrEmpty(ObjectNameCombo) || !string.IsNullOrEmpty(ObjectNameUnit); }
         }
 
-        bool IBoundControl.IsBound
+        ItemBinder IBoundControl.Binder
         {
-            get { return _binder.IsBound; }
-        }
-
-        int IBoundControl.BindingGeneration
-        {
-            get { return _generation; }
-        }
-
-        DataState IBoundControl.ModifiedState
-        {
-            get
-            {
-                if (!_modified)
-                {
-                    return DataState.DATASTATUS_NORMAL;
-                }
-                return _invalid ? DataState.DATASTATUS_INVALIDDATAMODIFIED : DataState.DATASTATUS_VALIDDATAMODIFIED;
-            }
+            get { return _binder; }
         }
 
         /// <summary>Binds the combo to ObjectNameCombo (and the unit to ObjectNameUnit); registering
         /// again replaces the earlier binding.</summary>
         public void Register(IAppletItemManager appletItemManager, IResource parentResource)
         {
-            _generation++;
-            _modified = false;
-            _invalid = false;
-            string caption = ItemBinder.ResolveText(parentResource, LabelTextId);
-            if (!string.IsNullOrEmpty(LabelTextId) && caption != LabelTextId)
-            {
-                CaptionLabel = caption;
-            }
-            string unitName = ItemBinder.IsItem(appletItemManager, ObjectNameUnit) ? ObjectNameUnit : null;
+            CaptionLabel = ItemBinder.TextOr(parentResource, LabelTextId, CaptionLabel);
             _filled = false;
-            _binder.Bind(appletItemManager, parentResource, new[] { ObjectNameCombo, unitName });
+            _binder.Bind(appletItemManager, parentResource, ObjectNameCombo, ItemBinder.IsItem(appletItemManager, ObjectNameUnit) ? ObjectNameUnit : null);
             ShowValue();
             RefreshUnit();
-            ApplyLook();
         }
 
         public void UnRegister()
         {
             _binder.Unbind();
-            _modified = false;
-            _invalid = false;
             ApplyLook();
         }
 
-        /// <summary>Writes the selected enumeration value into the item; a refused value marks the field invalid.</summary>
+        /// <summary>Commits the pending edit of the item.</summary>
         public void CommitParameterChange()
         {
-            ComboEntry entry = _combo.SelectedItem as ComboEntry;
-            if (!_modified || !_binder.IsBound || entry == null || !entry.IsValue)
-            {
-                return;
-            }
-            string before = TextOfStoredValue();
-            _modified = false;
-            GeneralCodes result = _binder.PutValue(ObjectNameCombo, entry.Value);
-            if (result != GeneralCodes.OK && result != GeneralCodes.NoValueChanged)
-            {
-                Select(entry.Value);
-                _modified = true;
-                _invalid = true;
-                ApplyLook();
-                _binder.ReportState(ObjectNameCombo, DataState.DATASTATUS_INVALIDDATAMODIFIED);
-                return;
-            }
-            _invalid = false;
-            ShowValue();
-            ApplyLook();
-            _binder.ReportState(ObjectNameCombo, DataState.DATASTATUS_NORMAL);
-            string after = TextOfStoredValue();
-            if (before != after)
-            {
-                _binder.ReportAudit(ObjectNameCombo, before, after);
-            }
-        }
-
-        void IBoundControl.DiscardChanges()
-        {
-            bool wasModified = _modified;
-            _modified = false;
-            _invalid = false;
-            ShowValue();
-            ApplyLook();
-            if (wasModified)
-            {
-                _binder.ReportState(ObjectNameCombo, DataState.DATASTATUS_NORMAL);
-            }
+            _binder.Commit(-1);
         }
 
         #endregion
@@ -449,7 +380,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             base.OnParentChanged(e);
             // Texts resolved through a parent resource may have become available.
-            if (_binder.IsBound && !_modified)
+            if (_binder.IsBound && !_binder.Invalid)
             {
                 ShowValue();
                 RefreshUnit();
@@ -458,7 +389,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private void OnItemChanged(string name)
         {
-            if (name == ObjectNameCombo && !_modified)
+            if (name == ObjectNameCombo)
             {
                 ShowValue();
             }
@@ -472,6 +403,8 @@ namespace DRAVEVIO.DTM500.Library
         /// and selects the stored value.</summary>
         private void ShowValue()
         {
+            _binder.Invalid = false;
+            ApplyLook();
             if (!_binder.IsBound || string.IsNullOrEmpty(ObjectNameCombo))
             {
                 return;
@@ -496,7 +429,7 @@ namespace DRAVEVIO.DTM500.Library
                     else if (stored != null)
                     {
                         // No enumeration: the value itself is the only entry.
-                        _combo.Items.Add(new ComboEntry(stored, ValueText.Format(stored, definition, -1, _binder.Text), false));
+                        _combo.Items.Add(new ComboEntry(stored, _binder.Format(stored, ObjectNameCombo, -1), false));
                     }
                 }
                 finally
@@ -531,56 +464,26 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        private string TextOfStoredValue()
-        {
-            return ValueText.Format(_binder.GetValue(ObjectNameCombo), _binder.Definition(ObjectNameCombo), -1, _binder.Text);
-        }
-
         private void RefreshUnit()
         {
-            string unit = _captionUnit;
-            if (_binder.IsBound)
-            {
-                if (!string.IsNullOrEmpty(ObjectNameUnit))
-                {
-                    unit = _binder.IsItem(ObjectNameUnit)
-                        ? ValueText.Format(_binder.GetValue(ObjectNameUnit), _binder.Definition(ObjectNameUnit), -1, _binder.Text)
-                        : ObjectNameUnit;
-                }
-                else if (!string.IsNullOrEmpty(UnitTextId))
-                {
-                    unit = _binder.Text(UnitTextId);
-                }
-                else if (string.IsNullOrEmpty(unit))
-                {
-                    ItemDefinition definition = _binder.Definition(ObjectNameCombo);
-                    unit = definition == null ? string.Empty : _binder.Text(definition.Unit);
-                }
-            }
-            _unit.Text = unit;
+            _unit.Text = _binder.UnitText(ObjectNameUnit, UnitTextId, _captionUnit, ObjectNameCombo);
         }
 
+        /// <summary>A selected enumeration entry is an edit of the item; a refused one stays shown, invalid.</summary>
         private void ComboSelectedIndexChanged(object sender, EventArgs e)
         {
-            if (_updating || !_binder.IsBound || string.IsNullOrEmpty(ObjectNameCombo))
+            ComboEntry entry = _combo.SelectedItem as ComboEntry;
+            if (_updating || !_binder.IsBound || string.IsNullOrEmpty(ObjectNameCombo) || entry == null || !entry.IsValue)
             {
                 return;
             }
-            DataState before = ((IBoundControl)this).ModifiedState;
-            ComboEntry entry = _combo.SelectedItem as ComboEntry;
-            _modified = entry != null && !entry.Matches(_binder.GetValue(ObjectNameCombo));
-            _invalid = false;
+            _binder.SetValid(_binder.Edit(ObjectNameCombo, entry.Value));
             ApplyLook();
-            DataState after = ((IBoundControl)this).ModifiedState;
-            if (after != before)
-            {
-                _binder.ReportState(ObjectNameCombo, after);
-            }
         }
 
         private void ApplyLook()
         {
-            _combo.BackColor = _invalid ? InvalidColor : _backColorControl;
+            _combo.BackColor = _binder.Invalid ? InvalidColor : _backColorControl;
         }
 
         protected override void Dispose(bool disposing)

@@ -10,8 +10,9 @@ namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
     /// Editor of a user curve: up to MaxNoOfRows X/Y points, bound to the array items ObjectNameX and
-    /// ObjectNameY and the count item ObjectNamePointCount. Edits (typed, or handed in through
-    /// DisplayUserCurve) stay local until CommitParameterChange / the handler's CommitDataChanges.
+    /// ObjectNameY and the count item ObjectNamePointCount. A valid table (typed, or handed in through
+    /// DisplayUserCurve) goes into the items at once, pending until CommitParameterChange / the
+    /// handler's CommitDataChanges; an invalid one stays in the table, marked invalid.
     /// The Read/Write buttons raise ReadUserCurve/WriteUserCurve (Write commits first); Load raises
     /// OnImportAndLoadfromDB.
     /// </summary>
@@ -35,9 +36,6 @@ namespace DRAVEVIO.DTM500.Library
         private string _yAxisTitle = "Y";
         private int _maxNoOfRows = 6;
         private bool _updating;
-        private bool _modified;
-        private bool _invalid;
-        private int _generation;
 
         public DTGUserCurveNew()
         {
@@ -187,98 +185,30 @@ namespace DRAVEVIO.DTM500.Library
             get { return !string.IsNullOrEmpty(ObjectNameX) || !string.IsNullOrEmpty(ObjectNameY); }
         }
 
-        bool IBoundControl.IsBound
+        ItemBinder IBoundControl.Binder
         {
-            get { return _binder.IsBound; }
-        }
-
-        int IBoundControl.BindingGeneration
-        {
-            get { return _generation; }
-        }
-
-        DataState IBoundControl.ModifiedState
-        {
-            get
-            {
-                if (!_modified)
-                {
-                    return DataState.DATASTATUS_NORMAL;
-                }
-                return _invalid ? DataState.DATASTATUS_INVALIDDATAMODIFIED : DataState.DATASTATUS_VALIDDATAMODIFIED;
-            }
+            get { return _binder; }
         }
 
         public void Register(IAppletItemManager appletItemManager, IResource parentResource)
         {
-            _generation++;
-            _modified = false;
-            _invalid = false;
             _caption.Text = ItemBinder.ResolveText(parentResource, _captionId);
             _xTitle.Text = ItemBinder.ResolveText(parentResource, _xAxisTitle);
             _yTitle.Text = ItemBinder.ResolveText(parentResource, _yAxisTitle);
-            _binder.Bind(appletItemManager, parentResource, new[] { ObjectNameX, ObjectNameY, ObjectNamePointCount });
+            _binder.Bind(appletItemManager, parentResource, ObjectNameX, ObjectNameY, ObjectNamePointCount);
             ShowValue();
-            ApplyLook();
         }
 
         public void UnRegister()
         {
             _binder.Unbind();
-            _modified = false;
-            _invalid = false;
             ApplyLook();
         }
 
-        /// <summary>Writes the edited points into the X/Y items (and their count into the count item).</summary>
+        /// <summary>Commits the pending edits of the X/Y items and the count item.</summary>
         public void CommitParameterChange()
         {
-            if (!_modified || !_binder.IsBound)
-            {
-                return;
-            }
-            double[] xs;
-            double[] ys;
-            if (!TryReadPoints(out xs, out ys))
-            {
-                SetInvalid();
-                return;
-            }
-            string before = PointsText(StoredArray(ObjectNameX), StoredArray(ObjectNameY));
-            _modified = false;
-            bool ok = Put(ObjectNameX, xs) & Put(ObjectNameY, ys);
-            if (!string.IsNullOrEmpty(ObjectNamePointCount))
-            {
-                ok &= Put(ObjectNamePointCount, xs.Length);
-            }
-            if (!ok)
-            {
-                _modified = true;
-                SetInvalid();
-                return;
-            }
-            _invalid = false;
-            ShowValue();
-            ApplyLook();
-            _binder.ReportState(ObjectNameX, DataState.DATASTATUS_NORMAL);
-            string after = PointsText(xs, ys);
-            if (before != after)
-            {
-                _binder.ReportAudit(string.IsNullOrEmpty(ObjectNameX) ? ObjectNameY : ObjectNameX, before, after);
-            }
-        }
-
-        void IBoundControl.DiscardChanges()
-        {
-            bool wasModified = _modified;
-            _modified = false;
-            _invalid = false;
-            ShowValue();
-            ApplyLook();
-            if (wasModified)
-            {
-                _binder.ReportState(ObjectNameX, DataState.DATASTATUS_NORMAL);
-            }
+            _binder.Commit(-1);
         }
 
         #endregion
@@ -350,14 +280,17 @@ namespace DRAVEVIO.DTM500.Library
 
         private void OnItemChanged(string name)
         {
-            if (!_modified && (name == ObjectNameX || name == ObjectNameY || name == ObjectNamePointCount))
+            if (name == ObjectNameX || name == ObjectNameY || name == ObjectNamePointCount)
             {
                 ShowValue();
             }
         }
 
+        /// <summary>Shows the items' points (dropping an invalid table).</summary>
         private void ShowValue()
         {
+            _binder.Invalid = false;
+            ApplyLook();
             if (!_binder.IsBound)
             {
                 return;
@@ -398,23 +331,18 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        /// <summary>A valid table is an edit of the X/Y items and the count item; an invalid one stays local.</summary>
         private void CellChanged(object sender, EventArgs e)
         {
             if (_updating || !_binder.IsBound)
             {
                 return;
             }
-            DataState before = ((IBoundControl)this).ModifiedState;
-            _modified = true;
             double[] xs;
             double[] ys;
-            _invalid = !TryReadPoints(out xs, out ys);
+            _binder.SetValid(TryReadPoints(out xs, out ys)
+                && _binder.Edit(ObjectNameX, xs) && _binder.Edit(ObjectNameY, ys) && _binder.Edit(ObjectNamePointCount, xs.Length));
             ApplyLook();
-            DataState after = ((IBoundControl)this).ModifiedState;
-            if (after != before)
-            {
-                _binder.ReportState(ObjectNameX, after);
-            }
         }
 
         /// <summary>Reads the filled rows (from the top; an empty row ends the curve) and checks
@@ -499,37 +427,17 @@ namespace DRAVEVIO.DTM500.Library
             return numbers.ToArray();
         }
 
-        private bool Put(string name, object value)
-        {
-            if (string.IsNullOrEmpty(name))
-            {
-                return true;
-            }
-            GeneralCodes result = _binder.PutValue(name, value);
-            return result == GeneralCodes.OK || result == GeneralCodes.NoValueChanged;
-        }
-
-        private static string PointsText(double[] xs, double[] ys)
-        {
-            List<string> points = new List<string>();
-            for (int i = 0; i < Math.Min(xs.Length, ys.Length); i++)
-            {
-                points.Add("(" + xs[i].ToString(CultureInfo.InvariantCulture) + ";" + ys[i].ToString(CultureInfo.InvariantCulture) + ")");
-            }
-            return string.Join(" ", points.ToArray());
-        }
-
         private void OnReadClick()
         {
             // Reading replaces the table with the device's curve, so local edits are dropped.
-            ((IBoundControl)this).DiscardChanges();
+            _binder.Discard();
             Raise(ReadUserCurve);
         }
 
         private void OnWriteClick()
         {
             CommitParameterChange();
-            if (_modified)
+            if (_binder.Invalid)
             {
                 return;
             }
@@ -544,22 +452,15 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        private void SetInvalid()
-        {
-            _invalid = true;
-            ApplyLook();
-            _binder.ReportState(ObjectNameX, DataState.DATASTATUS_INVALIDDATAMODIFIED);
-        }
-
         private void ApplyLook()
         {
             foreach (TextBox box in _xBoxes)
             {
-                box.BackColor = _invalid ? InvalidColor : SystemColors.Window;
+                box.BackColor = _binder.Invalid ? InvalidColor : SystemColors.Window;
             }
             foreach (TextBox box in _yBoxes)
             {
-                box.BackColor = _invalid ? InvalidColor : SystemColors.Window;
+                box.BackColor = _binder.Invalid ? InvalidColor : SystemColors.Window;
             }
         }
 

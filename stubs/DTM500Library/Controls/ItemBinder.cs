@@ -8,20 +8,13 @@ using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    /// <summary>What DTGCtrlItemHandler needs of a data-bound DTG control.</summary>
+    /// <summary>What DTGCtrlItemHandler and AutoBinding need of a data-bound DTG control.</summary>
     internal interface IBoundControl : IRegUnregister
     {
         /// <summary>True when at least one ObjectName* property names an item.</summary>
         bool HasObjectName { get; }
 
-        bool IsBound { get; }
-
-        /// <summary>Counts the Register calls, so an owner can tell whether its binding is still the current one.</summary>
-        int BindingGeneration { get; }
-
-        void DiscardChanges();
-
-        DataState ModifiedState { get; }
+        ItemBinder Binder { get; }
     }
 
     /// <summary>A DTG control whose fixed texts are resource keys (buttons, header, status bar).</summary>
@@ -33,7 +26,9 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// The IView of one DTG control. Bind registers it with the applet item manager; in
     /// SetAppletItemManagRef it creates the view's DTGSVItems and registers the item names; a
-    /// NotifyChanged for one of them calls the control back on its own thread.
+    /// NotifyChanged for one of them calls the control back on its own thread. A user's edit goes
+    /// into the store at once (pending until Commit, undone by Discard); a text the control cannot
+    /// store stays local and makes the control Invalid.
     /// </summary>
     internal sealed class ItemBinder : IView
     {
@@ -43,6 +38,8 @@ namespace DRAVEVIO.DTM500.Library
         private IAppletItemManager _mgr;
         private DTGSVItems _items;
         private IResource _resource;
+        private DataState _reported;
+        private string _editing;
 
         internal ItemBinder(Control owner, Action<string> changed)
         {
@@ -53,6 +50,39 @@ namespace DRAVEVIO.DTM500.Library
         internal bool IsBound
         {
             get { return _items != null; }
+        }
+
+        /// <summary>Counts the Bind calls, so an owner can tell whether its binding is still the current one.</summary>
+        internal int Generation { get; private set; }
+
+        /// <summary>The control shows a text of its own that is not in the store (does not parse or was refused).</summary>
+        internal bool Invalid { get; set; }
+
+        /// <summary>INVALIDDATAMODIFIED when Invalid, else VALIDDATAMODIFIED while a bound item has a
+        /// pending edit, else NORMAL.</summary>
+        internal DataState ModifiedState
+        {
+            get
+            {
+                if (Invalid)
+                {
+                    return DataState.DATASTATUS_INVALIDDATAMODIFIED;
+                }
+                AppletItemManager store = Store;
+                foreach (string name in _names)
+                {
+                    if (store != null && store.IsEditPending(name))
+                    {
+                        return DataState.DATASTATUS_VALIDDATAMODIFIED;
+                    }
+                }
+                return DataState.DATASTATUS_NORMAL;
+            }
+        }
+
+        private AppletItemManager Store
+        {
+            get { return _items == null ? null : _items.Store; }
         }
 
         /// <summary>The resource given to Register, else the nearest parent control that is one.</summary>
@@ -89,9 +119,11 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>Registers the view for <paramref name="names"/> (replacing an earlier binding).</summary>
-        internal void Bind(IAppletItemManager mgr, IResource resource, IEnumerable<string> names)
+        internal void Bind(IAppletItemManager mgr, IResource resource, params string[] names)
         {
             Unbind();
+            Generation++;
+            _reported = DataState.DATASTATUS_NORMAL;
             _resource = resource;
             _names.Clear();
             foreach (string name in names)
@@ -116,6 +148,7 @@ namespace DRAVEVIO.DTM500.Library
 
         internal void Unbind()
         {
+            Invalid = false;
             IAppletItemManager mgr = _mgr;
             _mgr = null;
             if (mgr != null)
@@ -141,15 +174,119 @@ namespace DRAVEVIO.DTM500.Library
             return _items == null || string.IsNullOrEmpty(name) ? null : _items.GetItemCurrentValue(name);
         }
 
-        internal GeneralCodes PutValue(string name, object value)
+        /// <summary>A user's edit: into the item at once, pending until Commit; true when stored (or
+        /// no item is named). The control already shows the value, so the notification of this
+        /// item during the edit is skipped: the text being typed stays as it is.</summary>
+        internal bool Edit(string name, object value)
         {
-            return _items == null ? GeneralCodes.Failed : _items.PutItemValue(name, value);
+            if (string.IsNullOrEmpty(name))
+            {
+                return true;
+            }
+            AppletItemManager store = Store;
+            _editing = name;
+            try
+            {
+                return store != null && store.EditValue(name, value) == GeneralCodes.OK;
+            }
+            finally
+            {
+                _editing = null;
+            }
+        }
+
+        /// <summary>After a user's change: false keeps the control's text local and marks it invalid.</summary>
+        internal void SetValid(bool valid)
+        {
+            Invalid = !valid;
+            ReportState();
+        }
+
+        /// <summary>Commits the pending edits of the bound items; each changed value goes to the audit trail.</summary>
+        internal void Commit(int precision)
+        {
+            AppletItemManager store = Store;
+            if (store == null)
+            {
+                return;
+            }
+            foreach (string name in _names)
+            {
+                if (store.IsEditPending(name))
+                {
+                    string from = Format(store.GetValueBeforeEdit(name), name, precision);
+                    string to = Format(GetValue(name), name, precision);
+                    store.CommitEdit(name);
+                    if (from != to)
+                    {
+                        ReportAudit(name, from, to);
+                    }
+                }
+            }
+            ReportState();
+        }
+
+        /// <summary>Drops the pending edits of the bound items (the store notifies the views of the
+        /// values that come back) and an invalid text of the control.</summary>
+        internal void Discard()
+        {
+            AppletItemManager store = Store;
+            if (store == null)
+            {
+                return;
+            }
+            foreach (string name in _names)
+            {
+                store.DiscardEdit(name);
+            }
+            if (Invalid)
+            {
+                _changed(_names[0]);
+            }
+            ReportState();
+        }
+
+        /// <summary>Text of a bound item's value (see ValueText.Format).</summary>
+        internal string Format(object value, string name, int precision)
+        {
+            return ValueText.Format(value, Definition(name), precision, Text);
+        }
+
+        /// <summary>Unit text: the unit item's value, else <paramref name="unitName"/> as literal text,
+        /// else the unit resource, else <paramref name="captionUnit"/>, else the unit of the value item.</summary>
+        internal string UnitText(string unitName, string unitTextId, string captionUnit, string valueName)
+        {
+            if (!IsBound)
+            {
+                return captionUnit;
+            }
+            if (!string.IsNullOrEmpty(unitName))
+            {
+                return IsItem(unitName) ? Format(GetValue(unitName), unitName, -1) : unitName;
+            }
+            if (!string.IsNullOrEmpty(unitTextId))
+            {
+                return Text(unitTextId);
+            }
+            if (!string.IsNullOrEmpty(captionUnit))
+            {
+                return captionUnit;
+            }
+            ItemDefinition definition = Definition(valueName);
+            return definition == null ? string.Empty : Text(definition.Unit);
         }
 
         /// <summary>Text of a resource key; the key itself when there is no resource or no text.</summary>
         internal string Text(string key)
         {
             return ResolveText(Resource, key);
+        }
+
+        /// <summary>Text of a resource key; <paramref name="fallback"/> when there is no key or no text for it.</summary>
+        internal static string TextOr(IResource resource, string key, string fallback)
+        {
+            string text = ResolveText(resource, key);
+            return string.IsNullOrEmpty(key) || text == key ? fallback : text;
         }
 
         internal static string ResolveText(IResource resource, string key)
@@ -170,24 +307,27 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        internal void ReportState(string objectName, DataState state)
+        /// <summary>Tells the resource the control's ModifiedState (for its first item) when it changed.</summary>
+        private void ReportState()
         {
+            DataState state = ModifiedState;
             IResource resource = Resource;
-            if (resource == null || string.IsNullOrEmpty(objectName))
+            if (state == _reported || resource == null || _names.Count == 0)
             {
                 return;
             }
+            _reported = state;
             try
             {
-                resource.UpdateParameterDataState(objectName, state);
+                resource.UpdateParameterDataState(_names[0], state);
             }
             catch (Exception ex)
             {
-                System.Diagnostics.Trace.WriteLine("UpdateParameterDataState " + objectName + ": " + ex.Message);
+                System.Diagnostics.Trace.WriteLine("UpdateParameterDataState " + _names[0] + ": " + ex.Message);
             }
         }
 
-        internal void ReportAudit(string objectName, string from, string to)
+        private void ReportAudit(string objectName, string from, string to)
         {
             IResource resource = Resource;
             if (resource == null)
@@ -246,7 +386,7 @@ namespace DRAVEVIO.DTM500.Library
                 return ViewResult.OK;
             }
             DTGSVItem item = _items.GetItemByHandle(lAppletItemHandle);
-            if (item == null)
+            if (item == null || item.ItemName == _editing)
             {
                 return ViewResult.OK;
             }
@@ -504,7 +644,7 @@ namespace DRAVEVIO.DTM500.Library
             foreach (IBoundControl control in bound)
             {
                 control.Register(store, view as IResource);
-                registrations.Add(new KeyValuePair<IBoundControl, int>(control, control.BindingGeneration));
+                registrations.Add(new KeyValuePair<IBoundControl, int>(control, control.Binder.Generation));
             }
             BoundByView.Remove(view);
             BoundByView.Add(view, registrations);
@@ -521,7 +661,7 @@ namespace DRAVEVIO.DTM500.Library
             foreach (KeyValuePair<IBoundControl, int> registration in registrations)
             {
                 // A control registered again since (by a handler or its page) keeps that binding.
-                if (registration.Key.BindingGeneration == registration.Value)
+                if (registration.Key.Binder.Generation == registration.Value)
                 {
                     registration.Key.UnRegister();
                 }
@@ -537,7 +677,7 @@ namespace DRAVEVIO.DTM500.Library
                     continue;
                 }
                 IBoundControl control = child as IBoundControl;
-                if ((child is DTGLblCmbUnit || child is DTGLabel) && control.HasObjectName && !control.IsBound)
+                if ((child is DTGLblCmbUnit || child is DTGLabel) && control.HasObjectName && !control.Binder.IsBound)
                 {
                     bound.Add(control);
                 }

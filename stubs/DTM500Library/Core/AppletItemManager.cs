@@ -8,8 +8,10 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// The one item store of a DTM: item name -> handle, value, previous value and "edited" flag.
     /// Items of Items.xml exist from the start; other names (private items) are created on first
-    /// use. Registered views are notified of value changes. Also holds the records, sequences and
-    /// menus of the DTM. Not thread-safe: call it from the thread that owns the views.
+    /// use. Registered views are notified of value changes. A control's edit (EditValue) is in the
+    /// value at once and stays pending until CommitEdit; DiscardEdit restores the value from before
+    /// it. Also holds the records, sequences and menus of the DTM. Not thread-safe: call it from the
+    /// thread that owns the views.
     /// </summary>
     public class AppletItemManager : IAppletItemManager
     {
@@ -74,6 +76,9 @@ namespace DRAVEVIO.DTM500.Library
         {
             get { return _menus; }
         }
+
+        /// <summary>The sequence objects the views registered (DTGSequenceManager.RegisterSequence).</summary>
+        internal List<DTGSequence> RegisteredSequences { get; } = new List<DTGSequence>();
 
         /// <summary>Connection state last passed to DTGMenuManager.EnableDisableMenus.</summary>
         internal ConnectState MenuConnectState { get; set; }
@@ -319,7 +324,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.Failed;
             }
-            return Put(GetOrCreate(name, null), value);
+            return Put(GetOrCreate(name, null), value, false);
         }
 
         internal GeneralCodes PutValue(int handle, object value)
@@ -329,7 +334,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.Failed;
             }
-            return Put(slot, value);
+            return Put(slot, value, false);
         }
 
         /// <summary>A value from the device or the frame: no checks, clears the edited flag and
@@ -352,6 +357,7 @@ namespace DRAVEVIO.DTM500.Library
             slot.Value = ItemValues.Copy(stored);
             slot.DeviceValue = ItemValues.Copy(stored);
             slot.Dirty = false;
+            slot.EditPending = false;
             Notify(slot, 0);
         }
 
@@ -362,8 +368,61 @@ namespace DRAVEVIO.DTM500.Library
             if (name != null && _itemsByName.TryGetValue(name, out slot))
             {
                 slot.Dirty = false;
+                slot.EditPending = false;
                 slot.DeviceValue = ItemValues.Copy(slot.Value);
             }
+        }
+
+        /// <summary>A user's edit in a control: checked and stored like a put, and pending until
+        /// CommitEdit or DiscardEdit.</summary>
+        internal GeneralCodes EditValue(string name, object value)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return GeneralCodes.Failed;
+            }
+            return Put(GetOrCreate(name, null), value, true);
+        }
+
+        /// <summary>The pending edit of the item becomes a normal (committed) change.</summary>
+        internal void CommitEdit(string name)
+        {
+            ItemSlot slot;
+            if (name != null && _itemsByName.TryGetValue(name, out slot))
+            {
+                slot.EditPending = false;
+            }
+        }
+
+        /// <summary>Drops the pending edit: the value and edited flag from before it come back.</summary>
+        internal void DiscardEdit(string name)
+        {
+            ItemSlot slot;
+            if (name == null || !_itemsByName.TryGetValue(name, out slot) || !slot.EditPending)
+            {
+                return;
+            }
+            slot.EditPending = false;
+            slot.Dirty = slot.DirtyBeforeEdit;
+            if (!ItemValues.AreEqual(slot.Value, slot.ValueBeforeEdit))
+            {
+                slot.OldValue = slot.Value;
+                slot.Value = slot.ValueBeforeEdit;
+                Notify(slot, 0);
+            }
+        }
+
+        internal bool IsEditPending(string name)
+        {
+            ItemSlot slot;
+            return name != null && _itemsByName.TryGetValue(name, out slot) && slot.EditPending;
+        }
+
+        /// <summary>The value from before the pending edit.</summary>
+        internal object GetValueBeforeEdit(string name)
+        {
+            ItemSlot slot;
+            return name != null && _itemsByName.TryGetValue(name, out slot) ? ItemValues.Copy(slot.ValueBeforeEdit) : null;
         }
 
         internal bool IsSequenceName(string name)
@@ -386,7 +445,7 @@ namespace DRAVEVIO.DTM500.Library
 
         #region private
 
-        private GeneralCodes Put(ItemSlot slot, object value)
+        private GeneralCodes Put(ItemSlot slot, object value, bool edit)
         {
             object stored = value;
             ItemDefinition definition = GetDefinition(slot.Name);
@@ -401,6 +460,12 @@ namespace DRAVEVIO.DTM500.Library
             if (ItemValues.AreEqual(slot.Value, stored))
             {
                 return GeneralCodes.OK;
+            }
+            if (edit && !slot.EditPending)
+            {
+                slot.EditPending = true;
+                slot.ValueBeforeEdit = slot.Value;
+                slot.DirtyBeforeEdit = slot.Dirty;
             }
             slot.OldValue = slot.Value;
             slot.Value = ItemValues.Copy(stored);
@@ -507,6 +572,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 slot.Views.Remove(viewHandle);
             }
+            RegisteredSequences.RemoveAll(sequence => sequence.ViewHandle == viewHandle);
         }
 
         private sealed class ItemSlot
@@ -517,6 +583,9 @@ namespace DRAVEVIO.DTM500.Library
             public object OldValue;
             public object DeviceValue;
             public bool Dirty;
+            public bool EditPending;
+            public object ValueBeforeEdit;
+            public bool DirtyBeforeEdit;
             public readonly HashSet<int> Views = new HashSet<int>();
         }
 

@@ -18,7 +18,8 @@ namespace DRAVEVIO.DTM500.Library
     /// A sequence of the DTM (Sequences.xml): first its write records, then its read records.
     /// Force runs it synchronously on the caller's thread: WriteActive (if it has write records),
     /// the write records, ReadActive (if it has read records), the read records, then Idle.
-    /// Every state continues by itself unless DOAction(Abort) was given.
+    /// Every state continues by itself unless DOAction(Abort) was given. The states reach every
+    /// view that registered a sequence of that name, the forcing one first.
     /// </summary>
     public class DTGSequence
     {
@@ -26,11 +27,15 @@ namespace DRAVEVIO.DTM500.Library
 
         private readonly AppletItemManager _store;
 
-        internal DTGSequence(AppletItemManager store, string identifier)
+        internal DTGSequence(AppletItemManager store, string identifier, int viewHandle = 0)
         {
             _store = store;
             Identifier = identifier;
+            ViewHandle = viewHandle;
         }
+
+        /// <summary>The view whose sequence manager registered it (0 for none).</summary>
+        internal int ViewHandle { get; private set; }
 
         public event EventHandler<SequenceStateEventArgs> SequenceStateChanged;
 
@@ -111,6 +116,18 @@ namespace DRAVEVIO.DTM500.Library
 
         private void Raise(Sequence state)
         {
+            RaiseOwn(state);
+            foreach (DTGSequence other in _store.RegisteredSequences.ToArray())
+            {
+                if (other != this && other.Identifier == Identifier)
+                {
+                    other.RaiseOwn(state);
+                }
+            }
+        }
+
+        private void RaiseOwn(Sequence state)
+        {
             EventHandler<SequenceStateEventArgs> handler = SequenceStateChanged;
             if (handler == null)
             {
@@ -131,11 +148,13 @@ namespace DRAVEVIO.DTM500.Library
     public class DTGSequenceManager
     {
         private readonly AppletItemManager _store;
+        private readonly int _viewHandle;
         private readonly Dictionary<string, DTGSequence> _registered = new Dictionary<string, DTGSequence>();
 
         public DTGSequenceManager(DTGSVItems items)
         {
             _store = items == null ? null : items.Store;
+            _viewHandle = items == null ? 0 : items.ViewHandle;
         }
 
         /// <summary>The sequence object for <paramref name="name"/>, null if the DTM has no such sequence.</summary>
@@ -149,8 +168,9 @@ namespace DRAVEVIO.DTM500.Library
             DTGSequence sequence;
             if (!_registered.TryGetValue(name, out sequence))
             {
-                sequence = new DTGSequence(_store, name);
+                sequence = new DTGSequence(_store, name, _viewHandle);
                 _registered[name] = sequence;
+                _store.RegisteredSequences.Add(sequence);
             }
             return sequence;
         }
@@ -163,9 +183,11 @@ namespace DRAVEVIO.DTM500.Library
 
         public void UnRegisterSequence(string name)
         {
-            if (name != null)
+            DTGSequence sequence;
+            if (name != null && _registered.TryGetValue(name, out sequence))
             {
                 _registered.Remove(name);
+                _store.RegisteredSequences.Remove(sequence);
             }
         }
     }
