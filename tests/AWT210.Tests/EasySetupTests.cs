@@ -21,13 +21,13 @@ namespace AWT210.Tests
                 string closed = null;
                 harness.Dtm.CloseRequested += (sender, invokeId) => closed = invokeId;
                 Control wizard = OpenEasySetup(harness);
-                Pick(wizard, "cmbSensorType2", "pH");
+                FrameHarness.Pick(Page(wizard), "cmbSensorType2", "pH");
                 Click(wizard, "btnNext");
                 Assert.Equal("EasySetuppH", Page(wizard).Name);
-                Pick(wizard, "cmbHart_numberRquestPream1", "Redox (ORP)");
-                Enter(wizard, "ManualTemp", "30");
+                FrameHarness.Pick(Page(wizard), "cmbHart_numberRquestPream1", "Redox (ORP)");
+                FrameHarness.Field(Page(wizard), "ManualTemp").Text = "30";
                 Click(wizard, "btnNext");
-                Enter(wizard, "txtHARTTag1", "PH-TAG");
+                FrameHarness.Field(Page(wizard), "txtHARTTag1").Text = "PH-TAG";
                 Click(wizard, "btnFinish");
 
                 Assert.Equal(112L, harness.Device.GetValue("MeasurementPh_analyzerTypePh"));
@@ -43,12 +43,12 @@ namespace AWT210.Tests
             using (FrameHarness harness = new FrameHarness())
             {
                 Control wizard = OpenEasySetup(harness);
-                Pick(wizard, "cmbSensorType2", "Conductivity EC");
+                FrameHarness.Pick(Page(wizard), "cmbSensorType2", "Conductivity EC");
                 Click(wizard, "btnNext");
                 Assert.Equal("EasySetupEC", Page(wizard).Name);
-                Pick(wizard, "SensorGroup", "Group B (low range)");
+                FrameHarness.Pick(Page(wizard), "SensorGroup", "Group B (low range)");
                 Click(wizard, "btnNext");
-                Enter(wizard, "txtHARTDescriptor1", "EC PROBE");
+                FrameHarness.Field(Page(wizard), "txtHARTDescriptor1").Text = "EC PROBE";
                 Click(wizard, "btnFinish");
 
                 Assert.Equal(1L, harness.Device.GetValue("MeasurementEc_sensorGroup"));
@@ -63,13 +63,13 @@ namespace AWT210.Tests
             using (FrameHarness harness = new FrameHarness())
             {
                 Control wizard = OpenEasySetup(harness);
-                Pick(wizard, "cmbSensorType2", "Conductivity TC");
+                FrameHarness.Pick(Page(wizard), "cmbSensorType2", "Conductivity TC");
                 Click(wizard, "btnNext");
                 Assert.Equal("EasySetupTC", Page(wizard).Name);
-                Pick(wizard, "MeasurementType", "Concentration");
-                Pick(wizard, "TemperatureUnit", "°F");
+                FrameHarness.Pick(Page(wizard), "MeasurementType", "Concentration");
+                FrameHarness.Pick(Page(wizard), "TemperatureUnit", "°F");
                 Click(wizard, "btnNext");
-                Enter(wizard, "txtMessage1", "TC LOOP 4");
+                FrameHarness.Field(Page(wizard), "txtMessage1").Text = "TC LOOP 4";
                 Click(wizard, "btnFinish");
 
                 Assert.Equal(117L, harness.Device.GetValue("MEASUREMENTTC_analyzerTypeTc"));
@@ -84,18 +84,18 @@ namespace AWT210.Tests
             using (FrameHarness harness = new FrameHarness())
             {
                 Control wizard = OpenEasySetup(harness);
-                Pick(wizard, "cmbSensorType2", "Conductivity TE");
+                FrameHarness.Pick(Page(wizard), "cmbSensorType2", "Conductivity TE");
                 Click(wizard, "btnNext");
                 Assert.Equal("EasySetupTE", Page(wizard).Name);
-                Pick(wizard, "MeasurementType", "Concentration");
-                Enter(wizard, "CellConstant", "2.5");
+                FrameHarness.Pick(Page(wizard), "MeasurementType", "Concentration");
+                FrameHarness.Field(Page(wizard), "CellConstant").Text = "2.5";
                 Click(wizard, "btnNext");
                 Click(wizard, "btnBack");
                 // The committed concentration type shows the user curve.
                 Assert.True(Find(wizard, "userCurveUserDefTCCurve1").Visible);
-                FillCurve(wizard, "userCurveUserDefTCCurve1", "0 100", "200 1", "400 3");
+                FrameHarness.FillCurve(Page(wizard), "userCurveUserDefTCCurve1", "0 100", "200 1", "400 3");
                 Click(wizard, "btnNext");
-                Enter(wizard, "txtDeviceAddress1", "5");
+                FrameHarness.Field(Page(wizard), "txtDeviceAddress1").Text = "5";
                 Click(wizard, "btnFinish");
 
                 Assert.Equal(117L, harness.Device.GetValue("MeasurementTe_analyzerTypeTe"));
@@ -114,12 +114,12 @@ namespace AWT210.Tests
             {
                 Control wizard = OpenEasySetup(harness);
                 Assert.False(Find(wizard, "btnBack").Enabled);
-                Pick(wizard, "cmbSensorType2", "Conductivity TE");
+                FrameHarness.Pick(Page(wizard), "cmbSensorType2", "Conductivity TE");
                 Click(wizard, "btnNext");
                 Assert.Equal("EasySetupTE", Page(wizard).Name);
                 Click(wizard, "btnBack");
                 Assert.Equal("EasySetupDeviceType", Page(wizard).Name);
-                Pick(wizard, "cmbSensorType2", "Conductivity TC");
+                FrameHarness.Pick(Page(wizard), "cmbSensorType2", "Conductivity TC");
                 Click(wizard, "btnNext");
                 Assert.Equal("EasySetupTC", Page(wizard).Name);
                 Click(wizard, "btnNext");
@@ -139,11 +139,11 @@ namespace AWT210.Tests
                 object sensorGroup = harness.Device.GetValue("MeasurementEc_sensorGroup");
                 object tag = harness.Device.GetValue("hart_tag");
                 Control wizard = OpenEasySetup(harness);
-                Pick(wizard, "cmbSensorType2", "Conductivity EC");
+                FrameHarness.Pick(Page(wizard), "cmbSensorType2", "Conductivity EC");
                 Click(wizard, "btnNext");
-                Pick(wizard, "SensorGroup", "Group B (low range)");
+                FrameHarness.Pick(Page(wizard), "SensorGroup", "Group B (low range)");
                 Click(wizard, "btnNext");
-                Enter(wizard, "txtHARTTag1", "CANCELLED");
+                FrameHarness.Field(Page(wizard), "txtHARTTag1").Text = "CANCELLED";
                 Click(wizard, "btnCancel");
 
                 Assert.NotNull(closed);
@@ -172,30 +172,6 @@ namespace AWT210.Tests
         private static void Click(Control wizard, string button)
         {
             FrameHarness.Find<Button>(wizard, button).PerformClick();
-        }
-
-        private static void Pick(Control wizard, string combo, string text)
-        {
-            ComboBox box = FrameHarness.Find<Control>(Page(wizard), combo).Controls.OfType<ComboBox>().Single();
-            box.SelectedItem = box.Items.Cast<object>().Single(item => item.ToString() == text);
-        }
-
-        private static void Enter(Control wizard, string field, string text)
-        {
-            FrameHarness.Find<Control>(Page(wizard), field).Controls.OfType<TextBox>().Single().Text = text;
-        }
-
-        /// <summary>Types the points ("x y") into the first rows of the curve table and clears the rest.</summary>
-        private static void FillCurve(Control wizard, string curve, params string[] points)
-        {
-            TextBox[] cells = FrameHarness.Find<Control>(Page(wizard), curve).Controls.OfType<Panel>().Single()
-                .Controls.OfType<TextBox>().ToArray();
-            for (int row = 0; row < cells.Length / 2; row++)
-            {
-                string[] point = row < points.Length ? points[row].Split(' ') : new[] { string.Empty, string.Empty };
-                cells[2 * row].Text = point[0];
-                cells[2 * row + 1].Text = point[1];
-            }
         }
     }
 }

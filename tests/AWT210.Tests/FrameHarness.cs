@@ -65,10 +65,32 @@ namespace AWT210.Tests
         /// </summary>
         internal void Login(Control extras, string levelText, string password)
         {
-            ComboBox levels = Find<Control>(extras, "cmdHartAceessCodes").Controls.OfType<ComboBox>().Single();
-            levels.SelectedItem = levels.Items.Cast<object>().Single(item => item.ToString() == levelText);
+            Pick(extras, "cmdHartAceessCodes", levelText);
             Password = password;
             Find<Button>(extras, "btnSetPassword").PerformClick();
+        }
+
+        internal static TextBox Field(Control parent, string name)
+        {
+            return Find<Control>(parent, name).Controls.OfType<TextBox>().Single();
+        }
+
+        internal static void Pick(Control parent, string name, string text)
+        {
+            ComboBox box = Find<Control>(parent, name).Controls.OfType<ComboBox>().Single();
+            box.SelectedItem = box.Items.Cast<object>().Single(item => item.ToString() == text);
+        }
+
+        /// <summary>Types the points ("x y") into the first rows of the curve table and clears the rest.</summary>
+        internal static void FillCurve(Control parent, string curve, params string[] points)
+        {
+            TextBox[] cells = Find<Control>(parent, curve).Controls.OfType<Panel>().Single().Controls.OfType<TextBox>().ToArray();
+            for (int row = 0; row < cells.Length / 2; row++)
+            {
+                string[] point = row < points.Length ? points[row].Split(' ') : new[] { string.Empty, string.Empty };
+                cells[2 * row].Text = point[0];
+                cells[2 * row + 1].Text = point[1];
+            }
         }
 
         public void Dispose()
