@@ -41,6 +41,24 @@ namespace AWT210.Tests
         }
 
         [Fact]
+        public void OkDownloadsTheBoardsListAndCloses()
+        {
+            using (FrameHarness harness = new FrameHarness())
+            {
+                string closed = null;
+                harness.Dtm.CloseRequested += (sender, invokeId) => closed = invokeId;
+                harness.Device.SetValue("FrontEndInterface_frontEndBoardType", 2);
+                Control view = Open(harness, true);
+                Tool(view, "Device");
+                FrameHarness.Pick(view, "cmbSensorGroup1", "Group B (low range)");
+                Press(view, "OK");
+
+                Assert.Equal(1L, harness.Device.GetValue("MeasurementEc_sensorGroup"));
+                Assert.NotNull(closed);
+            }
+        }
+
+        [Fact]
         public void BoardPickedOfflineDecidesTheSensorPage()
         {
             using (FrameHarness harness = new FrameHarness())
