@@ -88,7 +88,7 @@ namespace AWT210DTM
             this.txtCurrentOutput2.RegisterStatusText = false;
             this.txtCurrentOutput2.RegisterStatusUnit = false;
             this.txtCurrentOutput2.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtCurrentOutput2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ICO_UPLOAD;
+            this.txtCurrentOutput2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtCurrentOutput2.SetPrecision = -1;
             this.txtCurrentOutput2.ShowIcon = true;
             this.txtCurrentOutput2.Size = new System.Drawing.Size(331, 20);
@@ -141,7 +141,7 @@ namespace AWT210DTM
             this.txtCurrentOutputFromDevice1.RegisterStatusText = false;
             this.txtCurrentOutputFromDevice1.RegisterStatusUnit = false;
             this.txtCurrentOutputFromDevice1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtCurrentOutputFromDevice1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ICO_UPLOAD;
+            this.txtCurrentOutputFromDevice1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtCurrentOutputFromDevice1.SetPrecision = 3;
             this.txtCurrentOutputFromDevice1.ShowIcon = true;
             this.txtCurrentOutputFromDevice1.Size = new System.Drawing.Size(331, 20);
