@@ -86,7 +86,7 @@ namespace AWT210DTM
         /// <returns></returns>
         GeneralCodes ExecuteSequence(string strSequenceName)
         {
-            GeneralCodes gDTMResult = GeneralCodes.NOK;
+            GeneralCodes gDTMResult = GeneralCodes.Failed;
             if (!String.IsNullOrEmpty(strSequenceName))
             {
                 // The sequence is registered fresh on each run and unregistered in the
@@ -106,14 +106,14 @@ namespace AWT210DTM
                     {
                         // Both sides are cast to int so the result is compared by numeric value
                         // alone.
-                        if ((int)gDTMResult == (int)GeneralCodes.SEQ_IS_NOT_RUNNING)
-                            objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.ERROR,
+                        if ((int)gDTMResult == (int)GeneralCodes.NoValueChanged)
+                            objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.Information,
                                 "There is no change in the values, Sequence is no needed!");
-                        else if ((int)gDTMResult == (int)GeneralCodes.SEQ_IS_RUNNING)
-                            objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.ERROR,
+                        else if ((int)gDTMResult == (int)GeneralCodes.SequenceRunning)
+                            objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.Information,
                                 "Sequence is running in background, Please Wait!");
                         else
-                            objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.INFO,
+                            objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.Error,
                                 "Error in Starting Sequence");
                     }
                 }
@@ -132,17 +132,17 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.ON_SEQ_TIMER_READ:
+                    case Sequence.WriteActive:
                         // A read timer state marks the run as a write, so the next step is shown
                         // only after a sequence that got this far ends.
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
-                    case Sequence.ON_SEQ_TIMER_WRITE:
+                    case Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
-                    case Sequence.SEQUENCE_END:
+                    case Sequence.Idle:
                         // A sequence that ends without having passed a timer state is not
                         // unregistered and does not advance the screen, which leaves the operator
                         // on this step.
@@ -176,13 +176,13 @@ namespace AWT210DTM
                 }
                 // Every state except the end must be acknowledged with CONTINUE, even when
                 // handling failed, or the sequence would wait.
-                if (e.SeqState != Sequence.SEQUENCE_END && _seqCurrSequence != null)
-                    _seqCurrSequence.DOAction(Sequence.CONTINUE);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.SEQUENCE_END && _seqCurrSequence != null)
-                    _seqCurrSequence.DOAction(Sequence.CONTINUE);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
         /// <summary>
@@ -219,7 +219,7 @@ namespace AWT210DTM
         {
             // The CHECK level may view this step but not calibrate, so nothing is written to the
             // device at that level.
-            if (_objAlwaysView.AccessLevel == AccessLevels.CHECK)
+            if (_objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string reading = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(reading, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning,
@@ -227,15 +227,16 @@ namespace AWT210DTM
             }
             else
             {
+                bool blnRelease = dtgCboRelease.Text == "Yes";
                 //Release the Analog Output
-                DTGItems.Register(DataTypeId.BOOLEAN, "HoldAnalogOp", false, DTGSVItemType.LocalApplet);
+                DTGItems.Register(DataTypeId.Boolean, "HoldAnalogOp", false, DTGSVItemType.Parameter);
                 // The hold flag is cleared on every Continue, whichever answer was chosen; only
                 // the fixed output write depends on the choice.
                 DTGItems.PutItemValue("HoldAnalogOp", false);
                 DTGItems.UnRegister(DTGItems.GetItemByName("HoldAnalogOp"));
                 // This compares the displayed text, so it only matches while the item text is
                 // exactly "Yes" in the current language.
-                if (dtgCboRelease.Text == "Yes")
+                if (blnRelease)
                 {
                     // Both the limit item and the value item are set to 0 before the write
                     // sequence runs, so the sequence writes zero as the fixed output value.
@@ -300,7 +301,7 @@ namespace AWT210DTM
               if (DTGItems == null)
               {
                   DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                  return ViewResult.NOK;
+                  return ViewResult.Error;
               }
 
               DTGSVItem item = DTGItems.GetItemByHandle(lAppletItemHandle);
@@ -315,7 +316,7 @@ namespace AWT210DTM
               {
                   // Only device items are passed on, and only to a sequence whose identifier
                   // matches the item name; local applet items are ignored here.
-                  case DTGSVItemType.Device:
+                  case DTGSVItemType.Sequence:
                       {
                           //Check for sequence here
                           seqCmd = _sequenceManager.GetSequenceByIdentifier(item.ItemName);
@@ -341,8 +342,8 @@ namespace AWT210DTM
                   objDlg = Dlg.GetInstance;
               }
 
-              objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.WARNING, objNull.Message + objNull.StackTrace);
-              return ViewResult.NOK;
+              objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.FatalError, objNull.Message + objNull.StackTrace);
+              return ViewResult.Error;
             }
             catch (Exception)
             {
@@ -375,40 +376,40 @@ namespace AWT210DTM
                 Crntbool = true;
                 objDlg = Dlg.GetInstance;
 
-                if (null == DTGItems.Register(DataTypeId.STRING, "&&private&&Connect", false,
-                                               DTGSVItemType.LocalApplet))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false,
+                                               DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to Register SVD Object&&private&&Connect");
                     // Only the Connect and CommunicationActive items decide the result; the later
                     // registration failures are logged but still return OK.
                     Crntbool = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.BOOLEAN, "&&private&&CommunicationActive", false,
-                                               DTGSVItemType.LocalApplet))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false,
+                                               DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to Register SVD Object&&private&&CommunicationActive");
                     Crntbool = false;
                 }
 
-                if (null == DTGItems.Register(DataTypeId.STRING, "&&private&&UserLevel", false,
-                                           DTGSVItemType.LocalApplet))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false,
+                                           DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register the private Applet Item User Level");
                 }
 
-                if (null == DTGItems.Register(DataTypeId.BOOLEAN, "&&private_Fdt&&Locked", false,
-                                           DTGSVItemType.LocalApplet))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false,
+                                           DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register the private Applet Item FDT Locked");
                 }
 
-                if (null == DTGItems.Register(DataTypeId.FLOAT, "Current_Out_fixedOutputValue", false,
-                                         DTGSVItemType.LocalApplet))
+                if (null == DTGItems.Register(DataTypeId.Float, "Current_Out_fixedOutputValue", false,
+                                         DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register the private Applet Item FDT Locked");
                 }
-                if (null == DTGItems.Register(DataTypeId.FLOAT, "&&CurrentLimitMin&&Current_Out_fixedOutputValue", false,
-                                        DTGSVItemType.LocalApplet))
+                if (null == DTGItems.Register(DataTypeId.Float, "&&CurrentLimitMin&&Current_Out_fixedOutputValue", false,
+                                        DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to Register CurrentLimitMin");
                 }
@@ -427,7 +428,7 @@ namespace AWT210DTM
                     RegisterEvent();
                 }
   
-                return Crntbool ? ViewResult.OK : ViewResult.NOK;
+                return Crntbool ? ViewResult.OK : ViewResult.Error;
             }
             catch (NullReferenceException objNull)
             {
@@ -436,8 +437,8 @@ namespace AWT210DTM
                   objDlg = Dlg.GetInstance;
               }
 
-              objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.WARNING, objNull.Message + objNull.StackTrace);
-              return ViewResult.NOK;
+              objDlg.DTGErrorMsg(STR_COMPONENT_NAME, SeverityLevel.FatalError, objNull.Message + objNull.StackTrace);
+              return ViewResult.Error;
             }
         }
 

@@ -104,15 +104,15 @@ namespace AWT210DTM
                     // writing, or a sequence is still running in the background.
                     if ((functionReturnValue == (DRAVEVIO.DTM500.Library.GeneralCodes)(-2142633982)))
                     {
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.LVL_WARNING, "There is no change in the values, Sequence is no needed!");
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
                     }
                     else if ((functionReturnValue == (DRAVEVIO.DTM500.Library.GeneralCodes)(-2142633983)))
                     {
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.LVL_WARNING, "Sequence is running in background, Please Wait!");
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     }
                     else
                     {
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.LVL_ERROR, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Error, "Error in Starting Sequence");
                     }
                 }
             }
@@ -125,15 +125,15 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case DRAVEVIO.DTM500.Library.Sequence.Write_End:
+                    case DRAVEVIO.DTM500.Library.Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.Read_End:
+                    case DRAVEVIO.DTM500.Library.Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.Done:
+                    case DRAVEVIO.DTM500.Library.Sequence.Idle:
                         // Done only acts after a Write_End or Read_End has been seen, so a Done
                         // that arrives without one of them never unregisters anything or moves the
                         // wizard on.
@@ -188,16 +188,16 @@ namespace AWT210DTM
                 // Every state except Done is acknowledged with action 1 so the sequence can
                 // advance; Done is left alone because by then the sequence may already be
                 // unregistered.
-                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Done) && (seqCurrSequence != null))
+                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqCurrSequence != null))
                     seqCurrSequence.DOAction((DRAVEVIO.DTM500.Library.Sequence)1);
             }
             catch (Exception ex)
             {
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from PVSpanCal1 " + ex.Message);
-                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.FDT_ERROR, ex.Message);
+                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.Error, ex.Message);
                 // The same acknowledgement is repeated after a failure so an exception in a step
                 // does not stall the sequence mid-run.
-                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Done) && (seqCurrSequence != null))
+                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqCurrSequence != null))
                     seqCurrSequence.DOAction((DRAVEVIO.DTM500.Library.Sequence)1);
             }
         }
@@ -236,7 +236,7 @@ namespace AWT210DTM
         private void btnContinue_Click(object sender, EventArgs e)
         {
             string strMessage;
-            if (objAlwaysView.AccessLevel == AccessLevels.Operator)
+            if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 strMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 DRAVEVIO.DTM500.Library.Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0, "Access Denied", "", 0);
@@ -327,12 +327,12 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case DRAVEVIO.DTM500.Library.Sequence.Write_End:
+                    case DRAVEVIO.DTM500.Library.Sequence.WriteActive:
                         bCurrWriteStateActive = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.Read_End:
+                    case DRAVEVIO.DTM500.Library.Sequence.ReadActive:
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.Done:
+                    case DRAVEVIO.DTM500.Library.Sequence.Idle:
                         // Once the reset write is done the host is sent to "DTM_PV_SPAN_CAL". A
                         // Read_End here sets no flag, so only a write finishes the abort.
                         if (bCurrWriteStateActive)
@@ -358,14 +358,14 @@ namespace AWT210DTM
                 }
 
 
-                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Done) && (seqCurrWriteSequence != null))
+                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqCurrWriteSequence != null))
                     seqCurrWriteSequence.DOAction((DRAVEVIO.DTM500.Library.Sequence)1);
             }
             catch (Exception ex)
             {
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from PVSapnCal1 " + ex.Message);
-                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.FDT_ERROR, ex.Message);
-                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Done) && (seqCurrWriteSequence != null))
+                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.Error, ex.Message);
+                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqCurrWriteSequence != null))
                     seqCurrWriteSequence.DOAction((DRAVEVIO.DTM500.Library.Sequence)1);
             }
         }
@@ -381,12 +381,12 @@ namespace AWT210DTM
         {
             if (DTGItems != null) DTGItems.Dispose();
 
-            return DRAVEVIO.DTM500.Library.ViewResult.NoError;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
 
         public DRAVEVIO.DTM500.Library.ViewResult Hide()
         {
-            return DRAVEVIO.DTM500.Library.ViewResult.NoError;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
 
         DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.NotifyChanged(Int32 lAppletItemHandle, System.Boolean bShadowValue, Int32 lStateInfo, Int32 lUserlong)
@@ -396,7 +396,7 @@ namespace AWT210DTM
                 // Notifications with bit 16 set in the state info are accepted and skipped.
                 if ((lStateInfo & 16) != 0)
                 {
-                    return DRAVEVIO.DTM500.Library.ViewResult.NoError;
+                    return DRAVEVIO.DTM500.Library.ViewResult.OK;
                 }
                 if ((this.DTGItems == null))
                 {
@@ -406,7 +406,7 @@ namespace AWT210DTM
                 DRAVEVIO.DTM500.Library.DTGSVItem objSvItem = this.DTGItems.GetItemByHandle(lAppletItemHandle);
                 if ((objSvItem == null))
                 {
-                    return DRAVEVIO.DTM500.Library.ViewResult.NoError;
+                    return DRAVEVIO.DTM500.Library.ViewResult.OK;
                 }
                 object vCurrValue = this.DTGItems.GetItemCurrentValue(objSvItem);
                 switch (objSvItem.ItemName)
@@ -426,7 +426,7 @@ namespace AWT210DTM
 
                         switch (itype)
                         {
-                            case DRAVEVIO.DTM500.Library.DTGSVItemType.SubScriber:
+                            case DRAVEVIO.DTM500.Library.DTGSVItemType.Sequence:
                                 break;
                             default:
                                 // The item name is looked up as a sequence identifier, and the
@@ -443,13 +443,13 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                return DRAVEVIO.DTM500.Library.ViewResult.NoError;
+                return DRAVEVIO.DTM500.Library.ViewResult.OK;
 
             }
             catch (Exception ex)
             {
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from PVSpan1 - Notifychanged " + ex.Message);
-                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", DRAVEVIO.DTM500.Library.Severity.FDT_ERROR, ex.Message);
+                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", DRAVEVIO.DTM500.Library.Severity.Error, ex.Message);
                 return DRAVEVIO.DTM500.Library.ViewResult.Error;
             }
         }
@@ -471,41 +471,41 @@ namespace AWT210DTM
                 // other failures are logged and the view still reports success.
                 bool blnSuccess = true;
                 objDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
-                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DTG_INTEGER, "&&private&&Connect", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Publisher)))
+                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "&&private&&Connect", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     blnSuccess = false;
                 }
-                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DTG_BOOLEAN, "&&private&&CommunicationActive", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Publisher)))
+                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "&&private&&CommunicationActive", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     blnSuccess = false;
                 }
-                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DTG_INTEGER, "&&private&&UserLevel", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Publisher)))
+                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "&&private&&UserLevel", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
                 }
-                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DTG_BOOLEAN, "&&private_Fdt&&Locked", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Publisher)))
+                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 }
-                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DTG_FLOAT, "Current_Out_fixedOutputValue", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Publisher)))
+                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Float, "Current_Out_fixedOutputValue", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 }
-                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DTG_FLOAT, "&&CurrentLimitMin&&Current_Out_fixedOutputValue", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Publisher)))
+                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Float, "&&CurrentLimitMin&&Current_Out_fixedOutputValue", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to Register CurrentLimitMin");
                 }
-                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DTG_INTEGER, "MEASUREMENTTC_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Publisher)))
+                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MEASUREMENTTC_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 }
-                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DTG_INTEGER, "MEASUREMENTTC_calibrationMode", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Publisher)))
+                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MEASUREMENTTC_calibrationMode", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 }
-                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DTG_FLOAT, "Mapper_PV", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Publisher)))
+                if ((null == this.DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Float, "Mapper_PV", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 }
@@ -522,21 +522,21 @@ namespace AWT210DTM
                     RegisterEvent();
                 }
 
-                if (blnSuccess) return DRAVEVIO.DTM500.Library.ViewResult.NoError;
+                if (blnSuccess) return DRAVEVIO.DTM500.Library.ViewResult.OK;
                 else return DRAVEVIO.DTM500.Library.ViewResult.Error;
             }
             catch (NullReferenceException ex)
             {
                 if ((objDlg == null))
                     objDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.LVL_FAILURE, ex.Message + ex.StackTrace);
+                objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.FatalError, ex.Message + ex.StackTrace);
                 return DRAVEVIO.DTM500.Library.ViewResult.Error;
             }
         }
 
         public DRAVEVIO.DTM500.Library.ViewResult Show()
         {
-            return DRAVEVIO.DTM500.Library.ViewResult.NoError;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
         #endregion
         internal DRAVEVIO.DTM500.Library.DTGSVItems DTGItems

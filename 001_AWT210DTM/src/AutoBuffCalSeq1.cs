@@ -125,7 +125,7 @@ namespace AWT210DTM
         {
             // Only the Observe level is refused here; every other access level may continue to the
             // next step.
-            if ( objAlwaysView.AccessLevel == AccessLevels.Observe )
+            if ( objAlwaysView.AccessLevel == AccessLevels.Read_only )
             {
                 string strMsg = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox( strMsg, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, "Access Denied", "", 0 );
@@ -194,7 +194,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteWriteSequence( string strSequenceName )
         {
-            GeneralCodes retres = GeneralCodes.INVALIDSEQNAME;
+            GeneralCodes retres = GeneralCodes.Failed;
             if ( !String.IsNullOrEmpty( strSequenceName ) )
             {
                 // Registers the sequence with NotifyChanged
@@ -209,7 +209,7 @@ namespace AWT210DTM
                 retres = seqCurrWriteSequence.Force();
 
                 // This will trigger the sequence mechanism
-                if ( retres != GeneralCodes.eOk )
+                if ( retres != GeneralCodes.OK )
                 {
                     DebugTrace.LogError( strComponentName, "Error in Starting Sequence" );
                 }
@@ -227,7 +227,7 @@ namespace AWT210DTM
             {
                 switch ( e.SeqState )
                 {
-                    case Sequence.SEQ_WAITING:
+                    case Sequence.WriteActive:
                         {
                             // This flag makes sure the completion below is handled once for each
                             // started write.
@@ -235,9 +235,9 @@ namespace AWT210DTM
                            
                             break;
                         }
-                    case Sequence.SEQ_RUNNING:
+                    case Sequence.ReadActive:
                         break;
-                    case Sequence.SEQ_DONE:
+                    case Sequence.Idle:
                         {
                             if ( bCurrWriteStateActive )
                             {
@@ -267,14 +267,14 @@ namespace AWT210DTM
                 }
 
                 // OLCR-2554 Comm Deadlock due to stop sequence
-                if ( e.SeqState != Sequence.SEQ_DONE )
-                    seqCurrWriteSequence?.DOAction( Sequence.SEQ_NEXT_STATE );
+                if ( e.SeqState != Sequence.Idle )
+                    seqCurrWriteSequence?.DOAction( Sequence.Adjust );
             }
             catch ( Exception )
             {
                 // OLCR-2554 Comm Deadlock due to stop sequence
-                if ( e.SeqState != Sequence.SEQ_DONE )
-                    seqCurrWriteSequence?.DOAction( Sequence.SEQ_NEXT_STATE );
+                if ( e.SeqState != Sequence.Idle )
+                    seqCurrWriteSequence?.DOAction( Sequence.Adjust );
             }
         }
 
@@ -336,7 +336,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteSequence( string strSequenceName )
         {
-            GeneralCodes retres = GeneralCodes.INVALIDSEQNAME;
+            GeneralCodes retres = GeneralCodes.Failed;
             if ( !String.IsNullOrEmpty( strSequenceName ) )
             {
                 // Registers the sequence with NotifyChanged
@@ -351,14 +351,14 @@ namespace AWT210DTM
                 retres = seqCurrSequence.Force();
 
                 // This will trigger the sequence mechanism
-                if ( retres != GeneralCodes.eOk )
+                if ( retres != GeneralCodes.OK )
                 {
-                    if ( (int)retres == (int)GeneralCodes.USERTYPENOTCHANGE )
-                        objDlg.DTGErrorMsg( strComponentName, SeverityLevel.SEV_ERROR, "There is no change in the values, Sequence is no needed!" );
-                    else if ( (int)retres == (int)GeneralCodes.SEQUENCEINPROGRESS )
-                        objDlg.DTGErrorMsg( strComponentName, SeverityLevel.SEV_ERROR, "Sequence is running in background, Please Wait!" );
+                    if ( (int)retres == (int)GeneralCodes.NoValueChanged )
+                        objDlg.DTGErrorMsg( strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!" );
+                    else if ( (int)retres == (int)GeneralCodes.SequenceRunning )
+                        objDlg.DTGErrorMsg( strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!" );
                     else
-                        objDlg.DTGErrorMsg( strComponentName, SeverityLevel.SEV_FATAL, "Error in Starting Sequence" );
+                        objDlg.DTGErrorMsg( strComponentName, SeverityLevel.Error, "Error in Starting Sequence" );
                 }
             }
             return retres;
@@ -375,19 +375,19 @@ namespace AWT210DTM
             {
                 switch ( e.SeqState )
                 {
-                    case Sequence.SEQ_WAITING:
+                    case Sequence.WriteActive:
                         {
                             bCurrStateActive = true;
                             bWriteSequence = true;
                             break;
                         }
-                    case Sequence.SEQ_RUNNING:
+                    case Sequence.ReadActive:
                         {
                             bCurrStateActive = true;
                             bReadSequence = true;
                             break;
                         }
-                    case Sequence.SEQ_DONE:
+                    case Sequence.Idle:
                         {
                             if ( bCurrStateActive )
                             {
@@ -430,14 +430,14 @@ namespace AWT210DTM
                 }
 
                 // OLCR-2554 Comm Deadlock due to stop sequence
-                if ( e.SeqState != Sequence.SEQ_DONE && seqCurrSequence != null )
-                    seqCurrSequence.DOAction( Sequence.SEQ_NEXT_STATE );
+                if ( e.SeqState != Sequence.Idle && seqCurrSequence != null )
+                    seqCurrSequence.DOAction( Sequence.Adjust );
             }
             catch ( Exception )
             {
                 // OLCR-2554 Comm Deadlock due to stop sequence
-                if ( e.SeqState != Sequence.SEQ_DONE && seqCurrSequence != null )
-                    seqCurrSequence.DOAction( Sequence.SEQ_NEXT_STATE );
+                if ( e.SeqState != Sequence.Idle && seqCurrSequence != null )
+                    seqCurrSequence.DOAction( Sequence.Adjust );
             }
         }
 
@@ -456,7 +456,7 @@ namespace AWT210DTM
             // here.
             if ( DTGItems != null )
                 DTGItems.Dispose();
-            return ViewResult.VIEWRES_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -465,7 +465,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Hide()
         {
-            return ViewResult.VIEWRES_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -482,20 +482,20 @@ namespace AWT210DTM
             {
                 // Notifications that carry only a read result are ignored here; the sequence state
                 // events handle those.
-                if ( ( 0 != ( lStateInfo & ( int ) ReasonForCompleteUpdate.READ_RESULT_ONLY ) ) )
-                    return ViewResult.VIEWRES_OK;
+                if ( ( 0 != ( lStateInfo & ( int ) StateInfo.Ignore ) ) )
+                    return ViewResult.OK;
 
                 if ( DTGItems == null )
                 {
                     DebugTrace.LogError( strComponentName, "Failed to retrieve any items using DTGSVItems " );
-                    return ViewResult.VIEWRES_ERROR;
+                    return ViewResult.Error;
                 }
 
                 // Handles that do not belong to this view's item set are ignored.
                 DTGSVItem objDTGSVItem = DTGItems.GetItemByHandle( lAppletItemHandle );
 
                 if ( objDTGSVItem == null )
-                    return ViewResult.VIEWRES_OK;
+                    return ViewResult.OK;
 
                 object strValue = DTGItems.GetItemCurrentValue( objDTGSVItem );
 
@@ -504,18 +504,18 @@ namespace AWT210DTM
                     // The connect state is parsed, but in both outcomes the code just leaves the
                     // switch.
                     case "&&private&&Connect":
-                        short iValue = (short)ConnectState.NOT_CONNECTED;
+                        short iValue = (short)ConnectState.Disconnected;
                         iValue = Convert.ToInt16( DTGItems.GetItemCurrentValue( "&&private&&Connect" ), (IFormatProvider)objCurrentCultureInfo.NumberFormat );
 
-                        if ( ( Convert.ToInt16( iValue ) == ( int ) ConnectState.NOT_CONNECTED ) )
+                        if ( ( Convert.ToInt16( iValue ) == ( int ) ConnectState.Disconnected ) )
                             break;
                         break;
                     default:
                         {
                             DTGSVItemType objType = objDTGSVItem.ItemType;
                             // If the New Value has been Successfully requested we need to start a new sequence, the sequence which is registered to it
-                            if ( objType != DTGSVItemType.RESULT_SV )
-                                return ViewResult.VIEWRES_OK;
+                            if ( objType != DTGSVItemType.Sequence )
+                                return ViewResult.OK;
                             DTGSequence objSeq = sequenceManager.GetSequenceByIdentifier( objDTGSVItem.ItemName );
                             if ( objSeq != null )
                             {
@@ -531,19 +531,19 @@ namespace AWT210DTM
                         }
                 }
 
-                return ViewResult.VIEWRES_OK;
+                return ViewResult.OK;
             }
             catch ( NullReferenceException objNullException )
             {
                 // objDlg may not be set yet if the failure happened before SetAppletItemManagRef
                 // finished, so it is fetched again here.
                 if ( objDlg == null ) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg( strComponentName, SeverityLevel.SEV_DEBUG, objNullException.Message + objNullException.StackTrace );
-                return ViewResult.VIEWRES_ERROR;
+                objDlg.DTGErrorMsg( strComponentName, SeverityLevel.FatalError, objNullException.Message + objNullException.StackTrace );
+                return ViewResult.Error;
             }
             catch
             {
-                return ViewResult.VIEWRES_OK;
+                return ViewResult.OK;
             }
         }
 
@@ -571,32 +571,32 @@ namespace AWT210DTM
 
                     // Only the Connect and CommunicationActive registrations decide the result of
                     // this method. Failures for the other items are logged and setup continues.
-                    if ( null == DTGItems.Register( DataTypeId.eIntegerVal, "&&private&&Connect", false, DTGSVItemType.NIL_SV ) )
+                    if ( null == DTGItems.Register( DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter ) )
                     {
                         DebugTrace.LogError( strComponentName, "Failed to Register SVD Object&&private&&Connect" );
                         bRegsistration = false;
                     }
-                    if ( null == DTGItems.Register( DataTypeId.eBoolVal, "&&private&&CommunicationActive", false, DTGSVItemType.NIL_SV ) )
+                    if ( null == DTGItems.Register( DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter ) )
                     {
                         DebugTrace.LogError( strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive" );
                         bRegsistration = false;
                     }
-                    if ( null == DTGItems.Register( DataTypeId.eIntegerVal, "&&private&&UserLevel", false, DTGSVItemType.NIL_SV ) )
+                    if ( null == DTGItems.Register( DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter ) )
                         DebugTrace.LogError( strComponentName, "Failed to register the private Applet Item User Level" );
 
                     // this is for DTM to support Read All Calibration while FDT is Locked
-                    if ( null == DTGItems.Register( DataTypeId.eBoolVal, "&&private_Fdt&&Locked", false, DTGSVItemType.NIL_SV ) )
+                    if ( null == DTGItems.Register( DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter ) )
                         DebugTrace.LogError( strComponentName, "Failed to register the private Applet Item FDT Locked" );
 
                     // The calibration status and mode items must be registered, because the abort
                     // button writes them through "WriteCalModeStatus_Ph".
-                    if ( null == DTGItems.Register( DataTypeId.eIntegerVal, "MeasurementPh_calibrationStatus", false, DTGSVItemType.NIL_SV ) )
+                    if ( null == DTGItems.Register( DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter ) )
                         DebugTrace.LogError( strComponentName, "Failed to register the private Applet Item FDT Locked" );
-                    if ( null == DTGItems.Register( DataTypeId.eIntegerVal, "MeasurementPh_calibrationMode", false, DTGSVItemType.NIL_SV ) )
+                    if ( null == DTGItems.Register( DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter ) )
                         DebugTrace.LogError( strComponentName, "Failed to register the private Applet Item FDT Locked" );
                     // The buffer type is registered with the flag set to true, unlike the other
                     // items; ApplyBusinessLogic reads it.
-                    if ( null == DTGItems.Register( DataTypeId.eIntegerVal, "MeasurementPh_bufferType", true, DTGSVItemType.NIL_SV ) )
+                    if ( null == DTGItems.Register( DataTypeId.Integer, "MeasurementPh_bufferType", true, DTGSVItemType.Parameter ) )
                         DebugTrace.LogError( strComponentName, "Failed to register the private Applet Item FDT Locked" );
 
 
@@ -616,16 +616,16 @@ namespace AWT210DTM
                     }
 
                     if ( bRegsistration )
-                        return ViewResult.VIEWRES_OK;
+                        return ViewResult.OK;
                     else
-                        return ViewResult.VIEWRES_ERROR;
+                        return ViewResult.Error;
                 
             }
             catch ( NullReferenceException objNullException )
             {
                 if ( objDlg == null ) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg( strComponentName, SeverityLevel.SEV_DEBUG, objNullException.Message + objNullException.StackTrace ); // please do not localize
-                return ViewResult.VIEWRES_ERROR;
+                objDlg.DTGErrorMsg( strComponentName, SeverityLevel.FatalError, objNullException.Message + objNullException.StackTrace ); // please do not localize
+                return ViewResult.Error;
             }
 
         }
@@ -637,7 +637,7 @@ namespace AWT210DTM
         /// <returns>View Result</returns>
         public ViewResult Show()
         {
-            return ViewResult.VIEWRES_OK;
+            return ViewResult.OK;
         }
 
         #endregion

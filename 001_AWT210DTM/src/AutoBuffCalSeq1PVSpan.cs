@@ -105,7 +105,7 @@ namespace AWT210DTM
         private void button1_Click(object sender, EventArgs e)
         {
             // With access level None, no value is committed and no sequence is started.
-            if (objAlwaysView.AccessLevel == AccessLevels.None)
+            if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string strMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, 0, "Access Denied", "", 0); 
@@ -187,7 +187,7 @@ namespace AWT210DTM
 
         private GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            GeneralCodes eResult = GeneralCodes.NOK;
+            GeneralCodes eResult = GeneralCodes.Failed;
 
             if (!string.IsNullOrEmpty(strSequenceName))
             {
@@ -220,16 +220,16 @@ namespace AWT210DTM
                 switch (e.SeqState)
                 {
                     //On Start
-                    case Sequence.Force:
+                    case Sequence.WriteActive:
                         this.bCurrWriteStateActive = true;
                         break;
 
                     //On Adjust
-                    case Sequence.Adjust:
+                    case Sequence.ReadActive:
                         break;
 
                     //On Done
-                    case Sequence.Done:
+                    case Sequence.Idle:
                         // Done is acted on only after a Force was seen. A repeated Done, or one
                         // that arrives without a Force, is ignored.
                         if (this.bCurrWriteStateActive == true)
@@ -261,8 +261,8 @@ namespace AWT210DTM
                 // Every state other than Done triggers RaiseException on the write sequence. The
                 // catch block below repeats this, so a handler failure is still reported to the
                 // sequence.
-                if (e.SeqState != Sequence.Done && this.seqCurrWriteSequence != null)
-                    this.seqCurrWriteSequence.DOAction(Sequence.RaiseException);
+                if (e.SeqState != Sequence.Idle && this.seqCurrWriteSequence != null)
+                    this.seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception exp)
             {
@@ -270,8 +270,8 @@ namespace AWT210DTM
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:",
                                          Severity.Warning, exp.Message);
 
-                if (e.SeqState != Sequence.Done && this.seqCurrWriteSequence != null)
-                    this.seqCurrWriteSequence.DOAction(Sequence.RaiseException);
+                if (e.SeqState != Sequence.Idle && this.seqCurrWriteSequence != null)
+                    this.seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -284,7 +284,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteSequence(string strSequenceName)
         {
-            GeneralCodes eResult = GeneralCodes.NOK;
+            GeneralCodes eResult = GeneralCodes.Failed;
 
             if (!string.IsNullOrEmpty(strSequenceName))
             {
@@ -307,7 +307,7 @@ namespace AWT210DTM
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information,
                             "Sequence is running in background, Please Wait!");
                     else
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Problem,
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error,
                             "Error in Starting Sequence");
                 }
             }
@@ -328,19 +328,19 @@ namespace AWT210DTM
                 switch (e.SeqState)
                 {
                     //On Start
-                    case Sequence.Force:
+                    case Sequence.WriteActive:
                         this.bCurrStateActive = true;
                         this.bWriteSequence = true;
                         break;
 
                     //On Start
-                    case Sequence.Adjust:
+                    case Sequence.ReadActive:
                         this.bCurrStateActive = true;
                         this.bReadSequence = true;
                         break;
 
                     //On Done
-                    case Sequence.Done:
+                    case Sequence.Idle:
                         if (this.bCurrStateActive == true)
                         {
                             this.bCurrStateActive = false;
@@ -404,8 +404,8 @@ namespace AWT210DTM
 
                 // Any state other than Done, including Force and Adjust, makes the sequence raise
                 // its exception action. Only Done passes through without it.
-                if (e.SeqState != Sequence.Done && this.seqCurrSequence != null)
-                    this.seqCurrSequence.DOAction(Sequence.RaiseException);
+                if (e.SeqState != Sequence.Idle && this.seqCurrSequence != null)
+                    this.seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception exp)
             {
@@ -415,8 +415,8 @@ namespace AWT210DTM
 
                 // The same rule is repeated here, so a sequence still gets the RaiseException
                 // action when the handling above throws.
-                if (e.SeqState != Sequence.Done && this.seqCurrSequence != null)
-                    this.seqCurrSequence.DOAction(Sequence.RaiseException);
+                if (e.SeqState != Sequence.Idle && this.seqCurrSequence != null)
+                    this.seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -491,14 +491,14 @@ namespace AWT210DTM
             {
                 // Returns OK as soon as the ShvUpdate bit is set in lStateInfo, whatever the other
                 // bits are.
-                if ((lStateInfo & (int)StateInfoConstants.ShvUpdate) != 0)
+                if ((lStateInfo & (int)StateInfo.Ignore) != 0)
                     return ViewResult.OK;
 
 
                 if (this.DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.NOK;
+                    return ViewResult.Error;
                 }
 
                 DTGSVItem objSVItem = this.DTGItems.GetItemByHandle(lAppletItemHandle);
@@ -511,7 +511,7 @@ namespace AWT210DTM
                 {
                     case "&&private&&Connect":
                         {
-                           ConnectState cste = ConnectState.NotConnected;
+                           ConnectState cste = ConnectState.Disconnected;
                            // Parses the connect state using the number format of the current
                            // culture. The result is not used further here.
                            cste = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCultureInfo.NumberFormat);
@@ -520,12 +520,12 @@ namespace AWT210DTM
 
                     default:
                         {
-                            if (objSVItem.ItemType == DTGSVItemType.NotSet)
+                            if (objSVItem.ItemType == DTGSVItemType.Parameter)
                             {
                                 break;
                             }
 
-                            if (objSVItem.ItemType == DTGSVItemType.SVD)
+                            if (objSVItem.ItemType == DTGSVItemType.Parameter)
                             {
                                 //No Processing
                                 break;
@@ -583,30 +583,30 @@ namespace AWT210DTM
 
                 // Only a failure on the Connect or CommunicationActive item makes the result NOK.
                 // Failures on the other items are logged only.
-                if (null == DTGItems.Register(DataTypeId.ENUM, "&&private&&Connect", false, DTGSVItemType.SVD))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object" + "&&private&&Connect");
                     bResult = false;
                 }
 
-                if (null == DTGItems.Register(DataTypeId.BOOLEAN, "&&private&&CommunicationActive", false, DTGSVItemType.SVD))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object" + "&&private&&CommunicationActive");
                     bResult = false;
                 }
 
-                if (null == DTGItems.Register(DataTypeId.ENUM, "&&private&&UserLevel", false, DTGSVItemType.SVD))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
-                if (null == DTGItems.Register(DataTypeId.BOOLEAN, "&&private_Fdt&&Locked", false, DTGSVItemType.SVD))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 // The calibration mode and status items must be registered here, because the abort
                 // button writes both of them through DTGItems.
-                if (null == DTGItems.Register(DataTypeId.ENUM, "MEASUREMENTTC_calibrationStatus", false, DTGSVItemType.SVD))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationStatus", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
-                if (null == DTGItems.Register(DataTypeId.ENUM, "MEASUREMENTTC_calibrationMode", false, DTGSVItemType.SVD))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationMode", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
 
@@ -625,15 +625,15 @@ namespace AWT210DTM
                     RegisterEvent();
                 }
 
-                return (bResult) ? ViewResult.OK : ViewResult.NOK;
+                return (bResult) ? ViewResult.OK : ViewResult.Error;
             }
             catch (NullReferenceException exp)
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
 
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Bug, exp.Message + exp.StackTrace);
-                return ViewResult.NOK;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, exp.Message + exp.StackTrace);
+                return ViewResult.Error;
             }
             
         }
@@ -752,7 +752,7 @@ namespace AWT210DTM
             this.dtgLblTxtNewCalVal.RegisterStatusText = false;
             this.dtgLblTxtNewCalVal.RegisterStatusUnit = false;
             this.dtgLblTxtNewCalVal.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLblTxtNewCalVal.SetIcon = ParameterIcon.ReadWrite;
+            this.dtgLblTxtNewCalVal.SetIcon = ParameterIcon.None;
             this.dtgLblTxtNewCalVal.SetPrecision = 2;
             this.dtgLblTxtNewCalVal.ShowIcon = true;
             this.dtgLblTxtNewCalVal.Size = new System.Drawing.Size(247, 20);

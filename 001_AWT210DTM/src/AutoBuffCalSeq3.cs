@@ -232,10 +232,10 @@ namespace AWT210DTM
             }
 
             // Register both Items of Mode and Status
-            DTGItems.Register(DataTypeId.Uint8, "MeasurementPh_calibrationMode",
-                                false, DTGSVItemType.Configuration);
-            DTGItems.Register(DataTypeId.Uint8, "MeasurementPh_calibrationStatus",
-                                false, DTGSVItemType.Configuration);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode",
+                                false, DTGSVItemType.Parameter);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus",
+                                false, DTGSVItemType.Parameter);
 
 
             // Write to the Items
@@ -258,7 +258,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            GeneralCodes objRet = GeneralCodes.DataItemNotAvailable;
+            GeneralCodes objRet = GeneralCodes.Failed;
             if (string.IsNullOrEmpty(strSequenceName) == false)
             {
                 seqCurrWriteSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -290,18 +290,18 @@ namespace AWT210DTM
                 switch (e.SeqState)
                 {
 
-                    case Sequence.Start:
+                    case Sequence.WriteActive:
                         {
                             bCurrWriteStateActive = true;
 
                             break;
                         }
-                    case Sequence.Run:
+                    case Sequence.ReadActive:
                         {
                             break;
                         };
 
-                    case Sequence.End:
+                    case Sequence.Idle:
                         {
                             if (bCurrWriteStateActive)
                             {
@@ -353,12 +353,12 @@ namespace AWT210DTM
 
                 }
                 // Without this the sequence would not step past Start or Run.
-                if (e.SeqState != Sequence.End && seqCurrWriteSequence != null) seqCurrWriteSequence.DOAction(Sequence.Write);
+                if (e.SeqState != Sequence.Idle && seqCurrWriteSequence != null) seqCurrWriteSequence.DOAction(Sequence.Adjust);
 
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.End && seqCurrWriteSequence != null) seqCurrWriteSequence.DOAction(Sequence.Write);
+                if (e.SeqState != Sequence.Idle && seqCurrWriteSequence != null) seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -375,7 +375,7 @@ namespace AWT210DTM
         {
             #region Handling Continue Button Click
             MethodInvoker del = null;
-            if (objAlwaysView.AccessLevel == AccessLevels.Observer)
+            if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string objMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(objMessage, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1,
@@ -406,7 +406,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteReadSequence(string strSequenceName)
         {
-            GeneralCodes objRet = GeneralCodes.DataItemNotAvailable;
+            GeneralCodes objRet = GeneralCodes.Failed;
             if (string.IsNullOrEmpty(strSequenceName) == false)
             {
                 seqCurrReadSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -432,7 +432,7 @@ namespace AWT210DTM
                 {
 
 
-                    case Sequence.Run:
+                    case Sequence.ReadActive:
                         {
                             bCurrReadStateActive = true;
                             break;
@@ -440,7 +440,7 @@ namespace AWT210DTM
 
                     // Adjust runs before unregistering so the read values are in the items before
                     // DisplayNextGui reads the status.
-                    case Sequence.End:
+                    case Sequence.Idle:
                         {
                             if (bCurrReadStateActive)
                             {
@@ -471,12 +471,12 @@ namespace AWT210DTM
                         }
 
                 }
-                if (e.SeqState != Sequence.End && seqCurrReadSequence != null) seqCurrReadSequence.DOAction(Sequence.Write);
+                if (e.SeqState != Sequence.Idle && seqCurrReadSequence != null) seqCurrReadSequence.DOAction(Sequence.Adjust);
 
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.End && seqCurrReadSequence != null) seqCurrReadSequence.DOAction(Sequence.Write);
+                if (e.SeqState != Sequence.Idle && seqCurrReadSequence != null) seqCurrReadSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -486,7 +486,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteReadCalProgSequence(string strSequenceName)
         {
-            GeneralCodes objRet = GeneralCodes.DataItemNotAvailable;
+            GeneralCodes objRet = GeneralCodes.Failed;
             if (string.IsNullOrEmpty(strSequenceName) == false)
             {
                 seqCurrReadCalProgSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -514,13 +514,13 @@ namespace AWT210DTM
                 {
 
 
-                    case Sequence.Run:
+                    case Sequence.ReadActive:
                         {
                             bCurrReadCalProgStateActive = true;
                             break;
                         }
 
-                    case Sequence.End:
+                    case Sequence.Idle:
                         {
                             if (bCurrReadCalProgStateActive)
                             {
@@ -536,12 +536,12 @@ namespace AWT210DTM
                                 if (blnTestVar == true)
                                 {
                                     blnTestVar = false;
-                                    if (DTGItems.Register(DataTypeId.Float, "MeasurementPh_calibrationProgressTimer", true, 3000, 2, DTGSVItemType.Configuration) == null)
+                                    if (DTGItems.Register(DataTypeId.Float, "MeasurementPh_calibrationProgressTimer", true, 3000, 2, DTGSVItemType.Parameter) == null)
                                         DebugTrace.LogError(strComponentName, "Fail in registering MeasurementPh_calibrationProgressTimer");
                                     else
                                         DebugTrace.LogError(strComponentName, "success in registering MeasurementPh_calibrationProgressTimer");
 
-                                    if (DTGItems.Register(DataTypeId.Uint8, "MeasurementPh_calibrationStatus", true, 4000, 5, DTGSVItemType.Configuration) == null)
+                                    if (DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", true, 4000, 5, DTGSVItemType.Parameter) == null)
                                         DebugTrace.LogError(strComponentName, "Fail in registering MeasurementPh_calibrationStatus");
                                     else
                                         DebugTrace.LogError(strComponentName, "success in registering MeasurementPh_calibrationStatus");
@@ -573,13 +573,13 @@ namespace AWT210DTM
                         }
 
                 }
-                if (e.SeqState != Sequence.End && seqCurrReadCalProgSequence != null) seqCurrReadCalProgSequence.DOAction(Sequence.Write);
+                if (e.SeqState != Sequence.Idle && seqCurrReadCalProgSequence != null) seqCurrReadCalProgSequence.DOAction(Sequence.Adjust);
 
 
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.End && seqCurrReadCalProgSequence != null) seqCurrReadCalProgSequence.DOAction(Sequence.Write);
+                if (e.SeqState != Sequence.Idle && seqCurrReadCalProgSequence != null) seqCurrReadCalProgSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -598,7 +598,7 @@ namespace AWT210DTM
           
            
 
-            DTGItems.Register(DataTypeId.Uint8, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Configuration);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter);
             // Convert.ToInt16 throws on values outside -32768..32767 or unparsable text.
             intCalStatus = Convert.ToInt16(DTGItems.GetItemCurrentValue("MeasurementPh_calibrationStatus", true), objCurrentCultureInfo.NumberFormat);
             DTGItems.UnRegister(DTGItems.GetItemByName("MeasurementPh_calibrationStatus"));
@@ -669,7 +669,7 @@ namespace AWT210DTM
 
             this.Visible = false;
 
-            DTGItems.Register(DataTypeId.Uint8, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Configuration);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter);
             DTGItems.PutItemValue("MeasurementPh_calibrationStatus", 4);
             DTGItems.UnRegister(DTGItems.GetItemByName("MeasurementPh_calibrationStatus"));
 
@@ -689,7 +689,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteSequence(string strSequenceName)
         {
-            GeneralCodes objRet = GeneralCodes.DataItemNotAvailable;
+            GeneralCodes objRet = GeneralCodes.Failed;
             if (string.IsNullOrEmpty(strSequenceName) == false)
             {
                 seqCurrSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -734,20 +734,20 @@ namespace AWT210DTM
                 switch (e.SeqState)
                 {
 
-                    case Sequence.Start:
+                    case Sequence.WriteActive:
                         {
                             bCurrStateActive = true;
                             bWriteSequence = true;
                             break;
                         }
-                    case Sequence.Run:
+                    case Sequence.ReadActive:
                         {
                             bCurrStateActive = true;
                             bReadSequence = true;
                             break;
                         };
 
-                    case Sequence.End:
+                    case Sequence.Idle:
                         {
                             if (bCurrStateActive)
                             {
@@ -802,12 +802,12 @@ namespace AWT210DTM
                         }
 
                 }
-                if (e.SeqState != Sequence.End && seqCurrSequence != null) seqCurrSequence.DOAction(Sequence.Write);
+                if (e.SeqState != Sequence.Idle && seqCurrSequence != null) seqCurrSequence.DOAction(Sequence.Adjust);
 
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.End && seqCurrSequence != null) seqCurrSequence.DOAction(Sequence.Write);
+                if (e.SeqState != Sequence.Idle && seqCurrSequence != null) seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -857,7 +857,7 @@ namespace AWT210DTM
             if (DTGItems != null)
                 DTGItems.Dispose();
 
-            return (ViewResult.Ok);
+            return (ViewResult.OK);
         }
 
         /// <summary>
@@ -865,7 +865,7 @@ namespace AWT210DTM
         /// </summary>
         public ViewResult Hide()
         {
-            return (ViewResult.Ok);
+            return (ViewResult.OK);
         }
         #endregion
 
@@ -886,20 +886,20 @@ namespace AWT210DTM
                 // are ignored.
                 if ((lStateInfo & 0x10) != 0)
                 {
-                    return ViewResult.Ok;// view is not active
+                    return ViewResult.OK;// view is not active
                 }
 
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Failed;
+                    return ViewResult.Error;
                 }
                 //-Get the Item Details
                 DTGSVItem objItem = DTGItems.GetItemByHandle(lAppletItemHandle);
                 if (objItem == null)
                 {
                     // Null ref exception here so need to handle this
-                    return ViewResult.Ok;
+                    return ViewResult.OK;
                 }
                 object objValue = DTGItems.GetItemCurrentValue(objItem);
 
@@ -922,7 +922,7 @@ namespace AWT210DTM
                                 // The float timer value is rounded to a whole number. For example,
                                 // 37.6 becomes 38. A value outside the bar's Minimum..Maximum
                                 // throws, and the general catch below turns that into
-                                // ViewResult.Ok.
+                                // ViewResult.OK.
                                 prbSettlingSampling.Value = Convert.ToInt16(DTGItems.GetItemCurrentValue("MeasurementPh_calibrationProgressTimer", true), objCurrentCultureInfo.NumberFormat);
 
                             }
@@ -999,14 +999,14 @@ namespace AWT210DTM
                         {
                             switch (objItem.ItemType)
                             {
-                                case DTGSVItemType.Variable:
+                                case DTGSVItemType.Parameter:
                                     {
                                         break;
                                     }
                                 // Method items are forwarded to the sequence with the same
                                 // identifier. The shared abort handler and MethodHelper are
                                 // pointed at this view's sequence first.
-                                case DTGSVItemType.Method:
+                                case DTGSVItemType.Sequence:
                                     {
                                         DTGSequence currentSequence = sequenceManager.GetSequenceByIdentifier(objItem.ItemName);
                                         if (currentSequence != null)
@@ -1037,16 +1037,16 @@ namespace AWT210DTM
             catch (NullReferenceException objNullException)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Functionality, objNullException.Message + objNullException.StackTrace);
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, objNullException.Message + objNullException.StackTrace);
 
-                return ViewResult.Failed;
+                return ViewResult.Error;
             }
             catch (Exception)
             {
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
             #endregion
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -1075,27 +1075,27 @@ namespace AWT210DTM
 
 
                 //-Register the private variable to get the notification through NotifyChanged function 
-                if (null == DTGItems.Register(DataTypeId.Uint8, "&&private&&Connect", false, DTGSVItemType.Configuration))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     blnStatus = false;
                 }
 
                 //Register the private variable to get the Communication State
-                if (null == DTGItems.Register(DataTypeId.Bool, "&&private&&CommunicationActive", false, DTGSVItemType.Configuration))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     blnStatus = false;
                 }
 
-                if (null == DTGItems.Register(DataTypeId.Uint8, "&&private&&UserLevel", false, DTGSVItemType.Configuration))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
-                if (DTGItems.Register(DataTypeId.Bool, "&&private_Fdt&&Locked", false, DTGSVItemType.Configuration) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 // Registered here because ApplyResources reads the buffer type as soon as loading
                 // starts.
-                if (DTGItems.Register(DataTypeId.Uint8, "MeasurementPh_bufferType", false, DTGSVItemType.Configuration) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MeasurementPh_bufferType", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
 
@@ -1111,11 +1111,11 @@ namespace AWT210DTM
                 }
                 if (blnStatus)
                 {
-                    return ViewResult.Ok;
+                    return ViewResult.OK;
                 }
                 else
                 {
-                    return ViewResult.Failed;
+                    return ViewResult.Error;
                 }
             }
 
@@ -1123,8 +1123,8 @@ namespace AWT210DTM
             catch (NullReferenceException objNullException)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Functionality, objNullException.Message + objNullException.StackTrace);
-                return (ViewResult.Failed);
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, objNullException.Message + objNullException.StackTrace);
+                return (ViewResult.Error);
             }
             #endregion
         }
@@ -1134,7 +1134,7 @@ namespace AWT210DTM
         public ViewResult Show()
         {
 
-            return (ViewResult.Ok);
+            return (ViewResult.OK);
         }
 
 
@@ -1302,7 +1302,7 @@ namespace AWT210DTM
             this.dtgLblBufferTemp.RegisterStatusText = false;
             this.dtgLblBufferTemp.RegisterStatusUnit = false;
             this.dtgLblBufferTemp.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLblBufferTemp.SetIcon = ParameterIcon.ReadOnly;
+            this.dtgLblBufferTemp.SetIcon = ParameterIcon.None;
             this.dtgLblBufferTemp.SetPrecision = 1;
             this.dtgLblBufferTemp.ShowIcon = true;
             this.dtgLblBufferTemp.Size = new System.Drawing.Size(342, 20);
@@ -1355,7 +1355,7 @@ namespace AWT210DTM
             this.dtgLblPrimaryValue.RegisterStatusText = false;
             this.dtgLblPrimaryValue.RegisterStatusUnit = false;
             this.dtgLblPrimaryValue.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLblPrimaryValue.SetIcon = ParameterIcon.ReadOnly;
+            this.dtgLblPrimaryValue.SetIcon = ParameterIcon.None;
             this.dtgLblPrimaryValue.SetPrecision = 2;
             this.dtgLblPrimaryValue.ShowIcon = true;
             this.dtgLblPrimaryValue.Size = new System.Drawing.Size(342, 20);

@@ -109,10 +109,10 @@ namespace AWT210DTM
                 objGenCodes = seqCurrSequence.Force();
                 if (objGenCodes != GeneralCodes.OK)
                 {
-                    if (objGenCodes == GeneralCodes.SequenceIsUnderFixedView)
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Info, "There is no change in the values, Sequence is no needed!");
-                    else if (objGenCodes == GeneralCodes.SequenceIsUnderClientView)
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Info, "Sequence is running in background, Please Wait!");
+                    if (objGenCodes == GeneralCodes.NoValueChanged)
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                    else if (objGenCodes == GeneralCodes.SequenceRunning)
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
                 }
@@ -128,15 +128,15 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.State_Write:
+                    case Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
-                    case Sequence.State_Read:
+                    case Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
-                    case Sequence.State_Idle:
+                    case Sequence.Idle:
                         // Idle is acted on only after a Read or Write state was seen, so an idle
                         // report from a sequence that never ran does not unregister it or change
                         // visibility.
@@ -177,15 +177,15 @@ namespace AWT210DTM
                 // Every non-idle state change is answered with START so the sequence moves on to
                 // its next step; idle ends it, and the idle branch above has already unregistered
                 // it.
-                if (e.SeqState != Sequence.State_Idle)
-                    if (seqCurrSequence != null) seqCurrSequence.DOAction(Sequence.START);
+                if (e.SeqState != Sequence.Idle)
+                    if (seqCurrSequence != null) seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
                 // The same START is sent after any exception, so a failure in the state handling
                 // above never stalls a running sequence.
-                if (e.SeqState != Sequence.State_Idle)
-                    if (seqCurrSequence != null) seqCurrSequence.DOAction(Sequence.START);
+                if (e.SeqState != Sequence.Idle)
+                    if (seqCurrSequence != null) seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
     
@@ -239,12 +239,12 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.State_Write:
+                    case Sequence.WriteActive:
                         bCurrWriteStateActive = true;
                         break;
-                    case Sequence.State_Read:                        
+                    case Sequence.ReadActive:                        
                         break;
-                    case Sequence.State_Idle:
+                    case Sequence.Idle:
                         if (bCurrWriteStateActive)
                         {
                             bCurrWriteStateActive = false;
@@ -270,20 +270,20 @@ namespace AWT210DTM
                         break;
                 }
 
-                if (e.SeqState != Sequence.State_Idle)
-                    if (seqCurrWriteSequence != null) seqCurrWriteSequence.DOAction(Sequence.START);
+                if (e.SeqState != Sequence.Idle)
+                    if (seqCurrWriteSequence != null) seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.State_Idle)
-                    if (seqCurrWriteSequence != null) seqCurrWriteSequence.DOAction(Sequence.START);
+                if (e.SeqState != Sequence.Idle)
+                    if (seqCurrWriteSequence != null) seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
             // Only NotLoggedIn is refused; every other access level may go on to the next step.
-            if (objAlwaysView.AccessLevel == AccessLevels.NotLoggedIn)
+            if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string strErr = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strErr, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0, "Access Denied", "", 0);
@@ -341,7 +341,7 @@ namespace AWT210DTM
             try
             {
                 // Updates that carry only a visibility change are ignored.
-                if ((ValueState.Visibility & lStateInfo) != 0)
+                if ((StateInfo.Ignore & lStateInfo) != 0)
                     return ViewResult.OK;
 
                 // DTGItems is created in SetAppletItemManagRef; notifications that arrive before
@@ -349,7 +349,7 @@ namespace AWT210DTM
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Failed;
+                    return ViewResult.Error;
                 }
 
                 DTGSVItem objAppletItem = DTGItems.GetItemByHandle(lAppletItemHandle);
@@ -362,17 +362,17 @@ namespace AWT210DTM
                 {
                     
                     case "&&private&&Connect":
-                        ConnectState state = ConnectState.OFFLINE;
+                        ConnectState state = ConnectState.Disconnected;
                         // The state is read from the shared connect tag rather than the notified
                         // value. Both branches below are empty, so the connection state has no
                         // effect in this view.
-                        state = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue(CommonCsts.TAG_CONNECTSTATE_PRIVATE), objCurrentCultureInfo.NumberFormat);
-                        if (state == ConnectState.ONLINE || state == ConnectState.ONLINE_DOWNLOAD)
+                        state = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCultureInfo.NumberFormat);
+                        if (state == ConnectState.Connected || state == ConnectState.OnlineDownload)
                         {
                         }
                         else
                         {
-                            if (state == ConnectState.OFFLINE)
+                            if (state == ConnectState.Disconnected)
                             {
                             }
                         }
@@ -381,19 +381,12 @@ namespace AWT210DTM
 
                 switch (objAppletItem.ItemType)
                 {
-                    case DTGSVItemType.Undefined:
-                    case DTGSVItemType.Bool:
-                    case DTGSVItemType.Byte:
-                    case DTGSVItemType.Int16:
-                    case DTGSVItemType.Int32:
-                    case DTGSVItemType.Float:
-                    case DTGSVItemType.Bitset:
-                    case DTGSVItemType.String:
+                    case DTGSVItemType.Parameter:
                         break;
                     // Sequence objects are passed on to the matching registered sequence. The
                     // abort handler and MethodHelper are pointed at it first, so that they act on
                     // the same sequence.
-                    case DTGSVItemType.SequenceObject:
+                    case DTGSVItemType.Sequence:
                         DTGSequence objSequence = sequenceManager.GetSequenceByIdentifier(objAppletItem.ItemName);
                         if (objSequence != null)
                         {
@@ -411,8 +404,8 @@ namespace AWT210DTM
             {
                 if (objDlg == null)
                     objDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Fatal, ex.Message + ex.StackTrace);                
-                return ViewResult.Failed;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, ex.Message + ex.StackTrace);                
+                return ViewResult.Error;
             }
             catch (Exception)
             {
@@ -443,28 +436,28 @@ namespace AWT210DTM
 
                 // Only the Connect and CommunicationActive registrations decide the result; the
                 // other registration failures are logged or ignored and the view still returns OK.
-                if (DTGItems.Register(DataTypeId.Int16, "&&private&&Connect", false, DTGSVItemType.ReadOnly) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     bRetVal = false;
                 }                
-                if (DTGItems.Register(DataTypeId.Bool, "&&private&&CommunicationActive", false, DTGSVItemType.ReadOnly) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     bRetVal = false;
                 }
 
-                if (DTGItems.Register(DataTypeId.Int16, "&&private&&UserLevel", false, DTGSVItemType.ReadOnly) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
-                if (DTGItems.Register(DataTypeId.Bool, "&&private_Fdt&&Locked", false, DTGSVItemType.ReadOnly) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 //create DD based variables in DTGSVItem
-                DTGItems.Register(DataTypeId.Float, "MeasurementPh_calibrationNewValue", false, DTGSVItemType.ReadOnly);
+                DTGItems.Register(DataTypeId.Float, "MeasurementPh_calibrationNewValue", false, DTGSVItemType.Parameter);
 
-                DTGItems.Register(DataTypeId.Int16, "MeasurementPh_calibrationMode", false, DTGSVItemType.ReadOnly);
-                DTGItems.Register(DataTypeId.Int16, "MeasurementPh_calibrationStatus", false, DTGSVItemType.ReadOnly);
+                DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter);
+                DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter);
 
                 // The culture handler is attached on the UI thread when this call arrives from
                 // another thread.
@@ -477,14 +470,14 @@ namespace AWT210DTM
                     RegisterEvent();
                 }               
 
-                return bRetVal ? ViewResult.OK : ViewResult.Failed;
+                return bRetVal ? ViewResult.OK : ViewResult.Error;
             }
             catch (NullReferenceException ex)
             {
                 if (objDlg == null)
                     objDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Fatal, ex.Message + ex.StackTrace);
-                return ViewResult.Failed; 
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, ex.Message + ex.StackTrace);
+                return ViewResult.Error; 
             }
         }
 

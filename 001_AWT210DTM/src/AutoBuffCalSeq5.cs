@@ -5,7 +5,7 @@ namespace AWT210DTM
     using System.Windows.Forms;
     using Telerik.WinControls.UI;
 
-    using Jigfdt.fdt100;
+    using Jigfdt.Fdt100;
     using System.ComponentModel;
 
     using DRAVEVIO.DTM500.Library;
@@ -197,8 +197,8 @@ namespace AWT210DTM
                 DTGItems.UnRegister(DTGItems.GetItemByName("MeasurementPh_calibrationStatus"));
                 DTGItems.UnRegister(DTGItems.GetItemByName("MeasurementPh_calibrationProgressTimer"));
             }
-            DTGItems.Register(DataTypeId.Short, "MeasurementPh_calibrationMode", false, DTGSVItemType.Input);
-            DTGItems.Register(DataTypeId.Short, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Input);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter);
             // Both items are registered just long enough to put 0 and are then unregistered again
             // before the write sequence starts.
             DTGItems.PutItemValue("MeasurementPh_calibrationMode", 0);
@@ -228,17 +228,17 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            GeneralCodes enumReturn = GeneralCodes.SequenceFailed;
+            GeneralCodes enumReturn = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
-                seqCurrWriteSequence = sequenceManager.RegisterSequence(strSequenceName, (short)SequenceRunMode.CancelOnBackNextNone);
+                seqCurrWriteSequence = sequenceManager.RegisterSequence(strSequenceName, (short)0);
                 if (seqCurrWriteSequence == null)
                 {
                     return enumReturn;
                 }
                 seqCurrWriteSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrWriteSequence_SequenceStateChanged);
                 enumReturn = seqCurrWriteSequence.Force();
-                if (enumReturn != GeneralCodes.NoErr)
+                if (enumReturn != GeneralCodes.OK)
                 {
                     DebugTrace.LogError(strComponentName, "Error in Starting Sequence");
                 }
@@ -257,16 +257,16 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Start:
+                    case Sequence.Waiting:
 
                         break;
-                    case Sequence.Abort:
+                    case Sequence.WriteActive:
                         bCurrWriteStateActive = true;
                         break;
 
-                    case Sequence.Execute:
+                    case Sequence.ReadActive:
                         break;
-                    case Sequence.End:
+                    case Sequence.Idle:
                         if (true == bCurrWriteStateActive)
                         {
                             bCurrWriteStateActive = false;
@@ -310,24 +310,24 @@ namespace AWT210DTM
                             }
                         }
                         break;
-                    case Sequence.Resume:
+                    case Sequence.Adjust:
                         break;
                 }
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (null != seqCurrWriteSequence)
                     {
-                        seqCurrWriteSequence.DOAction(Sequence.Resume);
+                        seqCurrWriteSequence.DOAction(Sequence.Adjust);
                     }
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (null != seqCurrWriteSequence)
                     {
-                        seqCurrWriteSequence.DOAction(Sequence.Resume);
+                        seqCurrWriteSequence.DOAction(Sequence.Adjust);
                     }
                 }
             }
@@ -344,10 +344,10 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteReadCalProgSequence(string strSequenceName)
         {
-            GeneralCodes enumReturn = GeneralCodes.SequenceFailed;
+            GeneralCodes enumReturn = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
-                seqCurrReadCalProgSequence = sequenceManager.RegisterSequence(strSequenceName, (short)SequenceRunMode.CancelOnBackNextNone);
+                seqCurrReadCalProgSequence = sequenceManager.RegisterSequence(strSequenceName, (short)0);
                 if (seqCurrReadCalProgSequence == null)
                 {
                     return enumReturn;
@@ -357,7 +357,7 @@ namespace AWT210DTM
                 blnTestVar = true;
                 seqCurrReadCalProgSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrReadCalProgSequence_SequenceStateChanged);
                 enumReturn = seqCurrReadCalProgSequence.Force();
-                if (enumReturn != GeneralCodes.NoErr)
+                if (enumReturn != GeneralCodes.OK)
                 {
                     DebugTrace.LogError(strComponentName, "Error in Starting Sequence");
                 }
@@ -375,16 +375,16 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Resume:
+                    case Sequence.Adjust:
 
                         break;
-                    case Sequence.Abort:
+                    case Sequence.WriteActive:
 
                         break;
-                    case Sequence.Execute:
+                    case Sequence.ReadActive:
                         bCurrReadCalProgStateActive = true;
                         break;
-                    case Sequence.End:
+                    case Sequence.Idle:
                         if (true == bCurrReadCalProgStateActive)
                         {
                             bCurrReadCalProgStateActive = false;
@@ -396,14 +396,14 @@ namespace AWT210DTM
                                 // The timer and status are registered before blnReadCalProgress is
                                 // set. Notifications that arrive in between are ignored by
                                 // NotifyChanged.
-                                if(null == DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationProgressTimer", true, 1000, (short)2, DTGSVItemType.Input))
+                                if(null == DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationProgressTimer", true, 1000, (short)2, DTGSVItemType.Parameter))
                                 {
                                     DebugTrace.LogError(strComponentName, "Fail in registering MeasurementPh_calibrationProgressTimer");
                                 }
                                 else
                                     DebugTrace.LogError(strComponentName, "Success in registering MeasurementPh_calibrationProgressTimer");
 
-                                if (null == DTGItems.Register(DataTypeId.Short, "MeasurementPh_calibrationStatus", true, 2000, (short)5, DTGSVItemType.Input))
+                                if (null == DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", true, 2000, (short)5, DTGSVItemType.Parameter))
                                 {
                                     DebugTrace.LogError(strComponentName, "Fail in registering MeasurementPh_calibrationStatus");
                                 }
@@ -427,21 +427,21 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (null != seqCurrReadCalProgSequence)
                     {
-                        seqCurrReadCalProgSequence.DOAction(Sequence.Resume);
+                        seqCurrReadCalProgSequence.DOAction(Sequence.Adjust);
                     }
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (null != seqCurrReadCalProgSequence)
                     {
-                        seqCurrReadCalProgSequence.DOAction(Sequence.Resume);
+                        seqCurrReadCalProgSequence.DOAction(Sequence.Adjust);
                     }
                 }
             }
@@ -458,7 +458,7 @@ namespace AWT210DTM
         /// </summary>
         private void button1_Click_1(object sender, EventArgs e)
         {
-            if (objAlwaysView.AccessLevel == AccessLevels.DTM_LEVEL_NONE)
+            if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string strDescription = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strDescription, MessageBoxButtons.OK, MessageBoxIcon.Warning,
@@ -466,9 +466,9 @@ namespace AWT210DTM
                 return;
             }
             // RegisterSequence is not checked for null here, unlike in the Execute... helpers.
-            seqReadCalMdStatus = sequenceManager.RegisterSequence("ReadCalModeStatus_Ph", (short)SequenceRunMode.CancelOnBackNextNone);
+            seqReadCalMdStatus = sequenceManager.RegisterSequence("ReadCalModeStatus_Ph", (short)0);
             seqReadCalMdStatus.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqReadCalMdStatus_SequenceStateChanged);
-            if (seqReadCalMdStatus.Force() != GeneralCodes.NoErr)
+            if (seqReadCalMdStatus.Force() != GeneralCodes.OK)
             {
                 DebugTrace.LogError(strComponentName, "Error in Starting the sequence-" + seqReadCalMdStatus.Identifier);
             }
@@ -484,16 +484,16 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Resume:
+                    case Sequence.Adjust:
 
                         break;
-                    case Sequence.Abort:
+                    case Sequence.WriteActive:
 
                         break;
-                    case Sequence.Execute:
+                    case Sequence.ReadActive:
                         bReadActive = true;
                         break;
-                    case Sequence.End:
+                    case Sequence.Idle:
                         if (bReadActive)
                         {
                             bReadActive = false;
@@ -514,21 +514,21 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (null != seqReadCalMdStatus)
                     {
-                        seqReadCalMdStatus.DOAction(Sequence.Resume);
+                        seqReadCalMdStatus.DOAction(Sequence.Adjust);
                     }
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (null != seqReadCalMdStatus)
                     {
-                        seqReadCalMdStatus.DOAction(Sequence.Resume);
+                        seqReadCalMdStatus.DOAction(Sequence.Adjust);
                     }
                 }
             }
@@ -540,7 +540,7 @@ namespace AWT210DTM
         /// </summary>
         private void PerformOP()
         {
-            DTGItems.Register(DataTypeId.Short, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Input);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter);
             // The second argument of GetItemCurrentValue is passed as true here, as in the other
             // status reads. Convert.ToUInt16 throws for negative or too large values.
             uint var = Convert.ToUInt16(DTGItems.GetItemCurrentValue("MeasurementPh_calibrationStatus", true), objCurrentCultureInfo.NumberFormat);
@@ -589,7 +589,7 @@ namespace AWT210DTM
             this.Visible = false;
             // The status item is registered only around the put and unregistered right after.
             // While blnReadCalProgress is false, NotifyChanged ignores status changes anyway.
-            DTGItems.Register(DataTypeId.Short, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Input);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter);
             // Status 6 is written before the sequence runs. NotifyChanged later treats a status of
             // 6 as "still in progress" and any other value as finished.
             DTGItems.PutItemValue("MeasurementPh_calibrationStatus", 6);
@@ -614,27 +614,27 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteSequence(string strSequenceName)
         {
-            GeneralCodes enumReturn = GeneralCodes.SequenceFailed;
+            GeneralCodes enumReturn = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
-                seqCurrSequence = sequenceManager.RegisterSequence(strSequenceName, (short)SequenceRunMode.CancelOnBackNextNone);
+                seqCurrSequence = sequenceManager.RegisterSequence(strSequenceName, (short)0);
                 if (seqCurrSequence == null)
                 {
                     return enumReturn;
                 }
                 seqCurrSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrSequence_SequenceStateChanged);
                 enumReturn = seqCurrSequence.Force();
-                if (enumReturn != GeneralCodes.NoErr)
+                if (enumReturn != GeneralCodes.OK)
                 {
                     // Two return codes are only hints and show an information message. Every other
                     // failure is shown as a failure.
-                    if ((int)enumReturn == ((int)CalibrationGraphGeneralCodes.ValuesNoChanged))
+                    if ((int)enumReturn == ((int)GeneralCodes.NoValueChanged))
                         // Show a hint that the current value is the same as the new one,
                         // the sequence is no longer needed
                    {
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
                    }
-                    else if ((int)enumReturn == ((int)CalibrationGraphGeneralCodes.SequenceRunningBackground))
+                    else if ((int)enumReturn == ((int)GeneralCodes.SequenceRunning))
                         // Show a hint that the current sequence is still running in background
                     {
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
@@ -642,7 +642,7 @@ namespace AWT210DTM
                     else
                         // Show the failure reason
                    {
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Failure, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
                     }
                 }
             }
@@ -660,20 +660,20 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Abort:
+                    case Sequence.WriteActive:
                         // Abort is how a write sequence is seen to have passed through here. At
                         // End, this leads on to the mode status read.
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
 
-                    case Sequence.Execute:
+                    case Sequence.ReadActive:
                         // Execute marks the read pass. At End, the read values are taken over with
                         // Adjust before the sequence is unregistered.
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
-                    case Sequence.End:
+                    case Sequence.Idle:
                         // End is acted on only if Abort or Execute came first in this run, so a
                         // stray End does not unregister or restart anything.
                         if (true == bCurrStateActive)
@@ -721,30 +721,30 @@ namespace AWT210DTM
                             }
                         }
                         break;
-                    case Sequence.Start:
+                    case Sequence.Waiting:
                         break;
 
-                    case Sequence.Resume:
+                    case Sequence.Adjust:
                         break;
                 }
                 // Every state other than End is answered with Resume, also when the switch throws,
                 // so the sequence never waits on this control. End gets no Resume, because the
                 // sequence is already unregistered by then.
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (null != seqCurrSequence)
                     {
-                        seqCurrSequence.DOAction(Sequence.Resume);
+                        seqCurrSequence.DOAction(Sequence.Adjust);
                     }
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (null != seqCurrSequence)
                     {
-                        seqCurrSequence.DOAction(Sequence.Resume);
+                        seqCurrSequence.DOAction(Sequence.Adjust);
                     }
                 }
             }
@@ -766,7 +766,7 @@ namespace AWT210DTM
         {
             if (this.DTGItems != null)
                 this.DTGItems.Dispose();
-            return ViewResult.Succeed;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -775,7 +775,7 @@ namespace AWT210DTM
         /// <returns>View Result result</returns>
         public ViewResult Hide()
         {
-            return ViewResult.Succeed;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -792,31 +792,31 @@ namespace AWT210DTM
             {
                 // Items in bad state are skipped as success, so one bad item does not fail the
                 // whole notification.
-                if ((lStateInfo & (int)DDItemState.DD_ITEM_BAD) != 0)
+                if ((lStateInfo & (int)StateInfo.Ignore) != 0)
                 {
-                    return ViewResult.Succeed;
+                    return ViewResult.OK;
                 }
                 if (null == DTGItems)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Failed;
+                    return ViewResult.Error;
                 }
                 DTGSVItem item = this.DTGItems.GetItemByHandle(lAppletItemHandle);
                 if (null == item)
                 {
-                    return ViewResult.Succeed;
+                    return ViewResult.OK;
                 }
 
                 object objValue = this.DTGItems.GetItemCurrentValue(item);
                 switch (item.ItemName)
                 {
                     case "&&private&&Connect":
-                        ConnectState enConnectState = ConnectState.Online;
+                        ConnectState enConnectState = ConnectState.Connected;
                         enConnectState = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), this.objCurrentCultureInfo.NumberFormat);
-                        if (enConnectState == ConnectState.Online)
+                        if (enConnectState == ConnectState.Connected)
                         {
                         }
-                        else if (enConnectState == ConnectState.Offline)
+                        else if (enConnectState == ConnectState.Disconnected)
                         {
                         }
                         break;
@@ -883,7 +883,7 @@ namespace AWT210DTM
                         {
                             switch (item.ItemType)
                             {
-                                case DTGSVItemType.Input:
+                                case DTGSVItemType.Sequence:
                                     // Other input items are forwarded to a running sequence whose
                                     // identifier matches the item name, if there is one.
                                     DTGSequence sequence = sequenceManager.GetSequenceByIdentifier(item.ItemName);
@@ -900,18 +900,18 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                return ViewResult.Succeed;
+                return ViewResult.OK;
             }
             catch (NullReferenceException nfex)
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Critical, nfex.Message + nfex.StackTrace);
-                return ViewResult.Failed;
+                objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.FatalError, nfex.Message + nfex.StackTrace);
+                return ViewResult.Error;
             }
             catch (Exception ex)
             {
-                return ViewResult.Failed;
+                return ViewResult.Error;
             }
         }
 
@@ -942,27 +942,27 @@ namespace AWT210DTM
                 //we pass the manager object for the appletitem to objAppManager object dor further use
                 objAppManager = clsAppletItemManager;
 
-                if (null == DTGItems.Register(DataTypeId.Short, "&&private&&Connect", false, DTGSVItemType.Input))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(this.strComponentName, "Failed to Register SVD Object" + "&&private&&Connect");
                     isRegistered = false;
                 }
 
-                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Input))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(this.strComponentName, "Failed to Register SVD Object" + "&&private&&CommunicationActive");
                     isRegistered = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.Short, "&&private&&UserLevel", false, DTGSVItemType.Input))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
                 //Applet Item name "&&private_Fdt&&Locked"
-                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Input))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 // MeasurementPh_bufferType must be registered here because ApplyResources reads
                 // it.
-                if (null == DTGItems.Register(DataTypeId.Short, "MeasurementPh_bufferType", false, DTGSVItemType.Input))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MeasurementPh_bufferType", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 // The culture event is hooked on the UI thread.
                 if (this.InvokeRequired)
@@ -978,11 +978,11 @@ namespace AWT210DTM
                 }
                 if (isRegistered)
                 {
-                    return ViewResult.Succeed;
+                    return ViewResult.OK;
                 }
                 else
                 {
-                    return ViewResult.Failed;
+                    return ViewResult.Error;
                 }
 
             }
@@ -990,8 +990,8 @@ namespace AWT210DTM
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Critical, nfex.Message + nfex.StackTrace);
-                return ViewResult.Failed;
+                objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.FatalError, nfex.Message + nfex.StackTrace);
+                return ViewResult.Error;
             }
         }
 
@@ -1001,7 +1001,7 @@ namespace AWT210DTM
         /// <returns>View Result result</returns>
         public ViewResult Show()
         {
-            return ViewResult.Succeed;
+            return ViewResult.OK;
         }
 
         // This method is used to update the PH calibration progress.
@@ -1014,9 +1014,9 @@ namespace AWT210DTM
         // This method is used to get the calibration status.
         private void ReadCalModeStatus()
         {
-            seqReadCalMdStatus = sequenceManager.RegisterSequence("ReadCalModeStatus_Ph", (short)SequenceRunMode.CancelOnBackNextNone);
+            seqReadCalMdStatus = sequenceManager.RegisterSequence("ReadCalModeStatus_Ph", (short)0);
             seqReadCalMdStatus.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqReadCalMdStatus_SequenceStateChanged);
-            if (seqReadCalMdStatus.Force() != GeneralCodes.NoErr)
+            if (seqReadCalMdStatus.Force() != GeneralCodes.OK)
             {
                 DebugTrace.LogError(strComponentName, "Error in Starting the sequence-" + seqReadCalMdStatus.Identifier);
             }
@@ -1200,7 +1200,7 @@ namespace AWT210DTM
             this.dtgLblBuffTemp.RegisterStatusText = false;
             this.dtgLblBuffTemp.RegisterStatusUnit = false;
             this.dtgLblBuffTemp.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLblBuffTemp.SetIcon = ParameterIcon.Normal;
+            this.dtgLblBuffTemp.SetIcon = ParameterIcon.None;
             this.dtgLblBuffTemp.SetPrecision = 1;
             this.dtgLblBuffTemp.ShowIcon = true;
             this.dtgLblBuffTemp.Size = new System.Drawing.Size(342, 20);
@@ -1253,7 +1253,7 @@ namespace AWT210DTM
             this.dtgLblPrimaryVal.RegisterStatusText = false;
             this.dtgLblPrimaryVal.RegisterStatusUnit = false;
             this.dtgLblPrimaryVal.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLblPrimaryVal.SetIcon = ParameterIcon.Normal;
+            this.dtgLblPrimaryVal.SetIcon = ParameterIcon.None;
             this.dtgLblPrimaryVal.SetPrecision = 2;
             this.dtgLblPrimaryVal.ShowIcon = true;
             this.dtgLblPrimaryVal.Size = new System.Drawing.Size(342, 20);

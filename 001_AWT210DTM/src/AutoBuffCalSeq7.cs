@@ -171,12 +171,12 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.ONENTRYACTION:
+                    case Sequence.WriteActive:
                         break;
-                    case Sequence.ONACTION:
+                    case Sequence.ReadActive:
                         bReadErrActive = true;
                         break;
-                    case Sequence.ONEXITACTION:
+                    case Sequence.Idle:
                         // The flag makes sure the exit work runs once, and only after ONACTION was
                         // seen, so an exit without an action step does not unregister or show the
                         // message.
@@ -204,18 +204,18 @@ namespace AWT210DTM
                 }
                 // Every state other than exit sends ABORT. The same check runs in the catch block,
                 // so an exception in the handler still aborts a running sequence.
-                if (e.SeqState != Sequence.ONEXITACTION)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (seqReadCalErr != null)
-                        seqReadCalErr.DOAction(Sequence.ABORT);
+                        seqReadCalErr.DOAction(Sequence.Adjust);
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.ONEXITACTION)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (seqReadCalErr != null)
-                        seqReadCalErr.DOAction(Sequence.ABORT);
+                        seqReadCalErr.DOAction(Sequence.Adjust);
                 }
             }
         }
@@ -230,7 +230,7 @@ namespace AWT210DTM
             this.Visible = false;
             // The error value is registered only for this one read and unregistered straight
             // after, so it never raises NotifyChanged for this view.
-            DTGItems.Register(DataTypeId.Int16, "MeasurementPh_calibrationErrorValue", true, DTGSVItemType.DTG_SVITEM_READ);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationErrorValue", true, DTGSVItemType.Parameter);
             string strMsg1, strMsg2;
             // The culture's NumberFormat comes from SetAppletItemManagRef or a later culture
             // change; if neither has run, this line throws.
@@ -277,7 +277,7 @@ namespace AWT210DTM
         {
             // Uses the auto-buffer indication text and reports only the unstable-input reason;
             // every other code shows just the indication.
-            DTGItems.Register(DataTypeId.Int16, "MeasurementPh_calibrationErrorValue", true, DTGSVItemType.DTG_SVITEM_READ);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationErrorValue", true, DTGSVItemType.Parameter);
             string strMsg1, strMsg2;
             UInt16 nErrorCode = Convert.ToUInt16(DTGItems.GetItemCurrentValue("MeasurementPh_calibrationErrorValue", true), objCurrentCultureInfo.NumberFormat);
             DTGItems.UnRegister(DTGItems.GetItemByName("MeasurementPh_calibrationErrorValue"));
@@ -301,7 +301,7 @@ namespace AWT210DTM
         private void continueSequence_2pt()
         {
             this.Visible = false;
-            DTGItems.Register(DataTypeId.Int16, "MeasurementPh_calibrationErrorValue", true, DTGSVItemType.DTG_SVITEM_READ);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationErrorValue", true, DTGSVItemType.Parameter);
             string strMsg1, strMsg2;
             UInt16 nErrorCode = Convert.ToUInt16(DTGItems.GetItemCurrentValue("MeasurementPh_calibrationErrorValue", true), objCurrentCultureInfo.NumberFormat);
             DTGItems.UnRegister(DTGItems.GetItemByName("MeasurementPh_calibrationErrorValue"));
@@ -372,7 +372,7 @@ namespace AWT210DTM
 
         private GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            GeneralCodes genCode = GeneralCodes.ApplicationFailure;
+            GeneralCodes genCode = GeneralCodes.Failed;
             if (!String.IsNullOrEmpty(strSequenceName))
             {
                 //execute seq
@@ -399,14 +399,14 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.ONENTRYACTION:
+                    case Sequence.WriteActive:
                         // Unlike the read handler, this one arms its flag on entry, so an exit
                         // that follows an entry is enough to trigger navigation.
                         bCurrWriteStateActive = true;
                         break;
-                    case Sequence.ONACTION:
+                    case Sequence.ReadActive:
                         break;
-                    case Sequence.ONEXITACTION:
+                    case Sequence.Idle:
                         if (bCurrWriteStateActive)
                         {
                             bCurrWriteStateActive = false;
@@ -454,18 +454,18 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                if (e.SeqState != Sequence.ONEXITACTION)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (seqCurrWriteSequence != null)
-                        seqCurrWriteSequence.DOAction(Sequence.ABORT);
+                        seqCurrWriteSequence.DOAction(Sequence.Adjust);
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.ONEXITACTION)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (seqCurrWriteSequence != null)
-                        seqCurrWriteSequence.DOAction(Sequence.ABORT);
+                        seqCurrWriteSequence.DOAction(Sequence.Adjust);
                 }
             }
         }
@@ -500,7 +500,7 @@ namespace AWT210DTM
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.APPLICATION_ERROR;
+                    return ViewResult.Error;
                 }
 
                 DTGSVItem SVDItem = DTGItems.GetItemByHandle(lAppletItemHandle);
@@ -514,19 +514,19 @@ namespace AWT210DTM
                 switch (SVDItem.ItemName)
                 {
                     case "&&private&&Connect":
-                        conState = ConnectState.OFFLINE;
+                        conState = ConnectState.Disconnected;
                         // The connect state is read and compared, but no branch acts on it yet.
                         conState = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCultureInfo.NumberFormat);
-                        if (conState == ConnectState.ONLINE_OR_SIMU)
+                        if (conState == ConnectState.Connected)
                         { }
-                        else if (conState == ConnectState.OFFLINE)
+                        else if (conState == ConnectState.Disconnected)
                         {
                         }
                         break;
                     default:
                         // Only write items are passed on, to the sequence whose identifier equals
                         // the item name; items without a matching sequence are dropped.
-                        if (SVDItem.ItemType == DTGSVItemType.DTG_SVITEM_WRITE)
+                        if (SVDItem.ItemType == DTGSVItemType.Sequence)
                         {
                             DTGSequence objSequence = null;
                             objSequence = sequenceManager.GetSequenceByIdentifier(SVDItem.ItemName);
@@ -549,8 +549,8 @@ namespace AWT210DTM
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTG_SEVERITY_ERR, exp.Message + exp.StackTrace);
-                return ViewResult.APPLICATION_ERROR;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, exp.Message + exp.StackTrace);
+                return ViewResult.Error;
             }
             catch (Exception)
             {
@@ -577,29 +577,29 @@ namespace AWT210DTM
                 // the other registrations are logged or ignored and still return OK.
                 bool bInitPassed = true;
                 objDlg = Dlg.GetInstance;
-                if (null == DTGItems.Register(DataTypeId.Int16, "&&private&&Connect", false, DTGSVItemType.DTG_SVITEM_READ))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object" + "&&private&&Connect");
                     bInitPassed = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.Bool, "&&private&&CommunicationActive", false, DTGSVItemType.DTG_SVITEM_READ))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object" + "&&private&&CommunicationActive");
                     bInitPassed = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.Int16, "&&private&&UserLevel", false, DTGSVItemType.DTG_SVITEM_READ))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
                 }
-                if (null == DTGItems.Register(DataTypeId.Bool, "&&private_Fdt&&Locked", false, DTGSVItemType.DTG_SVITEM_READ))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 }
-                if (null == DTGItems.Register(DataTypeId.Int16, "MeasurementPh_calibrationMode", false, DTGSVItemType.DTG_SVITEM_READ))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter))
                 {
                 }
 
-                if (null == DTGItems.Register(DataTypeId.Int16, "MeasurementPh_calibrationStatus", false, DTGSVItemType.DTG_SVITEM_READ))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 }
@@ -617,15 +617,15 @@ namespace AWT210DTM
                 {
                     RegisterEvent();
                 }
-                return bInitPassed ? ViewResult.OK : ViewResult.APPLICATION_ERROR;
+                return bInitPassed ? ViewResult.OK : ViewResult.Error;
             }
             catch (System.NullReferenceException exp)
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
 
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTG_SEVERITY_ERR, exp.Message + exp.StackTrace);
-                return ViewResult.APPLICATION_ERROR;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, exp.Message + exp.StackTrace);
+                return ViewResult.Error;
             }
         }
 

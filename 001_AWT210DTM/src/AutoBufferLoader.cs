@@ -202,11 +202,11 @@ namespace AWT210DTM
 
         private void DisplayRACCtrl()
         {
-            // The hold page is reset and its resources reloaded each time the hold state sends the
-            // operator here.
+            // The hold flag of the hold page is reset and the release page is shown each time the
+            // hold state sends the operator here.
             autotBuffCalHoldOpCurrent1.SetHoldAnalogOP(false);
-            autotBuffCalHoldOpCurrent1.ApplyResources(_alwaysView);
-            autotBuffCalHoldOpCurrent1.Visible = true;
+            autoBuffCalRelOpCurr1.ApplyResources(_alwaysView);
+            autoBuffCalRelOpCurr1.Visible = true;
         }
 
         internal void ShowControl(string controlName)
@@ -225,10 +225,10 @@ namespace AWT210DTM
                     break;
                 case("AutoBuffCal_HAC"):
                     autotBuffCalHoldOpCurrent1.Visible = true;
-                    autoBuffCalNoSecSeq1.ApplyResources(_alwaysView);
+                    autotBuffCalHoldOpCurrent1.ApplyResources(_alwaysView);
                     break;
                 case("DTM_PERFORM_AUTO_BUFF_CAL"):
-                    // While the analog output is held, the hold warning page replaces the setup
+                    // While the analog output is held, the release page replaces the setup
                     // page.
                     if (IsAnalogOpHold())
                         DisplayRACCtrl();

@@ -93,8 +93,8 @@ namespace AWT210DTM
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Only AccessLevels.None is rejected here; every other level may continue.
-            if (objAlwaysView.AccessLevel == AccessLevels.None)
+            // Only AccessLevels.Read_only is rejected here; every other level may continue.
+            if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string message = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(message, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, 0, "Access Denied", String.Empty, 0L);
@@ -103,7 +103,7 @@ namespace AWT210DTM
 
             // HoldAnalogOp is registered only for the length of this handler and is unregistered
             // at the end, whichever branch ran.
-            DTGItems.Register(DataTypeId.DTM_ENUMERATED_1B_B, "HoldAnalogOp", false, DTGSVItemType.DTGSVI_STANDARD_ITEM);
+            DTGItems.Register(DataTypeId.Boolean, "HoldAnalogOp", false, DTGSVItemType.Parameter);
             // The choice is matched against the literal text "Yes". Any other text, including an
             // empty selection, takes the no-hold path.
             if (this.dtgLblCboHoldOpCurr.Text.Equals("Yes"))
@@ -161,7 +161,7 @@ namespace AWT210DTM
         /// <param name="strSequenceName"></param>
         private GeneralCodes ExecuteSequence(string strSequenceName)
         {
-            GeneralCodes gs = GeneralCodes.S_FALSE;
+            GeneralCodes gs = GeneralCodes.Failed;
             if (!(string.IsNullOrEmpty(strSequenceName)))
             {
                 // seqCurrSequence is replaced on each run. The state handler then always refers to
@@ -177,17 +177,17 @@ namespace AWT210DTM
                 // because each run registers a fresh sequence object.
                 if (gs != GeneralCodes.OK)
                 {
-                    if (gs == GeneralCodes.FDI_E_NO_CHANGE)
+                    if (gs == GeneralCodes.NoValueChanged)
                     {
-                        this.objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTGSEV_USER_DIAGNOSTICS, "There is no change in the values, Sequence is no needed!");
+                        this.objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
                     }
-                    else if (gs == GeneralCodes.FDI_E_SEQUENCE_BUSY)
+                    else if (gs == GeneralCodes.SequenceRunning)
                     {
-                        this.objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTGSEV_USER_DIAGNOSTICS, "Sequence is running in background, Please Wait!");
+                        this.objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     }
                     else
                     {
-                        this.objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTGSEV_USER_ERROR, "Error in Starting Sequence");
+                        this.objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
                     }
                 }
             }
@@ -206,15 +206,15 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.SEQ_STATUS_ACTIVE:
+                    case Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
-                    case Sequence.SEQ_STATUS_APPEARING:
+                    case Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
-                    case Sequence.SEQ_STATUS_RELEASING:
+                    case Sequence.Idle:
                         // RELEASING is acted on only after an ACTIVE or APPEARING state was seen,
                         // so a release without an earlier start does nothing.
                         if (bCurrStateActive)
@@ -300,13 +300,13 @@ namespace AWT210DTM
                 // Every state other than RELEASING, including ones not handled in the switch, asks
                 // the sequence to continue in the background. The catch block repeats this so that
                 // a failure while handling a state still sends the action.
-                if (!(e.SeqState == Sequence.SEQ_STATUS_RELEASING) && (seqCurrSequence != null))
-                    seqCurrSequence.DOAction(Sequence.ACTION_BACKGROUND);
+                if (!(e.SeqState == Sequence.Idle) && (seqCurrSequence != null))
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (System.Exception)
             {
-                if (!(e.SeqState == Sequence.SEQ_STATUS_RELEASING) && (seqCurrSequence != null))
-                    seqCurrSequence.DOAction(Sequence.ACTION_BACKGROUND);
+                if (!(e.SeqState == Sequence.Idle) && (seqCurrSequence != null))
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -384,7 +384,7 @@ namespace AWT210DTM
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.NG;
+                    return ViewResult.Error;
                 }
 
                 DTGSVItem item = DTGItems.GetItemByHandle(lAppletItemHandle);
@@ -403,7 +403,7 @@ namespace AWT210DTM
                     default:
                         switch (item.ItemType)
                         {
-                            case DTGSVItemType.DTGSVI_STANDARD_ITEM:
+                            case DTGSVItemType.Sequence:
                                 // A sequence is looked up by the item's name. Only standard items
                                 // whose name matches a registered sequence identifier are passed
                                 // on to that sequence.
@@ -426,9 +426,9 @@ namespace AWT210DTM
                 // it's the one info display with an exception at startup.
                 if(objDlg == null)
                     this.objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTGSEV_SOFTWARE_DIAGNOSTICS, nullRef.Message + nullRef.StackTrace);
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, nullRef.Message + nullRef.StackTrace);
 
-                return ViewResult.NG;
+                return ViewResult.Error;
             }
             catch (System.Exception)
             {
@@ -457,26 +457,26 @@ namespace AWT210DTM
                 // bError is true when the registrations succeed, despite its name. Only the
                 // Connect and CommunicationActive registrations can turn the result into NG; the
                 // other failures are just logged.
-                if (null == DTGItems.Register(DataTypeId.DTM_INT16, "&&private&&Connect", false, DTGSVItemType.DTGSVI_STANDARD_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     bError = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.DTM_ENUMERATED_1B_B, "&&private&&CommunicationActive", false, DTGSVItemType.DTGSVI_STANDARD_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     bError = false;
                 }
 
-                if (null == DTGItems.Register(DataTypeId.DTM_INT16, "&&private&&UserLevel", false, DTGSVItemType.DTGSVI_STANDARD_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
-                if (null == DTGItems.Register(DataTypeId.DTM_ENUMERATED_1B_B, "&&private_Fdt&&Locked", false, DTGSVItemType.DTGSVI_STANDARD_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 // This registration's result is not checked, although the value is later read when
                 // the output is fixed.
-                this.DTGItems.Register(DataTypeId.DTM_REAL, "Current_Out_actualOutputValue", false, DTGSVItemType.DTGSVI_STANDARD_ITEM);
+                this.DTGItems.Register(DataTypeId.Float, "Current_Out_actualOutputValue", false, DTGSVItemType.Parameter);
                 if (this.InvokeRequired)
                 {
                     MethodInvoker mi = delegate
@@ -489,13 +489,13 @@ namespace AWT210DTM
                 {
                     RegisterEvent();
                 }
-                if (null == DTGItems.Register(DataTypeId.DTM_INT16, "MeasurementPh_calibrationStatus", false, DTGSVItemType.DTGSVI_STANDARD_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (null == DTGItems.Register(DataTypeId.DTM_INT16, "MeasurementPh_calibrationMode", false, DTGSVItemType.DTGSVI_STANDARD_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (null == DTGItems.Register(DataTypeId.DTM_REAL, "Current_Out_fixedOutputValue", false, DTGSVItemType.DTGSVI_STANDARD_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Float, "Current_Out_fixedOutputValue", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to Register fixed output value");
-                if (null == DTGItems.Register(DataTypeId.DTM_REAL, "&&CurrentLimitMin&&Current_Out_fixedOutputValue", false, DTGSVItemType.DTGSVI_STANDARD_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Float, "&&CurrentLimitMin&&Current_Out_fixedOutputValue", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to Register CurrentLimitMin");
                 // RegisterEvent has already been called above, so this call attaches the culture
                 // handler a second time.
@@ -515,14 +515,14 @@ namespace AWT210DTM
                 if (bError == true)
                     return ViewResult.OK;
                 else
-                    return ViewResult.NG;
+                    return ViewResult.Error;
             }
             catch (System.NullReferenceException nullRef)
             {
                 if (objDlg == null)
                     this.objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTGSEV_SOFTWARE_DIAGNOSTICS, nullRef.Message + nullRef.StackTrace);
-                return ViewResult.NG;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, nullRef.Message + nullRef.StackTrace);
+                return ViewResult.Error;
             }
         }
 
@@ -623,7 +623,7 @@ namespace AWT210DTM
             this.dtgLblCboHoldOpCurr.SelectedIndex = -1;
             this.dtgLblCboHoldOpCurr.SelectedItem = null;
             this.dtgLblCboHoldOpCurr.SelectedValue = null;
-            this.dtgLblCboHoldOpCurr.SetIcon = ComboParameterIcon.NoIcon;
+            this.dtgLblCboHoldOpCurr.SetIcon = ComboParameterIcon.None;
             this.dtgLblCboHoldOpCurr.ShowIcon = false;
             this.dtgLblCboHoldOpCurr.Size = new System.Drawing.Size(756, 21);
             this.dtgLblCboHoldOpCurr.Sorted = false;

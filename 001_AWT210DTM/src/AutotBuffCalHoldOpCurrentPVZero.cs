@@ -129,7 +129,7 @@ namespace AWT210DTM
 
         private GeneralCodes ExecuteSequence(string strSequenceName)
         {
-            GeneralCodes lReturnStatus = GeneralCodes.FALSE;
+            GeneralCodes lReturnStatus = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 _seqCurrSequence = _sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -141,17 +141,17 @@ namespace AWT210DTM
                 lReturnStatus = _seqCurrSequence.Force();
                 if (lReturnStatus != GeneralCodes.OK)
                 {
-                    if (lReturnStatus == GeneralCodes.SEQUENCE_NOT_NEEDED)
+                    if (lReturnStatus == GeneralCodes.NoValueChanged)
                     {
-                        _objDlg.DTGErrorMsg(strComponentName, SeverityLevel.LOW, "There is no change in the values, Sequence is no needed!");
+                        _objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
                     }
-                    else if (lReturnStatus == GeneralCodes.SEQUENCE_ALREADY_RUNNING)
+                    else if (lReturnStatus == GeneralCodes.SequenceRunning)
                     {
-                        _objDlg.DTGErrorMsg(strComponentName, SeverityLevel.LOW, "Sequence is running in background, Please Wait!");
+                        _objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     }
                     else
                     {
-                        _objDlg.DTGErrorMsg(strComponentName, SeverityLevel.MEDIUM, "Error in Starting Sequence");
+                        _objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
                     }
                 }
             }
@@ -175,17 +175,17 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Writecompleted:
+                    case Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
 
-                    case Sequence.Readcompleted:
+                    case Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
 
-                    case Sequence.Ready:
+                    case Sequence.Idle:
                         DebugTrace.LogError(strComponentName, "NOPERATION inside ready write call mode status seq");
                         // Ready arrives more than once per sequence; bCurrStateActive makes the
                         // completion work run only for the Ready that follows a completed read or
@@ -256,16 +256,16 @@ namespace AWT210DTM
                 // Any state other than Ready is answered with Failed, including Writecompleted and
                 // Readcompleted just handled above. The same happens in the catch, so an exception
                 // still ends the sequence instead of leaving it pending.
-                if (e.SeqState != Sequence.Ready && _seqCurrSequence != null)
-                    _seqCurrSequence.DOAction(Sequence.Failed);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception exe)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from PVZeroCal1 " + exe.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.ALARM, exe.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.FatalError, exe.Message);
 
-                if (e.SeqState != Sequence.Ready && _seqCurrSequence != null)
-                    _seqCurrSequence.DOAction(Sequence.Failed);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -317,7 +317,7 @@ namespace AWT210DTM
             string strMessage;
 
             // If the access level is OFF the calibration cannot be performed
-            if (_objAlwaysView.AccessLevel == AccessLevels.OFF)
+            if (_objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 strMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, "Access Denied", "", 0);
@@ -397,7 +397,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            GeneralCodes lReturnStatus = GeneralCodes.FALSE;
+            GeneralCodes lReturnStatus = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 _seqCurrWriteSequence = _sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -425,14 +425,14 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Writecompleted:
+                    case Sequence.WriteActive:
                         bCurrWriteStateActive = true;
                         break;
 
-                    case Sequence.Readcompleted:
+                    case Sequence.ReadActive:
                         break;
 
-                    case Sequence.Ready:
+                    case Sequence.Idle:
                         // bCurrWriteStateActive limits the unregister and GUI event to the first
                         // Ready after a completed write; a Ready after only a read does nothing.
                         if (bCurrWriteStateActive == true)
@@ -459,16 +459,16 @@ namespace AWT210DTM
                     default:
                         break;
                 }
-                if (e.SeqState != Sequence.Ready && _seqCurrWriteSequence != null)
-                    _seqCurrWriteSequence.DOAction(Sequence.Failed);
+                if (e.SeqState != Sequence.Idle && _seqCurrWriteSequence != null)
+                    _seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception exe)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from Easy SetUp " + exe.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.ALARM, exe.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.FatalError, exe.Message);
 
-                if (e.SeqState != Sequence.Ready && _seqCurrWriteSequence != null)
-                    _seqCurrWriteSequence.DOAction(Sequence.Failed);
+                if (e.SeqState != Sequence.Idle && _seqCurrWriteSequence != null)
+                    _seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -494,7 +494,7 @@ namespace AWT210DTM
             try
             {
                 // Visibility-check notifications carry no item data and return immediately.
-                if (((int)lStateInfo & (int)DTGNotifyState.VIEW_VISIBLE_CHECK) != 0)
+                if (((int)lStateInfo & (int)StateInfo.Ignore) != 0)
                 {
                     return ViewResult.OK;
                 }
@@ -502,7 +502,7 @@ namespace AWT210DTM
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.ERROR;
+                    return ViewResult.Error;
                 }
 
                 DTGSVItem item = DTGItems.GetItemByHandle(lAppletItemHandle);
@@ -513,12 +513,12 @@ namespace AWT210DTM
                 switch (item.ItemName)
                 {
                     case "&&private&&Connect":
-                        ConnectState con = ConnectState.NOT_CONNECTED;
+                        ConnectState con = ConnectState.Disconnected;
                         con = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), _objCurrentCultureInfo.NumberFormat);
-                        if (con == ConnectState.LOCAL_CONNECT)
+                        if (con == ConnectState.Connected)
                         {
                         }
-                        else if (con == ConnectState.NOT_CONNECTED)
+                        else if (con == ConnectState.Disconnected)
                         {
                         }
                         break;
@@ -530,7 +530,7 @@ namespace AWT210DTM
                 DTGSVItemType type = item.ItemType;
 
                 #region Unknown
-                if (type == DTGSVItemType.Unknown)
+                if (type == DTGSVItemType.Parameter)
                 {
 
                 }
@@ -556,7 +556,7 @@ namespace AWT210DTM
             catch (Exception exe)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from PVZeroCal3 - Notifychanged " + exe.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.ALARM, exe.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.FatalError, exe.Message);
                 return ViewResult.OK;
             }
         }
@@ -584,28 +584,28 @@ namespace AWT210DTM
                 bool bFuncSucceeded = true;
                 _objDlg = Dlg.GetInstance;
 
-                if (null == DTGItems.Register(DataTypeId.Int, "&&private&&Connect", false, DTGSVItemType.Private))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     bFuncSucceeded = false;
                 }
 
-                if (null == DTGItems.Register(DataTypeId.Double, "&&private&&CommunicationActive", false, DTGSVItemType.Private))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     bFuncSucceeded = false;
                 }
 
                 // register the user level for the handling of the modes
-                if (null == DTGItems.Register(DataTypeId.Int, "&&private&&UserLevel", false, DTGSVItemType.Private))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
-                if (null == DTGItems.Register(DataTypeId.Double, "&&private_Fdt&&Locked", false, DTGSVItemType.Private))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                DTGItems.Register(DataTypeId.Float, "Current_Out_actualOutputValue", false, DTGSVItemType.Private);
-                if (null == DTGItems.Register(DataTypeId.Int, "MEASUREMENTTC_calibrationStatus", false, DTGSVItemType.Private))
+                DTGItems.Register(DataTypeId.Float, "Current_Out_actualOutputValue", false, DTGSVItemType.Parameter);
+                if (null == DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationStatus", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (null == DTGItems.Register(DataTypeId.Int, "MEASUREMENTTC_calibrationMode", false, DTGSVItemType.Private))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationMode", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 // RegisterEvent subscribes to culture changes on the UI thread when called from
@@ -622,9 +622,9 @@ namespace AWT210DTM
                     RegisterEvent();
                 }
                 #region Holding Current Value at Set Point - Register
-                if (null == DTGItems.Register(DataTypeId.Float, "Current_Out_fixedOutputValue", false, DTGSVItemType.Private))
+                if (null == DTGItems.Register(DataTypeId.Float, "Current_Out_fixedOutputValue", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to Register fixed output value");
-                if (null == DTGItems.Register(DataTypeId.Float, "&&CurrentLimitMin&&Current_Out_fixedOutputValue", false, DTGSVItemType.Private))
+                if (null == DTGItems.Register(DataTypeId.Float, "&&CurrentLimitMin&&Current_Out_fixedOutputValue", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to Register CurrentLimitMin");
                 #endregion
                 if (InvokeRequired)
@@ -638,14 +638,14 @@ namespace AWT210DTM
                     RegisterEvent();
                 }
 
-                return bFuncSucceeded ? ViewResult.OK : ViewResult.ERROR;
+                return bFuncSucceeded ? ViewResult.OK : ViewResult.Error;
             }
             catch (NullReferenceException nr)
             {
                 if (_objDlg == null)
                     _objDlg = Dlg.GetInstance;
-                _objDlg.DTGErrorMsg(strComponentName, SeverityLevel.BUG, nr.Message + nr.StackTrace);
-                return ViewResult.ERROR;
+                _objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, nr.Message + nr.StackTrace);
+                return ViewResult.Error;
             }
         }
 
@@ -810,7 +810,7 @@ namespace AWT210DTM
             this.dtgLblTxtPrimVal.RegisterStatusText = false;
             this.dtgLblTxtPrimVal.RegisterStatusUnit = false;
             this.dtgLblTxtPrimVal.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLblTxtPrimVal.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.NORMAL;
+            this.dtgLblTxtPrimVal.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.dtgLblTxtPrimVal.SetPrecision = 2;
             this.dtgLblTxtPrimVal.ShowIcon = true;
             this.dtgLblTxtPrimVal.Size = new System.Drawing.Size(363, 20);

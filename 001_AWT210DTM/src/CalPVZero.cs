@@ -335,12 +335,12 @@ namespace AWT210DTM
         {
             // ShutDown is returned when the name is empty or RegisterSequence gives null. In those
             // cases no handler is attached and no message is shown.
-            DRAVEVIO.DTM500.Library.GeneralCodes RetVal = DRAVEVIO.DTM500.Library.GeneralCodes.ShutDown;
+            DRAVEVIO.DTM500.Library.GeneralCodes RetVal = DRAVEVIO.DTM500.Library.GeneralCodes.Failed;
 
             if (!String.IsNullOrEmpty(strSequenceName))
             {
                 // Register sequence with a flags==DRAVEVIO.DTM500.Library.GeneralCodes.Standard (that's the 2nd parameter passed)
-                seqRdBuffParamSequence = sequenceManager.RegisterSequence(strSequenceName, (short)DRAVEVIO.DTM500.Library.GeneralCodes.Standard);
+                seqRdBuffParamSequence = sequenceManager.RegisterSequence(strSequenceName, (short)0);
                 if (null == seqRdBuffParamSequence) return RetVal;
 
                 seqRdBuffParamSequence.SequenceStateChanged += new EventHandler<DRAVEVIO.DTM500.Library.SequenceStateEventArgs>(seqRdBuffParamSequence_SequenceStateChanged);
@@ -353,12 +353,12 @@ namespace AWT210DTM
                 // sequence is shown as information, and everything else as critical.
                 if (RetVal != DRAVEVIO.DTM500.Library.GeneralCodes.OK)
                 {
-                    if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.SequenceCanceled)
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.SEVERITY_INFO, "There is no change in the values, Sequence is no needed!");
-                    else if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.SequenceStillRunning)
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.SEVERITY_INFO, "Sequence is running in background, Please Wait!");
+                    if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.NoValueChanged)
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                    else if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.SequenceRunning)
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.SEVERITY_CRITICAL, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Error, "Error in Starting Sequence");
                 }
             }
             return RetVal;
@@ -371,12 +371,12 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case DRAVEVIO.DTM500.Library.Sequence.DoUpdate:
+                    case DRAVEVIO.DTM500.Library.Sequence.WriteActive:
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.BeginState:
+                    case DRAVEVIO.DTM500.Library.Sequence.ReadActive:
                         bRdCurrStateActive = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.EndState:
+                    case DRAVEVIO.DTM500.Library.Sequence.Idle:
 
                         // The read-buffer sequence is adjusted and unregistered only if BeginState
                         // was seen first. bRdCurrStateActive keeps a second EndState from
@@ -389,18 +389,18 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.EndState)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle)
                     if (seqRdBuffParamSequence != null)
-                        seqRdBuffParamSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.AdjustState);
+                        seqRdBuffParamSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
             catch (Exception Exp)
             {
                 // Some general exception happened so we bail out
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from Unstableinput " + Exp.Message);
-                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.DTG_SEV_ERROR, Exp.Message);
-                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.EndState)
+                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.Error, Exp.Message);
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle)
                     if (seqRdBuffParamSequence != null)
-                        seqRdBuffParamSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.AdjustState);
+                        seqRdBuffParamSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
 
         }
@@ -452,12 +452,12 @@ namespace AWT210DTM
         {
             // Same pattern as ExecuteRdBuffParam. The handler is attached before Force so that the
             // first state change raised by Force is not missed.
-            DRAVEVIO.DTM500.Library.GeneralCodes RetVal = DRAVEVIO.DTM500.Library.GeneralCodes.ShutDown;
+            DRAVEVIO.DTM500.Library.GeneralCodes RetVal = DRAVEVIO.DTM500.Library.GeneralCodes.Failed;
 
             if (!String.IsNullOrEmpty(strSequenceName))
             {
                 // Register sequence with a flags==DRAVEVIO.DTM500.Library.GeneralCodes.Standard (that's the 2nd parameter passed)
-                seqCurrSequence = sequenceManager.RegisterSequence(strSequenceName, (short)DRAVEVIO.DTM500.Library.GeneralCodes.Standard);
+                seqCurrSequence = sequenceManager.RegisterSequence(strSequenceName, (short)0);
                 if (null == seqCurrSequence) return RetVal;
 
                 // Add event handlers for sequence manager
@@ -469,12 +469,12 @@ namespace AWT210DTM
 
                 if (RetVal != DRAVEVIO.DTM500.Library.GeneralCodes.OK)
                 {
-                    if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.SequenceCanceled)
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.SEVERITY_INFO, "There is no change in the values, Sequence is no needed!");
-                    else if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.SequenceStillRunning)
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.SEVERITY_INFO, "Sequence is running in background, Please Wait!");
+                    if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.NoValueChanged)
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                    else if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.SequenceRunning)
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.SEVERITY_CRITICAL, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Error, "Error in Starting Sequence");
                 }
             }
             return RetVal;
@@ -490,15 +490,15 @@ namespace AWT210DTM
                     // DoUpdate marks this run as a write, and BeginState marks it as a read.
                     // EndState uses the marks to choose between a plain unregister and adjust,
                     // unregister and continue.
-                    case DRAVEVIO.DTM500.Library.Sequence.DoUpdate:
+                    case DRAVEVIO.DTM500.Library.Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.BeginState:
+                    case DRAVEVIO.DTM500.Library.Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.EndState:
+                    case DRAVEVIO.DTM500.Library.Sequence.Idle:
                         // EndState acts only if DoUpdate or BeginState was seen first, so a stray
                         // EndState does nothing.
                         if (bCurrStateActive)
@@ -540,30 +540,30 @@ namespace AWT210DTM
                 // Every state except EndState answers with AdjustState to move the sequence on.
                 // The same step is repeated in the catch block, so an exception in a handler does
                 // not stall the sequence.
-                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.EndState)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle)
                     if (seqCurrSequence != null)
-                        seqCurrSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.AdjustState);
+                        seqCurrSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
             catch (Exception Exp)
             {
                 // Some general exception happened so we bail out
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from StartPVZeroCal " + Exp.Message);
-                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.DTG_SEV_ERROR, Exp.Message);
-                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.EndState)
+                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.Error, Exp.Message);
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle)
                     if (seqCurrSequence != null)
-                        seqCurrSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.AdjustState);
+                        seqCurrSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
 
         }
 
         private DRAVEVIO.DTM500.Library.GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            DRAVEVIO.DTM500.Library.GeneralCodes RetVal = DRAVEVIO.DTM500.Library.GeneralCodes.ShutDown;
+            DRAVEVIO.DTM500.Library.GeneralCodes RetVal = DRAVEVIO.DTM500.Library.GeneralCodes.Failed;
 
             if (!String.IsNullOrEmpty(strSequenceName))
             {
                 // Register sequence with a flags==DRAVEVIO.DTM500.Library.GeneralCodes.Standard (that's the 2nd parameter passed)
-                seqCurrWriteSequence = sequenceManager.RegisterSequence(strSequenceName, (short)DRAVEVIO.DTM500.Library.GeneralCodes.Standard);
+                seqCurrWriteSequence = sequenceManager.RegisterSequence(strSequenceName, (short)0);
                 if (null == seqCurrWriteSequence) return RetVal;
 
                 // Add event handlers for sequence manager
@@ -575,12 +575,12 @@ namespace AWT210DTM
 
                 if (RetVal != DRAVEVIO.DTM500.Library.GeneralCodes.OK)
                 {
-                    if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.SequenceCanceled)
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.SEVERITY_INFO, "There is no change in the values, Sequence is no needed!");
-                    else if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.SequenceStillRunning)
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.SEVERITY_INFO, "Sequence is running in background, Please Wait!");
+                    if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.NoValueChanged)
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                    else if (RetVal == DRAVEVIO.DTM500.Library.GeneralCodes.SequenceRunning)
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.SEVERITY_CRITICAL, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Error, "Error in Starting Sequence");
                 }
 
             }
@@ -596,14 +596,14 @@ namespace AWT210DTM
                 {
                     // WaitState, BeginState and AdjustState take no action here, but they still
                     // get the AdjustState reply below.
-                    case DRAVEVIO.DTM500.Library.Sequence.WaitState:
+                    case DRAVEVIO.DTM500.Library.Sequence.Waiting:
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.DoUpdate:
+                    case DRAVEVIO.DTM500.Library.Sequence.WriteActive:
                         bCurrWriteStateActive = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.BeginState:
+                    case DRAVEVIO.DTM500.Library.Sequence.ReadActive:
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.EndState:
+                    case DRAVEVIO.DTM500.Library.Sequence.Idle:
                         // Only a run that passed DoUpdate reports back. The host then gets
                         // "AutoBuffCal_HAC" with false, on the UI thread when needed.
                         if (bCurrWriteStateActive)
@@ -628,21 +628,21 @@ namespace AWT210DTM
                             }
                         }
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.AdjustState:
+                    case DRAVEVIO.DTM500.Library.Sequence.Adjust:
                         break;
                 }
-                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.EndState)
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle)
                     if (seqCurrWriteSequence != null)
-                        seqCurrWriteSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.AdjustState);
+                        seqCurrWriteSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
             catch (Exception Exp)
             {
                 // Some general exception happened so we bail out
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from Unstableinput " + Exp.Message);
-                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.DTG_SEV_ERROR, Exp.Message);
-                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.EndState)
+                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.Error, Exp.Message);
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle)
                     if (seqCurrWriteSequence != null)
-                        seqCurrWriteSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.AdjustState);
+                        seqCurrWriteSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
 
         }
@@ -658,10 +658,10 @@ namespace AWT210DTM
             // A new calibration may start only from one of these four idle states. Any other
             // status means a calibration is already active, and the host is told with
             // "AutoBuffCal_NoSecSeq_ZC".
-            if (!(uiCalibrationStatus == (int)StatusMethodTypeA.CALIB_NONE ||
-                uiCalibrationStatus == (int)StatusMethodTypeA.CALIB_DONE ||
-                uiCalibrationStatus == (int)StatusMethodTypeA.CALIB_FAILED ||
-                uiCalibrationStatus == (int)StatusMethodTypeA.CALIB_ABORTED))
+            if (!(uiCalibrationStatus == (int)0 ||
+                uiCalibrationStatus == (int)7 ||
+                uiCalibrationStatus == (int)8 ||
+                uiCalibrationStatus == (int)11))
             {
                 if (OnShowGUI != null)
                 {
@@ -718,8 +718,8 @@ namespace AWT210DTM
             bool lockStatus = false;
             // The values are parsed with the frame culture, so objAlwaysView must be set before
             // this is called.
-            int iHWlock = Convert.ToInt32(GetObjectValue("ElettronicServices_hwWriteProtection", DRAVEVIO.DTM500.Library.DataTypeId.UNSIGNED, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
-            int iSWlock = Convert.ToInt32(GetObjectValue("ElettronicServices_swWriteProtection", DRAVEVIO.DTM500.Library.DataTypeId.UNSIGNED, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
+            int iHWlock = Convert.ToInt32(GetObjectValue("ElettronicServices_hwWriteProtection", DRAVEVIO.DTM500.Library.DataTypeId.Integer, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
+            int iSWlock = Convert.ToInt32(GetObjectValue("ElettronicServices_swWriteProtection", DRAVEVIO.DTM500.Library.DataTypeId.Integer, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
             // The device counts as locked only when either protection value is exactly 1. Any
             // other value, including 0, counts as unlocked.
             if ((1 == iSWlock) || (1 == iHWlock))  lockStatus = true;
@@ -744,7 +744,7 @@ namespace AWT210DTM
                         // before the call.
                         if (null == DTGItems.GetItemByName(objectName))
                         {
-                            DTGItems.Register(dataType, objectName, blnShadow, DRAVEVIO.DTM500.Library.DTGSVItemType.DOWNLOADS);
+                            DTGItems.Register(dataType, objectName, blnShadow, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter);
                         }
 
                         value = DTGItems.GetItemCurrentValue(objectName);
@@ -776,7 +776,7 @@ namespace AWT210DTM
         {
             // With access level OFF the user gets a message and nothing is sent to the device.
             // Every other level may go on.
-            if (objAlwaysView.AccessLevel == AWT210SAV.AccessLevels.OFF)
+            if (objAlwaysView.AccessLevel == AWT210SAV.AccessLevels.Read_only)
           {
               string strMessageText = "Please login as Calibrate or Advanced to perform Calibration";
               DRAVEVIO.DTM500.Library.Dlg.GetInstance.DTGMessageBox(strMessageText,
@@ -852,12 +852,12 @@ namespace AWT210DTM
             {
                 // Bit 4 signals SVD_CHANGED_SHADOW, it's set when a shadow value is changed.
                 // In that case we return since no further action is needed (at this time)
-                if ((lStateInfo & (int)DRAVEVIO.DTM500.Library.GeneralCodes.SVD_CHANGED_SHADOW) != 0) return DRAVEVIO.DTM500.Library.ViewResult.OK;
+                if ((lStateInfo & (int)DRAVEVIO.DTM500.Library.StateInfo.Ignore) != 0) return DRAVEVIO.DTM500.Library.ViewResult.OK;
 
                 if (DTGItems == null)
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return DRAVEVIO.DTM500.Library.ViewResult.APPLICATION_ERROR;
+                    return DRAVEVIO.DTM500.Library.ViewResult.Error;
                 }
 
                 DRAVEVIO.DTM500.Library.DTGSVItem ThisItem = DTGItems.GetItemByHandle(lAppletItemHandle);
@@ -873,7 +873,7 @@ namespace AWT210DTM
                     case "&&private&&Connect":
                         // React on private object Connect, when state of connection changed. 
                         DRAVEVIO.DTM500.Library.ConnectState Cstate;
-                        Cstate = DRAVEVIO.DTM500.Library.ConnectState.DISCONNECTED;
+                        Cstate = DRAVEVIO.DTM500.Library.ConnectState.Disconnected;
                         Cstate = (DRAVEVIO.DTM500.Library.ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCultInfo.NumberFormat);
                         break;
 
@@ -892,7 +892,7 @@ namespace AWT210DTM
                 {
                     // Only sequence-type items are passed on to their sequence. A sequence that is
                     // no longer registered is skipped.
-                    case DRAVEVIO.DTM500.Library.DTGSVItemType.SEQUENCE:
+                    case DRAVEVIO.DTM500.Library.DTGSVItemType.Sequence:
                         // Find the sequence with the name ThisItem.ItemName passed in the notification
                         DRAVEVIO.DTM500.Library.DTGSequence Seq = sequenceManager.GetSequenceByIdentifier(ThisItem.ItemName);
                         if (null != Seq)
@@ -915,7 +915,7 @@ namespace AWT210DTM
             catch (Exception ex)
             {
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from StartPVZeroCol - Notifychanged " + ex.Message);
-                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", DRAVEVIO.DTM500.Library.Severity.DTG_SEV_ERROR, ex.Message);
+                DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", DRAVEVIO.DTM500.Library.Severity.Error, ex.Message);
                 // Exceptions are logged but OK is still returned, so the host never sees a failure
                 // from this notification.
                 return DRAVEVIO.DTM500.Library.ViewResult.OK;
@@ -953,36 +953,36 @@ namespace AWT210DTM
                 objDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
                 // Only a failure to register Connect or CommunicationActive makes the result
                 // APPLICATION_ERROR. Failures for the later items are only logged.
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.UNSIGNED, "&&private&&Connect", false, DRAVEVIO.DTM500.Library.DTGSVItemType.DOWNLOADS))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "&&private&&Connect", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     blnResult = false;
                 }
 
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, "&&private&&CommunicationActive",
-                                                    false, DRAVEVIO.DTM500.Library.DTGSVItemType.DOWNLOADS))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "&&private&&CommunicationActive",
+                                                    false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     blnResult = false;
                 }
 
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.UNSIGNED, "&&private&&UserLevel",
-                                              false, DRAVEVIO.DTM500.Library.DTGSVItemType.DOWNLOADS))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "&&private&&UserLevel",
+                                              false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
-                if ((null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, "&&private_Fdt&&Locked",
-                                        false, DRAVEVIO.DTM500.Library.DTGSVItemType.DOWNLOADS)))
+                if ((null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "&&private_Fdt&&Locked",
+                                        false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if ((null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.UNSIGNED, "MEASUREMENTTC_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.DOWNLOADS)))
+                if ((null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MEASUREMENTTC_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the calibration status object");
-                if ((null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.BOOLEAN, "dummy_CalInProgress", false, DRAVEVIO.DTM500.Library.DTGSVItemType.DOWNLOADS)))
+                if ((null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "dummy_CalInProgress", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register SVD_CAL_IN_PROGRESS");
                 // The return value is not checked here. FillGrid reads this item later.
-                DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.UNSIGNED, "MVMeasurement_deviceVariable1_UnitCode",
-                                          true, DRAVEVIO.DTM500.Library.DTGSVItemType.DOWNLOADS);
-                if ((null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.UNSIGNED, "MEASUREMENTTC_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.DOWNLOADS)))
+                DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MVMeasurement_deviceVariable1_UnitCode",
+                                          true, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter);
+                if ((null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MEASUREMENTTC_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if ((null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.UNSIGNED, "MEASUREMENTTC_calibrationMode", false, DRAVEVIO.DTM500.Library.DTGSVItemType.DOWNLOADS)))
+                if ((null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MEASUREMENTTC_calibrationMode", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter)))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 //  Register the events
                 if (this.InvokeRequired)
@@ -1001,15 +1001,15 @@ namespace AWT210DTM
                 // Registration failures of the two key items are reported only here, after all the
                 // other items have been registered.
                 if (blnResult) return DRAVEVIO.DTM500.Library.ViewResult.OK;
-                return DRAVEVIO.DTM500.Library.ViewResult.APPLICATION_ERROR;
+                return DRAVEVIO.DTM500.Library.ViewResult.Error;
             }
             catch (NullReferenceException NWref)
             {
                 if (objDlg == null)
                     objDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.SEVERITY_ERROR,
+                objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.FatalError,
                                             NWref.Message + NWref.StackTrace);
-                return DRAVEVIO.DTM500.Library.ViewResult.APPLICATION_ERROR;
+                return DRAVEVIO.DTM500.Library.ViewResult.Error;
             }
         }
 

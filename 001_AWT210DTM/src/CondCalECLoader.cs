@@ -74,7 +74,7 @@ namespace AWT210DTM
         /// </summary>
         public ViewResult Destroy()
         {
-            return ViewResult.VIEW_SUCCESS;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace AWT210DTM
         /// </summary>
         public ViewResult Hide()
         {
-            return ViewResult.VIEW_SUCCESS;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace AWT210DTM
         /// <param name="lUserlong">Returns if lStateInfo is IF_VALUE_CHANGED then it returns pointer to ITEM(). If lStateInfo is IF_VARSTATUS_CHANGED it returns Data Quality (0 - Bad, 1 - Doubtful, 2 - GOOD) </param>
         public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            return ViewResult.VIEW_SUCCESS;
+            return ViewResult.OK;
         }
 
 
@@ -126,7 +126,7 @@ namespace AWT210DTM
                 InitControls();
 
 
-            return ViewResult.VIEW_SUCCESS;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace AWT210DTM
         /// </summary>
         public ViewResult Show()
         {
-            return ViewResult.VIEW_SUCCESS;
+            return ViewResult.OK;
         }
 
         #region "PRIVATE METHODS"

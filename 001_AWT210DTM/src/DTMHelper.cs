@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 using DRAVEVIO.DTM500.Library;
@@ -8,9 +9,10 @@ using Telerik.WinControls.UI;
 namespace AWT210DTM
 {
     /// <summary>
-    /// Shared code of the DTM views (Extras, Parameterize): the objects the views hand over at
-    /// Init, the navigation tree read from NavigationTree.xml in the BaseInformation folder, and
-    /// the header bar, data source and close handling of Parameterize.
+    /// Shared code of the DTM views (Extras, Parameterize, Diagnostics): the objects the views hand
+    /// over at Init, the navigation tree read from NavigationTree.xml in the BaseInformation folder,
+    /// the header bar, data source and close handling of Parameterize, and the item access of the
+    /// diagnosis pages.
     /// </summary>
     internal static class DTMHelper
     {
@@ -191,6 +193,28 @@ namespace AWT210DTM
                 return;
             dontSave = true;
             svItems.CloseActivex(invokeId);
+        }
+
+        /// <summary>
+        /// Puts a value into an item of the DTM (an enumeration value as its number); the item store
+        /// converts it to the item's type. The data type and the flag only describe the caller's item.
+        /// </summary>
+        internal static GeneralCodes PutObjectValue(string itemName, object value, DataTypeId dataType, bool shadow)
+        {
+            if (ObjSvItems == null)
+                return GeneralCodes.Failed;
+            if (value is Enum)
+                value = Convert.ToInt32(value, CultureInfo.InvariantCulture);
+            return ObjSvItems.PutItemValue(itemName, value);
+        }
+
+        /// <summary>
+        /// The value of an item of the DTM; with shadow, the value last read from or written to the
+        /// device. Null while no view has handed over its items.
+        /// </summary>
+        internal static object GetObjectValue(string itemName, DataTypeId dataType, bool shadow)
+        {
+            return ObjSvItems == null ? null : ObjSvItems.GetItemCurrentValue(itemName, shadow);
         }
 
         /// <summary>

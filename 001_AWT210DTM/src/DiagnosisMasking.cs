@@ -357,7 +357,7 @@ namespace AWT210DTM
             // Only checked nodes contribute, so any mask bit that has no node in the tree is
             // written as zero.
             var ecResult = DTMHelper.PutObjectValue("Mapper_diagnosisMasking", intarrSubtype, default(DataTypeId), false);
-            if (ecResult == GeneralCodes.ParasWrittenSuccessfully)
+            if (ecResult == GeneralCodes.OK)
             {
                 // The device sequence is started only after the values were reported as written
                 // successfully.

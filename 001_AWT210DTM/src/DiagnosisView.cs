@@ -129,16 +129,16 @@ namespace AWT210DTM
             // Boards without a case of their own fall back to the common configuration file.
             switch (_alwaysView.GetBoardType)
             {
-                case BoardTypes.FIELDBASEDECOUPLED:
+                case BoardTypes.EC:
                     return DIAG_XML_FILE_EC;
 
-                case BoardTypes.ELECTRODELESSTOTALCHLORINE:
+                case BoardTypes.TC:
                     return DIAG_XML_FILE_TC;
 
-                case BoardTypes.FIELDBASEDTOTALCHLORINE:
+                case BoardTypes.TE:
                     return DIAG_XML_FILE_TE;
 
-                case BoardTypes.PANELMOUNTEDPACKAGEDSAMPLEANALYZER:
+                case BoardTypes.PH:
                     return DIAG_XML_FILE_PH;
                 default:
                     return STR_CONFIG_FILE_NAME;
@@ -165,7 +165,7 @@ namespace AWT210DTM
         {
             // Simulation and recording are available only to service and maintenance users, and
             // only while the device is not locked.
-            if (_blnFdtLocked || (_alwaysView.UserLevel != SV4USER.SV4_SERVICE_USER && _alwaysView.UserLevel != SV4USER.SV4_MAINTENANCE_USER))
+            if (_blnFdtLocked || (_alwaysView.UserLevel != SV4USER.Operator && _alwaysView.UserLevel != SV4USER.Specialist))
             {
                 chkSimulationOnOff.Enabled = false;
                 RecordingEnable = false;
@@ -186,7 +186,7 @@ namespace AWT210DTM
                 radDiagnosisTree.Nodes.Clear();
             // Publishing NOT_APPLICABLE on cleanup tells the frame that no diagnosis state is
             // known.
-            DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NOT_APPLICABLE, DataTypeId.BYTE, false);
+            DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NOT_APPLICABLE, DataTypeId.Integer, false);
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace AWT210DTM
                 iSimValue++;
             }
             GeneralCodes generalCodes = _objDtgItems.PutItemValue("Mapper_diagnosisSimulation", arrIntValue);
-            if (generalCodes == GeneralCodes.Success)
+            if (generalCodes == GeneralCodes.OK)
                 _alwaysView.StartSequence("WriteDiagSimulation", true);
         }
 
@@ -359,15 +359,15 @@ namespace AWT210DTM
                 radDiagnosisTree.CheckBoxes = false;
                 radDiagnosisTree.EndUpdate();
                 chkRingAlarm.Visible = true;
-                DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NIM_OK, DataTypeId.BYTE, false);
+                DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NIM_OK, DataTypeId.Integer, false);
             }
             catch (IndexOutOfRangeException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
             }
             catch (NullReferenceException e)
             {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, e.Message + e.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, e.Message + e.StackTrace);
             }
         }
 
@@ -456,15 +456,15 @@ namespace AWT210DTM
                 _radRootNode.ExpandAll();
                 radDiagnosisTree.EndUpdate();
                 chkRingAlarm.Visible = false;
-                DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.FUNCTION_CHECK, DataTypeId.BYTE, false);
+                DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.FUNCTION_CHECK, DataTypeId.Integer, false);
             }
             catch (IndexOutOfRangeException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
             }
             catch (NullReferenceException e)
             {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, e.Message + e.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, e.Message + e.StackTrace);
             }
         }
 
@@ -522,7 +522,7 @@ namespace AWT210DTM
                 ICComDlg sdlg = new ComDlg();
                 sdlg.Filter = "csv files (*.csv)|*.csv|All files (*.*)|*.*";
                 sdlg.Title = _alwaysView.LoadResString("DTM_SAVE_AS");
-                sdlg.CheckFileExists = true;
+                sdlg.CheckFileExists = false;
                 sdlg.CheckPathExists = true;
                 DialogResult dlgRes = (DialogResult) sdlg.ShowSaveFileDialog();
                 if (dlgRes != DialogResult.OK)
@@ -565,27 +565,27 @@ namespace AWT210DTM
             }
             catch (NullReferenceException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
             }
             catch (UnauthorizedAccessException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGTraceMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
             }
             catch (FileNotFoundException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGTraceMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
             }
             catch (IOException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGTraceMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
             }
             catch (IndexOutOfRangeException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGTraceMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
             }
             catch (ArgumentException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGTraceMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGTraceMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
             }
         }
 
@@ -606,7 +606,7 @@ namespace AWT210DTM
         ViewResult IView.Destroy()
         {
 
-            return ViewResult.Result_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -615,7 +615,7 @@ namespace AWT210DTM
         /// <returns>ViewResult</returns>
         ViewResult IView.Hide()
         {
-            return ViewResult.Result_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -636,15 +636,15 @@ namespace AWT210DTM
             // This is set while the view writes its own items or rebuilds the tree. Notifications
             // caused by that work are dropped.
             if (_blnInitialising)
-                return ViewResult.Result_OK;
+                return ViewResult.OK;
             try
             {
                 if (null == _objDtgItems)
-                    return ViewResult.Result_Other;
+                    return ViewResult.Error;
                 item = _objDtgItems.GetItemByHandle(lAppletItemHandle);
                 if (null == item)
                 {
-                    return ViewResult.Result_Other;
+                    return ViewResult.Error;
                 }
 
                 // Get the value of that data item
@@ -658,7 +658,7 @@ namespace AWT210DTM
                     case "Mapper_diagDeviceStatus_7":
                         // Failed writes and simulation mode are ignored here, so real device
                         // status never redraws the simulation tree.
-                        if ((lStateInfo & (int) NotifyStateInfo.NSI_WRITE_FAILED) != 0 || BlnSimlnMode)
+                        if ((lStateInfo & (int) StateInfo.Ignore) != 0 || BlnSimlnMode)
                             break;
                         _arrintDiagExtTmp = (int[]) _objDtgItems.GetItemCurrentValue("Mapper_diagDeviceStatus_7");
                         // Each entry must fit in a byte, because Convert.ToByte throws above 255.
@@ -685,7 +685,7 @@ namespace AWT210DTM
                         }
                         break;
                     case "Mapper_diagnosisSimulation":
-                        if ((lStateInfo & ((int) NotifyStateInfo.NSI_WRITE_FAILED)) != 0)
+                        if ((lStateInfo & ((int) StateInfo.Ignore)) != 0)
                             break;
                         _intarrDiagSimulationExtTmp = (int[]) _objDtgItems.GetItemCurrentValue("Mapper_diagnosisSimulation");
                         // The 16-entry array is split into entries 0 to 7 for the first word and
@@ -749,7 +749,7 @@ namespace AWT210DTM
                         break;
                     case "&&private&&Connect":
                         ConnectState state = (ConnectState) Convert.ToInt16(_objDtgItems.GetItemCurrentValue("&&private&&Connect"), _cultureInfo.NumberFormat);
-                        if (state == ConnectState.Online)
+                        if (state == ConnectState.Connected)
                         {
                             if (InvokeRequired)
                             {
@@ -760,14 +760,14 @@ namespace AWT210DTM
                             else
                                 UpdateHealthTextAndStatusBar();
                         }
-                        else if (state == ConnectState.Offline)
-                            DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NOT_APPLICABLE, DataTypeId.BYTE, false);
+                        else if (state == ConnectState.Disconnected)
+                            DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NOT_APPLICABLE, DataTypeId.Integer, false);
                         break;
                     // Any other application item is forwarded to the sequence registered under the
                     // same name, if there is one.
                     default:
                         DTGSVItemType itemType = item.ItemType;
-                        if (itemType == DTGSVItemType.DTG_SVItemType_APPL)
+                        if (itemType == DTGSVItemType.Sequence)
                         {
                             DTGSequence seq = _sequenceManager.GetSequenceByIdentifier(item.ItemName);
                             if (seq != null)
@@ -783,7 +783,7 @@ namespace AWT210DTM
             catch (NullReferenceException)
             {
             }
-            return ViewResult.Result_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -799,8 +799,8 @@ namespace AWT210DTM
                 _objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 if (null == _objDtgItems)
                 {
-                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Result_Other;
+                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, "Failed to retrieve any items using DTGSVItems ");
+                    return ViewResult.Error;
                 }
                 _sequenceManager = new DTGSequenceManager(_objDtgItems);
                 // The culture switches from the en-US default to the frame's country code once the
@@ -818,37 +818,37 @@ namespace AWT210DTM
                 else
                     InitDiagnosisView();
 
-                if (null == _objDtgItems.Register(DataTypeId.BYTE, "&&private&&Connect", false, DTGSVItemType.DTG_SVItemType_SVD))
+                if (null == _objDtgItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
-                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, "PRIV_APPLETITEM_CONNECT registration failed");
+                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, "PRIV_APPLETITEM_CONNECT registration failed");
                 }
-                if (null == _objDtgItems.Register(DataTypeId.BYTE_ARRAY, "Mapper_diagDeviceStatus_7", true, INT_DIAG_EXT_HANDLE, DIAG_UPDATEINTERVAL, DTGSVItemType.DTG_SVItemType_SVD))
+                if (null == _objDtgItems.Register(DataTypeId.ByteArray, "Mapper_diagDeviceStatus_7", true, INT_DIAG_EXT_HANDLE, DIAG_UPDATEINTERVAL, DTGSVItemType.Parameter))
                 {
-                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.ERR, "SVD_DIAGNOSIS registration failed");
+                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.Error, "SVD_DIAGNOSIS registration failed");
                 }
-                if (null == _objDtgItems.Register(DataTypeId.BYTE_ARRAY, "Mapper_diagnosisSimulation", true, DTGSVItemType.DTG_SVItemType_SVD))
+                if (null == _objDtgItems.Register(DataTypeId.ByteArray, "Mapper_diagnosisSimulation", true, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to register SVD OBJECTMapper_diagnosisSimulation");
                 }
-                if (null == _objDtgItems.Register(DataTypeId.BYTE, "Mapper_diagSimulationStatus", false, DTGSVItemType.DTG_SVItemType_SVD))
+                if (null == _objDtgItems.Register(DataTypeId.Integer, "Mapper_diagSimulationStatus", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to register SVD OBJECTMapper_diagSimulationStatus");
                 }
-                if (null == _objDtgItems.Register(DataTypeId.BOOL, "&&private_Fdt&&Locked", false, DTGSVItemType.DTG_SVItemType_SVD))
+                if (null == _objDtgItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to register SVD OBJECT PRIV_APPLETITEM_FDT_LOCKED");
                 }
-                if (null == _objDtgItems.Register(DataTypeId.BYTE, "FrontEndInterface_frontEndBoardType", true, DTGSVItemType.DTG_SVItemType_SVD))
+                if (null == _objDtgItems.Register(DataTypeId.Integer, "FrontEndInterface_frontEndBoardType", true, DTGSVItemType.Parameter))
                     DebugTrace.LogError("Diag Configuration", "Failed to Register SVD Object FrontEndInterface_frontEndBoardType");
 
                 // Notifications are accepted only from this point on.
                 _blnInitialising = false;
-                return ViewResult.Result_OK;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
-                return ViewResult.Result_Other;
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
+                return ViewResult.Error;
             }
         }
 
@@ -858,7 +858,7 @@ namespace AWT210DTM
         /// <returns>ViewResult</returns>
         ViewResult IView.Show()
         {
-            return ViewResult.Result_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -924,7 +924,7 @@ namespace AWT210DTM
             }
             catch (NullReferenceException e)
             {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, e.Message + e.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, e.Message + e.StackTrace);
             }
         }
 
@@ -1133,23 +1133,23 @@ namespace AWT210DTM
             {
                 case ImageListIconIndex.Ok:
                     _radRootNode.Text = _alwaysView.LoadResString(_strDeviceHealth) + " : " + _alwaysView.LoadResString("DTM_NAMUR_OK");
-                    DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NIM_OK, DataTypeId.BYTE, false);
+                    DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NIM_OK, DataTypeId.Integer, false);
                     break;
                 case ImageListIconIndex.Fail:
                     _radRootNode.Text = _alwaysView.LoadResString(_strDeviceHealth) + " : " + _alwaysView.LoadResString("DTM_NAMUR_FAILURE");
-                    DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NIM_FAILURE, DataTypeId.BYTE, false);
+                    DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NIM_FAILURE, DataTypeId.Integer, false);
                     break;
                 case ImageListIconIndex.Maintenance:
                     _radRootNode.Text = _alwaysView.LoadResString(_strDeviceHealth) + " : " + _alwaysView.LoadResString("DTM_NAMUR_MAINTENANCE_REQUEST");
-                    DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.MAINTENANCE_DEMANDED, DataTypeId.BYTE, false);
+                    DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.MAINTENANCE_DEMANDED, DataTypeId.Integer, false);
                     break;
                 case ImageListIconIndex.Out_of_specs:
                     _radRootNode.Text = _alwaysView.LoadResString(_strDeviceHealth) + " : " + _alwaysView.LoadResString("DTM_NAMUR_OUT_OF_SPECIFICATION");
-                    DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.OUT_OF_SPECIFICATION, DataTypeId.BYTE, false);
+                    DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.OUT_OF_SPECIFICATION, DataTypeId.Integer, false);
                     break;
                 case ImageListIconIndex.Test:
                     _radRootNode.Text = _alwaysView.LoadResString(_strDeviceHealth) + " : " + _alwaysView.LoadResString("DTM_NAMUR_FUNCTION_CHECK");
-                    DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.FUNCTION_CHECK, DataTypeId.BYTE, false);
+                    DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.FUNCTION_CHECK, DataTypeId.Integer, false);
                     break;
             }
         }
@@ -1306,7 +1306,7 @@ namespace AWT210DTM
             GeneralCodes e = _objDtgItems.PutItemValue("Mapper_diagSimulationStatus", 1);
             _blnInitialising = false;
 
-            if (e == GeneralCodes.Success)
+            if (e == GeneralCodes.OK)
                 _alwaysView.StartSequence("WriteDiagSimulation", true);
         }
 
@@ -1374,7 +1374,7 @@ namespace AWT210DTM
             // mode either way.
             GeneralCodes e = _objDtgItems.PutItemValue("Mapper_diagSimulationStatus", 0);
 
-            if (e == GeneralCodes.Success)
+            if (e == GeneralCodes.OK)
             {
                 _alwaysView.StartSequence("WriteDiagSimulation", true);
             }
@@ -1523,11 +1523,11 @@ namespace AWT210DTM
             }
             catch (IndexOutOfRangeException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
             }
             catch (NullReferenceException e)
             {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, e.Message + e.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, e.Message + e.StackTrace);
             }
         }
        
@@ -1626,11 +1626,12 @@ namespace AWT210DTM
                     _lstViewSorter.SortColumn = e.Column;
                     _lstViewSorter.Order = SortOrder.Ascending;
                 }
+                printableListView1.ListViewItemSorter = _lstViewSorter;
                 printableListView1.Sort();
             }
             catch (NullReferenceException ex)
             {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.ERR, ex.Message + ex.StackTrace);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, ex.Message + ex.StackTrace);
             }
         }
 

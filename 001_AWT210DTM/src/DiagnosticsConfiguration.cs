@@ -80,10 +80,10 @@ namespace AWT210DTM
             // before it, _objDtgItems is null.
             this._objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
 
-            if (this._objDtgItems.Register(DataTypeId.Uint32_type, "FrontEndInterface_frontEndBoardType", false, DTGSVItemType.SVD) == null)
+            if (this._objDtgItems.Register(DataTypeId.Integer, "FrontEndInterface_frontEndBoardType", false, DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("Diag Configuration", "Failed to Register SVD Object FrontEndInterface_frontEndBoardType");
 
-            if (this._objDtgItems.Register(DataTypeId.Uint32_type, "MVMeasurement_sensorDiag", false, DTGSVItemType.SVD) == null)
+            if (this._objDtgItems.Register(DataTypeId.Integer, "MVMeasurement_sensorDiag", false, DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError("Diag Configuration", "Failed to Register SVD Object MVMeasurement_sensorDiag");
 
             return new ViewResult();
@@ -207,7 +207,7 @@ namespace AWT210DTM
             this.cmbSensorDiagnostics1.SelectedIndex = -1;
             this.cmbSensorDiagnostics1.SelectedItem = null;
             this.cmbSensorDiagnostics1.SelectedValue = null;
-            this.cmbSensorDiagnostics1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.READ_WRITE;
+            this.cmbSensorDiagnostics1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbSensorDiagnostics1.ShowIcon = true;
             this.cmbSensorDiagnostics1.Size = new System.Drawing.Size(371, 21);
             this.cmbSensorDiagnostics1.Sorted = false;
@@ -256,7 +256,7 @@ namespace AWT210DTM
             this.txtReferenceImpLimit1.RegisterStatusText = false;
             this.txtReferenceImpLimit1.RegisterStatusUnit = false;
             this.txtReferenceImpLimit1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtReferenceImpLimit1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.READ_WRITE;
+            this.txtReferenceImpLimit1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.txtReferenceImpLimit1.SetPrecision = 2;
             this.txtReferenceImpLimit1.ShowIcon = true;
             this.txtReferenceImpLimit1.Size = new System.Drawing.Size(382, 20);
@@ -312,7 +312,7 @@ namespace AWT210DTM
             this.cmbDiagnosisStatus1.SelectedIndex = -1;
             this.cmbDiagnosisStatus1.SelectedItem = null;
             this.cmbDiagnosisStatus1.SelectedValue = null;
-            this.cmbDiagnosisStatus1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.READ_WRITE;
+            this.cmbDiagnosisStatus1.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.cmbDiagnosisStatus1.ShowIcon = true;
             this.cmbDiagnosisStatus1.Size = new System.Drawing.Size(371, 21);
             this.cmbDiagnosisStatus1.Sorted = false;

@@ -121,16 +121,16 @@ namespace AWT210DTM
         private void PerformLoadOperation() {
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.PHASE:
+                case BoardTypes.PH:
                     this.ExecuteSequence("ReadTempSequence");
                     break;
                 case BoardTypes.TC:
                     this.ExecuteSequence("ReadTempSequence_Tc");
                     break;
-                case BoardTypes.Te:
+                case BoardTypes.TE:
                     this.ExecuteSequence("ReadTempSequence_Te");
                     break;
-                case BoardTypes.ECTYPE:
+                case BoardTypes.EC:
                     this.ExecuteSequence("ReadTempSequence_Ec");
                     break;
                 default:
@@ -219,15 +219,15 @@ namespace AWT210DTM
         {
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.PHASE:
+                case BoardTypes.PH:
                     return "MVMeasurement_tempSlope_Ph";
                 case BoardTypes.TC:
                     return "MVMeasurement_tempSlope_Tc";
-                case BoardTypes.Te:
+                case BoardTypes.TE:
                     return "MVMeasurement_tempSlope_Te";
-                case BoardTypes.ECTYPE:
+                case BoardTypes.EC:
                     return "MVMeasurement_tempSlope_Ec";
-                case  BoardTypes.SMART900:
+                case  BoardTypes.UNKNOWN:
                     return "MVMeasurement_tempSlope_Ph";
                 default:
                     return "MVMeasurement_tempSlope_Ph";
@@ -237,15 +237,15 @@ namespace AWT210DTM
         {
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.PHASE:
+                case BoardTypes.PH:
                     return "MVMeasurement_pvOffset_Ph";
                 case BoardTypes.TC:
                     return "MVMeasurement_pvOffset_Tc";
-                case BoardTypes.Te:
+                case BoardTypes.TE:
                     return "MVMeasurement_pvOffset_Te";
-                case BoardTypes.ECTYPE:
+                case BoardTypes.EC:
                     return "MVMeasurement_pvOffset_Ec";
-                case BoardTypes.SMART900:
+                case BoardTypes.UNKNOWN:
                     return "MVMeasurement_pvOffset_Ph";
                 default:
                     return "MVMeasurement_pvOffset_Ph";
@@ -268,15 +268,15 @@ namespace AWT210DTM
 
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.PHASE:
+                case BoardTypes.PH:
                     return "MVMeasurement_pvSlope_Ph";
                 case BoardTypes.TC:
                     return "MVMeasurement_pvSlope_Tc";
-                case BoardTypes.Te:
+                case BoardTypes.TE:
                     return "MVMeasurement_pvSlope_Te";
-                case BoardTypes.ECTYPE:
+                case BoardTypes.EC:
                     return "MVMeasurement_pvSlope_Ec";
-                case BoardTypes.SMART900:
+                case BoardTypes.UNKNOWN:
                     return "MVMeasurement_pvSlope_Ph";
                 default:
                     return "MVMeasurement_pvSlope_Ph";
@@ -289,15 +289,15 @@ namespace AWT210DTM
         {
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.PHASE:
+                case BoardTypes.PH:
                     return "MVMeasurement_tempOffset_Ph";
                 case BoardTypes.TC:
                     return "MVMeasurement_tempOffset_Tc";
-                case BoardTypes.Te:
+                case BoardTypes.TE:
                     return "MVMeasurement_tempOffset_Te";
-                case BoardTypes.ECTYPE:
+                case BoardTypes.EC:
                     return "MVMeasurement_tempOffset_Ec";
-                case BoardTypes.SMART900:
+                case BoardTypes.UNKNOWN:
                     return "MVMeasurement_tempOffset_Ph";
                 default:
                     return "MVMeasurement_tempOffset_Ph";
@@ -321,14 +321,14 @@ namespace AWT210DTM
         {
             //register "&&CurrentLimitMax&&" limit item
 
-            if (null == DTGItems.Register(DataTypeId.OPC_Float, "&&CurrentLimitMax&&" + GetTempOffsetObject(), false, DTGSVItemType.IMPLICIT))
+            if (null == DTGItems.Register(DataTypeId.Float, "&&CurrentLimitMax&&" + GetTempOffsetObject(), false, DTGSVItemType.Parameter))
                 DebugTrace.LogError(strComponentName, "Failed to register Object Limit Item&&CurrentLimitMax&&" + GetTempOffsetObject());
             //register "&&CurrentLimitMin&&" limit item
-            if (null == DTGItems.Register(DataTypeId.OPC_Float, "&&CurrentLimitMin&&" + GetTempOffsetObject(), false, DTGSVItemType.IMPLICIT))
+            if (null == DTGItems.Register(DataTypeId.Float, "&&CurrentLimitMin&&" + GetTempOffsetObject(), false, DTGSVItemType.Parameter))
                 DebugTrace.LogError(strComponentName, "Failed to register Object Limit Item&&CurrentLimitMin&&" + GetTempOffsetObject());
 
             //register temp offset sv_item
-            if (null == DTGItems.Register(DataTypeId.OPC_Float, GetTempOffsetObject(), false, DTGSVItemType.IMPLICIT))
+            if (null == DTGItems.Register(DataTypeId.Float, GetTempOffsetObject(), false, DTGSVItemType.Parameter))
                 DebugTrace.LogError(strComponentName, "Failed to register : " + GetTempOffsetObject());
         }
 
@@ -363,7 +363,7 @@ namespace AWT210DTM
             // Starts a sequence by name and reports any result other than OK in a dialog. An empty
             // name returns Failure without a message. A sequence that fails to register also
             // returns Failure, silently.
-            GeneralCodes Result = GeneralCodes.Failure;
+            GeneralCodes Result = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
 
@@ -377,9 +377,9 @@ namespace AWT210DTM
                 if (Result != GeneralCodes.OK)
                 {
 
-                    if (Result == GeneralCodes.NoChange)
+                    if (Result == GeneralCodes.NoValueChanged)
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
-                    else if (Result == GeneralCodes.InProgress)
+                    else if (Result == GeneralCodes.SequenceRunning)
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
@@ -399,13 +399,13 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Success:
+                    case Sequence.WriteActive:
 
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
 
-                    case Sequence.Reading:
+                    case Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
@@ -436,7 +436,7 @@ namespace AWT210DTM
                 }//end of switch
 
                 if(e.SeqState!=Sequence.Idle && this.seqCurrSequence!=null)
-                this.seqCurrSequence.DOAction(Sequence.Acknowledge);
+                this.seqCurrSequence.DOAction(Sequence.Adjust);
 
               
                 
@@ -445,7 +445,7 @@ namespace AWT210DTM
             catch (Exception)
             {
                 if (e.SeqState != Sequence.Idle && this.seqCurrSequence != null)
-                    this.seqCurrSequence.DOAction(Sequence.Acknowledge);
+                    this.seqCurrSequence.DOAction(Sequence.Adjust);
 
                
                 
@@ -460,13 +460,13 @@ namespace AWT210DTM
             {
                 case BoardTypes.TC:
                     return "EditPVTempCal_tc";
-                case BoardTypes.Te:
+                case BoardTypes.TE:
                     return "EditPVTempCal_te";
-                case BoardTypes.PHASE:
+                case BoardTypes.PH:
                     return "EditPVTempCal_ph";
-                case BoardTypes.ECTYPE:
+                case BoardTypes.EC:
                     return "EditPVTempCal_ec";
-                case BoardTypes.SMART900:
+                case BoardTypes.UNKNOWN:
                     return "EditPVTempCal_ph";
                 default:
                     return "EditPVTempCal_ph";
@@ -486,7 +486,7 @@ namespace AWT210DTM
         {
             // Operator-level users are refused before anything is committed or sent.
             var intAccessLevel =objAlwaysView.AccessLevel;
-            if (intAccessLevel==AWT210SAV.AccessLevels.Operator)
+            if (intAccessLevel==AWT210SAV.AccessLevels.Read_only)
             {
                 var sMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(sMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, "Access Denied");
@@ -498,7 +498,7 @@ namespace AWT210DTM
 
                 try
                 {
-                    GeneralCodes Result = GeneralCodes.Failure;
+                    GeneralCodes Result = GeneralCodes.Failed;
 
                     // All four edited values are committed to their items before the write
                     // sequence starts, so the sequence sends the edited values rather than the
@@ -520,9 +520,9 @@ namespace AWT210DTM
                     if (Result != GeneralCodes.OK)
                     {
 
-                        if (Result == GeneralCodes.NoChange)
+                        if (Result == GeneralCodes.NoValueChanged)
                             objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
-                        else if (Result == GeneralCodes.InProgress)
+                        else if (Result == GeneralCodes.SequenceRunning)
                             objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                         else
                             objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
@@ -545,7 +545,7 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {                        
-                    case Sequence.Success:
+                    case Sequence.WriteActive:
                         bWriteActive = true;
                         break;
                     case Sequence.Idle:
@@ -559,12 +559,12 @@ namespace AWT210DTM
                 }//end of switch
 
                 if (e.SeqState != Sequence.Idle && this.seqEditPVTempCal != null)
-                    this.seqEditPVTempCal.DOAction(Sequence.Acknowledge);
+                    this.seqEditPVTempCal.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
                 if (e.SeqState != Sequence.Idle && this.seqEditPVTempCal != null)
-                    this.seqEditPVTempCal.DOAction(Sequence.Acknowledge);
+                    this.seqEditPVTempCal.DOAction(Sequence.Adjust);
 
             }
         
@@ -631,7 +631,7 @@ namespace AWT210DTM
                 // The host sets this bit when the view must be disabled, for example when it is
                 // disconnected from the device. The notification is then acknowledged without any
                 // processing.
-                if ((lStateInfo & (Int32)GeneralCodes.MSK_Disable) != 0)
+                if ((lStateInfo & (Int32)StateInfo.Ignore) != 0)
                 {
                     // HostCode use this bit to disable/enable view, Host is
                     // dissconnected with the device or Enable bit is set 
@@ -669,7 +669,7 @@ namespace AWT210DTM
 
                         // Values flagged as not current are ignored, so a stale read cannot start
                         // a rescale or feed a sequence.
-                        if ((lStateInfo & (Int32)GeneralCodes.MSK_ObjectValueNotCurrent) == 0)
+                        if ((lStateInfo & (Int32)StateInfo.DataPut) == 0)
                         {
                             //Perform Bussiness logic Based on the object name
                             switch (item.ItemName)
@@ -716,14 +716,14 @@ namespace AWT210DTM
                                 #endregion Temp unit Code enD
 
                                 case "&&private&&Connect":
-                                    ConnectState ConnectValue = ConnectState.Is_Disconnected;
+                                    ConnectState ConnectValue = ConnectState.Disconnected;
                                     ConnectValue =(ConnectState) Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCultureInfo.NumberFormat);
-                                    if (ConnectValue == ConnectState.Is_Connected)
+                                    if (ConnectValue == ConnectState.Connected)
                                     {
                                         //View is visible -Change view accordingly
                                        
                                     }
-                                    else if (ConnectValue == ConnectState.Is_Disconnected)
+                                    else if (ConnectValue == ConnectState.Disconnected)
                                     {
                                         //View Hides only - "This view is not valid to modify simulation applet"
                                         
@@ -738,7 +738,7 @@ namespace AWT210DTM
                                     switch (item.ItemType)
                                     {
 
-                                        case DTGSVItemType.CUSTOMER://Do Nothing
+                                        case DTGSVItemType.Parameter://Do Nothing
                                             break;
 
                                         default:
@@ -769,7 +769,7 @@ namespace AWT210DTM
             }
             catch (NullReferenceException ex)
             {
-                Dlg.GetInstance.DTGErrorMsg(this.strComponentName, SeverityLevel.Fatal, ex.Message + ex.StackTrace);
+                Dlg.GetInstance.DTGErrorMsg(this.strComponentName, SeverityLevel.FatalError, ex.Message + ex.StackTrace);
                 return ViewResult.Error;
             }
             catch (Exception)
@@ -830,7 +830,7 @@ namespace AWT210DTM
                 bool enableView = true;
                 
                 //Register Connect Svd Item using DTGSVItems
-                if (null == DTGItems.Register(DataTypeId.OPC_I2UInt1, "&&private&&Connect", false, DTGSVItemType.IMPLICIT))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     enableView = false;
@@ -838,32 +838,32 @@ namespace AWT210DTM
 
                 //Register CommunicationActive Svd Item using DTGSVItems
                 objDlg = Dlg.GetInstance;
-                if (null == DTGItems.Register(DataTypeId.OPC_Boolean1, "&&private&&CommunicationActive", false, DTGSVItemType.IMPLICIT))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     enableView = false;
                 }
 
              
-                if (null == DTGItems.Register(DataTypeId.OPC_I2UInt1, "&&private&&UserLevel", false, DTGSVItemType.IMPLICIT))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
-                if (null == DTGItems.Register(DataTypeId.OPC_Boolean1, "&&private_Fdt&&Locked", false, DTGSVItemType.IMPLICIT))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 // Register TempUnit SVD Item using DTGSVItems
-                if (null == DTGItems.Register(DataTypeId.OPC_I2UInt1, "MVMeasurement_deviceVariable1_UnitCode", true, DTGSVItemType.IMPLICIT))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MVMeasurement_deviceVariable1_UnitCode", true, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD_TEMPUNIT");
 
 
-                DTGItems.Register(DataTypeId.OPC_I2UInt1, "MVMeasurement_deviceVariable1_UnitCode", false, DTGSVItemType.IMPLICIT);
+                DTGItems.Register(DataTypeId.Integer, "MVMeasurement_deviceVariable1_UnitCode", false, DTGSVItemType.Parameter);
 
                 // These four items use the object names for the current board type, so
                 // objAlwaysView must already be set when this runs.
-                DTGItems.Register(DataTypeId.OPC_Float, GetPVSlopeObject(), true, DTGSVItemType.IMPLICIT);
-                DTGItems.Register(DataTypeId.OPC_Float, GetPVOffsetObject(), true, DTGSVItemType.IMPLICIT);
-                DTGItems.Register(DataTypeId.OPC_Float, GetTempOffsetObject(), true, DTGSVItemType.IMPLICIT);
-                DTGItems.Register(DataTypeId.OPC_Float, GetTempSlopeObject(), true, DTGSVItemType.IMPLICIT);
+                DTGItems.Register(DataTypeId.Float, GetPVSlopeObject(), true, DTGSVItemType.Parameter);
+                DTGItems.Register(DataTypeId.Float, GetPVOffsetObject(), true, DTGSVItemType.Parameter);
+                DTGItems.Register(DataTypeId.Float, GetTempOffsetObject(), true, DTGSVItemType.Parameter);
+                DTGItems.Register(DataTypeId.Float, GetTempSlopeObject(), true, DTGSVItemType.Parameter);
                 //Register required events
 
                 if (this.InvokeRequired)
@@ -892,7 +892,7 @@ namespace AWT210DTM
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Fatal, ex.Message + ex.StackTrace);
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, ex.Message + ex.StackTrace);
                 return ViewResult.Error;
             }
             
@@ -1022,7 +1022,7 @@ namespace AWT210DTM
             this.txtTempOffset.RegisterStatusText = false;
             this.txtTempOffset.RegisterStatusUnit = false;
             this.txtTempOffset.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtTempOffset.SetIcon = ParameterIcon.ReadWrite;
+            this.txtTempOffset.SetIcon = ParameterIcon.None;
             this.txtTempOffset.SetPrecision = 2;
             this.txtTempOffset.ShowIcon = true;
             this.txtTempOffset.Size = new System.Drawing.Size(342, 20);
@@ -1075,7 +1075,7 @@ namespace AWT210DTM
             this.txtTempSlope.RegisterStatusText = false;
             this.txtTempSlope.RegisterStatusUnit = false;
             this.txtTempSlope.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtTempSlope.SetIcon = ParameterIcon.ReadWrite;
+            this.txtTempSlope.SetIcon = ParameterIcon.None;
             this.txtTempSlope.SetPrecision = 2;
             this.txtTempSlope.ShowIcon = true;
             this.txtTempSlope.Size = new System.Drawing.Size(342, 20);
@@ -1129,7 +1129,7 @@ namespace AWT210DTM
             this.txtPVOffset.RegisterStatusText = false;
             this.txtPVOffset.RegisterStatusUnit = false;
             this.txtPVOffset.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtPVOffset.SetIcon = ParameterIcon.ReadWrite;
+            this.txtPVOffset.SetIcon = ParameterIcon.None;
             this.txtPVOffset.SetPrecision = 2;
             this.txtPVOffset.ShowIcon = true;
             this.txtPVOffset.Size = new System.Drawing.Size(341, 20);
@@ -1182,7 +1182,7 @@ namespace AWT210DTM
             this.txtPVSlope.RegisterStatusText = false;
             this.txtPVSlope.RegisterStatusUnit = false;
             this.txtPVSlope.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtPVSlope.SetIcon = ParameterIcon.ReadWrite;
+            this.txtPVSlope.SetIcon = ParameterIcon.None;
             this.txtPVSlope.SetPrecision = 2;
             this.txtPVSlope.ShowIcon = true;
             this.txtPVSlope.Size = new System.Drawing.Size(341, 20);

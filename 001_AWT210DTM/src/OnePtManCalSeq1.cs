@@ -46,7 +46,7 @@ namespace AWT210DTM
         private void button1_Click(object sender, EventArgs e)
         {
             // Users with query level only get a warning and the wizard stays on this step.
-            if (_alwaysView.AccessLevel == AccessLevels.levelQuery)
+            if (_alwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string strMessage1 = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strMessage1, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, "Access Denied", "", 0);

@@ -89,7 +89,7 @@ namespace AWT210DTM
 
         private void button1_Click(object sender, EventArgs e)
         {
-            if (_alwaysView.AccessLevel == AccessLevels.levelQuery)
+            if (_alwaysView.AccessLevel == AccessLevels.Read_only)
             {
 
                 string strMessage1 = "Please login as Calibrate or Advanced to perform Calibration";
@@ -121,7 +121,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteSequence(string strSequenceName)
         {
-            GeneralCodes objRetval = GeneralCodes.GC_NOK;
+            GeneralCodes objRetval = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 //Register for sequence events
@@ -152,15 +152,15 @@ namespace AWT210DTM
                 // A NOTREADY that comes while no run is active is ignored.
                 switch (e.SeqState)
                 {
-                    case Sequence.SEQUENCE_RUNSTART:
+                    case Sequence.WriteActive:
                         _bCurrStateActive = true;
                         _bWriteSequence = true;
                         break;
-                    case Sequence.SEQUENCE_READSTART:
+                    case Sequence.ReadActive:
                         _bCurrStateActive = true;
                         _bReadSequence = true;
                         break;
-                    case Sequence.SEQUENCE_NOTREADY:
+                    case Sequence.Idle:
                         if (_bCurrStateActive)
                         {
                             _bCurrStateActive = false;
@@ -205,15 +205,15 @@ namespace AWT210DTM
                 }
                 // Any state other than NOTREADY is sent back towards ready, so the sequence ends
                 // in NOTREADY and the branches above can run.
-                if (e.SeqState != Sequence.SEQUENCE_NOTREADY && _seqCurrSequence != null)
-                    _seqCurrSequence.DOAction(Sequence.ACTION_GOTOREADY);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
                 // The same reset also runs after an exception, so a failing state does not leave
                 // the sequence stuck.
-                if (e.SeqState != Sequence.SEQUENCE_NOTREADY && _seqCurrSequence != null)
-                    _seqCurrSequence.DOAction(Sequence.ACTION_GOTOREADY);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -257,7 +257,7 @@ namespace AWT210DTM
                 if (_objDtgItems == null)
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.FatalError;
+                    return ViewResult.Error;
                 }
 
                 DTGSVItem pItem = _objDtgItems.GetItemByHandle(lAppletItemHandle);
@@ -268,9 +268,9 @@ namespace AWT210DTM
 
                 switch (pItem.ItemType)
                 {
-                    case DTGSVItemType.ITEM_TYPE_PARAMETER:
+                    case DTGSVItemType.Parameter:
                         break;
-                    case DTGSVItemType.ITEM_TYPE_INTERNAL:
+                    case DTGSVItemType.Sequence:
                         DTGSequence objSec = _sequenceManager.GetSequenceByIdentifier(pItem.ItemName);
                         if (objSec != null)
                         {
@@ -306,17 +306,17 @@ namespace AWT210DTM
                 HandleAbortSequence.Instance.SequenceManager = _sequenceManager;
                 _objAppManager = clsAppletItemManager;
 
-                _objDtgItems.Register(DataTypeId.SHORT, "MeasurementPh_calibrationMode",
-                                      false, DTGSVItemType.ITEM_TYPE_PARAMETER);
+                _objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode",
+                                      false, DTGSVItemType.Parameter);
 
-                _objDtgItems.Register(DataTypeId.SHORT, "MeasurementPh_calibrationStatus",
-                                      false, DTGSVItemType.ITEM_TYPE_PARAMETER);
+                _objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus",
+                                      false, DTGSVItemType.Parameter);
 
                 return ViewResult.OK;
             }
             catch (NullReferenceException)
             {
-                return ViewResult.FatalError;
+                return ViewResult.Error;
             }
         }
 
@@ -431,7 +431,7 @@ namespace AWT210DTM
             dtgLblTxtPrimVal.RegisterStatusText = false;
             dtgLblTxtPrimVal.RegisterStatusUnit = false;
             dtgLblTxtPrimVal.ScrollBars = ScrollBars.None;
-            dtgLblTxtPrimVal.SetIcon = ParameterIcon.Dynamic;
+            dtgLblTxtPrimVal.SetIcon = ParameterIcon.None;
             dtgLblTxtPrimVal.SetPrecision = 2;
             dtgLblTxtPrimVal.ShowIcon = true;
             dtgLblTxtPrimVal.Size = new Size(353, 20);

@@ -108,7 +108,7 @@ namespace AWT210DTM
         {
             // Users with no access get a warning and nothing is written; every other access level
             // continues.
-            if (_objAlwaysView.AccessLevel == AccessLevels.NoAccess)
+            if (_objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string objMyText = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(objMyText, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, (MessageBoxOptions) 0, @"Access Denied", "", 0);
@@ -160,15 +160,15 @@ namespace AWT210DTM
                     // The first sequence run is the write of the new value, so ACTIVE marks it as
                     // the write phase; the read sequence started later reports COMPLETED, which
                     // marks the read phase instead.
-                    case Sequence.STATE_ACTIVE:
+                    case Sequence.WriteActive:
                         _bCurrStateActive = true;
                         writeSequence = true;
                         break;
-                    case Sequence.STATE_COMPLETED:
+                    case Sequence.ReadActive:
                         _bCurrStateActive = true;
                         readSequence = true;
                         break;
-                    case Sequence.STATE_NOTACTIVE:
+                    case Sequence.Idle:
                         // NOTACTIVE is acted on only after an ACTIVE or COMPLETED was seen, so a
                         // NOTACTIVE raised at registration or repeated later does nothing.
                         if (_bCurrStateActive)
@@ -243,11 +243,11 @@ namespace AWT210DTM
                 // Any state other than NOTACTIVE, including ACTIVE and COMPLETED, sends an abort
                 // action to the current sequence after the flags are set; the catch repeats this
                 // so a failure in handling still tries the abort.
-                if (e.SeqState != Sequence.STATE_NOTACTIVE && _seqCurrSequence != null) _seqCurrSequence.DOAction(Sequence.ACTION_ABORT);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null) _seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.STATE_NOTACTIVE && _seqCurrSequence != null) _seqCurrSequence.DOAction(Sequence.ACTION_ABORT);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null) _seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -291,7 +291,7 @@ namespace AWT210DTM
         /// <returns>returns general Codes </returns>
         private GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            var iRetVal = GeneralCodes.Fail;
+            var iRetVal = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 _seqCurrWriteSequence = _sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -328,12 +328,12 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.STATE_ACTIVE:
+                    case Sequence.WriteActive:
                         _bCurrWriteStateActive = true;
                         break;
-                    case Sequence.STATE_COMPLETED:
+                    case Sequence.ReadActive:
                         break;
-                    case Sequence.STATE_NOTACTIVE:
+                    case Sequence.Idle:
                         // Only a NOTACTIVE that follows an ACTIVE unregisters the write sequence
                         // and returns to the manual calibration view; COMPLETED changes nothing
                         // here.
@@ -360,11 +360,11 @@ namespace AWT210DTM
 
                 // Non-NOTACTIVE states send an abort to the write sequence, as in the read/write
                 // handler above.
-                if (e.SeqState != Sequence.STATE_NOTACTIVE && _seqCurrWriteSequence != null) _seqCurrWriteSequence.DOAction(Sequence.ACTION_ABORT);
+                if (e.SeqState != Sequence.Idle && _seqCurrWriteSequence != null) _seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.STATE_NOTACTIVE && _seqCurrWriteSequence != null) _seqCurrWriteSequence.DOAction(Sequence.ACTION_ABORT);
+                if (e.SeqState != Sequence.Idle && _seqCurrWriteSequence != null) _seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -392,12 +392,12 @@ namespace AWT210DTM
             try
             {
                 // Selection-only notifications are ignored.
-                if ((lStateInfo & (int)ParameterStateConstants.PSC_STATE_IS_SELECTED) != 0) return ViewResult.OK;
+                if ((lStateInfo & (int)StateInfo.Ignore) != 0) return ViewResult.OK;
 
                 if (_objDtgItems == null)
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Fail;
+                    return ViewResult.Error;
                 }
 
                 var objCurrApplet = _objDtgItems.GetItemByHandle(lAppletItemHandle);
@@ -410,12 +410,12 @@ namespace AWT210DTM
 
                 switch (objCurrApplet.ItemType)
                 {
-                    case DTGSVItemType.PARAMETER:
+                    case DTGSVItemType.Parameter:
                         break;
                     // Sequence notifications are forwarded to the matching registered sequence,
                     // which raises its state events; the abort helper is pointed at this view's
                     // manager first.
-                    case DTGSVItemType.SEQUENCE:
+                    case DTGSVItemType.Sequence:
                         seqCurrApplet = _sequenceManager.GetSequenceByIdentifier(objCurrApplet.ItemName);
                         if (seqCurrApplet != null)
                         {
@@ -449,20 +449,20 @@ namespace AWT210DTM
                 _objAppManager = clsAppletItemManager;
 
                 // Registration failures are only logged; the view still returns OK.
-                if (_objDtgItems.Register(DataTypeId.ENUMERATE, "MeasurementPh_calibrationMode", false, DTGSVItemType.PARAMETER) == null)
+                if (_objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register the private Applet Item FDT Locked");
 
-                if (_objDtgItems.Register(DataTypeId.FLOAT, "MeasurementPh_calibrationNewValue", true, DTGSVItemType.PARAMETER) == null)
+                if (_objDtgItems.Register(DataTypeId.Float, "MeasurementPh_calibrationNewValue", true, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register the private Applet Item FDT Locked");
 
-                if (_objDtgItems.Register(DataTypeId.ENUMERATE, "MeasurementPh_calibrationStatus", false, DTGSVItemType.PARAMETER) == null)
+                if (_objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register the private Applet Item FDT Locked");
 
                 return ViewResult.OK;
             }
             catch (NullReferenceException)
             {
-                return ViewResult.Fail;
+                return ViewResult.Error;
             }
         }
 
@@ -570,7 +570,7 @@ namespace AWT210DTM
             this.dtgLblTxtNewCalVal.RegisterStatusText = false;
             this.dtgLblTxtNewCalVal.RegisterStatusUnit = false;
             this.dtgLblTxtNewCalVal.ScrollBars = ScrollBars.None;
-            this.dtgLblTxtNewCalVal.SetIcon = ParameterIcon.ReadWrite;
+            this.dtgLblTxtNewCalVal.SetIcon = ParameterIcon.None;
             this.dtgLblTxtNewCalVal.SetPrecision = 2;
             this.dtgLblTxtNewCalVal.ShowIcon = true;
             this.dtgLblTxtNewCalVal.Size = new Size(277, 20);

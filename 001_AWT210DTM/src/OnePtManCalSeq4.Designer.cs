@@ -109,7 +109,7 @@ namespace AWT210DTM
             this.dtgLblTxtPrimValOffSet.RegisterStatusText = false;
             this.dtgLblTxtPrimValOffSet.RegisterStatusUnit = false;
             this.dtgLblTxtPrimValOffSet.ScrollBars = ScrollBars.None;
-            this.dtgLblTxtPrimValOffSet.SetIcon = ParameterIcon.ReadOnly;
+            this.dtgLblTxtPrimValOffSet.SetIcon = ParameterIcon.None;
             this.dtgLblTxtPrimValOffSet.SetPrecision = 2;
             this.dtgLblTxtPrimValOffSet.ShowIcon = false;
             this.dtgLblTxtPrimValOffSet.Size = new Size(235, 20);
@@ -163,7 +163,7 @@ namespace AWT210DTM
             this.dtgLblTxtPrimValSlp.RegisterStatusText = false;
             this.dtgLblTxtPrimValSlp.RegisterStatusUnit = false;
             this.dtgLblTxtPrimValSlp.ScrollBars = ScrollBars.None;
-            this.dtgLblTxtPrimValSlp.SetIcon = ParameterIcon.ReadOnly;
+            this.dtgLblTxtPrimValSlp.SetIcon = ParameterIcon.None;
             this.dtgLblTxtPrimValSlp.SetPrecision = 2;
             this.dtgLblTxtPrimValSlp.ShowIcon = false;
             this.dtgLblTxtPrimValSlp.Size = new Size(235, 20);

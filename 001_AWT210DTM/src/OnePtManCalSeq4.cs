@@ -86,10 +86,10 @@ namespace AWT210DTM
                 #region Resetting calibration mode and status
                 // _objDtgItems is created in SetAppletItemManagRef; if ApplyResources runs first,
                 // this line throws.
-                _objDtgItems.Register(GlobalConstants.DataType_Enumerated, "MeasurementPh_calibrationMode",
-                                      false, DTGSVItemType.DTG_SEQUENCEWRITE);
-                _objDtgItems.Register(GlobalConstants.DataType_Enumerated, "MeasurementPh_calibrationStatus",
-                                      false, DTGSVItemType.DTG_SEQUENCEWRITE);
+                _objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode",
+                                      false, DTGSVItemType.Parameter);
+                _objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus",
+                                      false, DTGSVItemType.Parameter);
 
                 // Both items are written as 0 to reset calibration mode and status; they are
                 // registered as sequence-write items, so the values are sent by the
@@ -132,7 +132,7 @@ namespace AWT210DTM
                 // The sequence is registered in the NoTask state and then started with Force; a
                 // start result other than OK is only logged, and the screen goes on showing the
                 // values.
-                _seqCurrWriteCalModeStatus = _sequenceManager.RegisterSequence(strSequenceName, (short)Sequence.NoTask);
+                _seqCurrWriteCalModeStatus = _sequenceManager.RegisterSequence(strSequenceName, (short)Sequence.Idle);
                 if (_seqCurrWriteCalModeStatus != null)
                 {
                     // The handler is attached before Force, so state changes raised while starting
@@ -159,12 +159,12 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Started:
+                    case Sequence.WriteActive:
                         _bCurrWriteCalStateActive = true;
                         break;
-                    case Sequence.EngineeringMode:
+                    case Sequence.ReadActive:
                         break;
-                    case Sequence.NoTask:
+                    case Sequence.Idle:
                         // NoTask also arrives before Started, since the sequence is registered
                         // with NoTask; the flag makes only the NoTask that follows a Started
                         // unregister it, and only once.
@@ -177,15 +177,15 @@ namespace AWT210DTM
                 }
                 // Every state other than NoTask is acknowledged with DoIt so the sequence keeps
                 // advancing; NoTask marks the end, so nothing is sent for it.
-                if (e.SeqState != Sequence.NoTask && _seqCurrWriteCalModeStatus != null)
-                    _seqCurrWriteCalModeStatus.DOAction(Sequence.DoIt);
+                if (e.SeqState != Sequence.Idle && _seqCurrWriteCalModeStatus != null)
+                    _seqCurrWriteCalModeStatus.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
                 // The catch repeats the acknowledgement, so a failure while unregistering or
                 // handling a state does not leave the sequence waiting for DoIt.
-                if (e.SeqState != Sequence.NoTask && _seqCurrWriteCalModeStatus != null)
-                    _seqCurrWriteCalModeStatus.DOAction(Sequence.DoIt);
+                if (e.SeqState != Sequence.Idle && _seqCurrWriteCalModeStatus != null)
+                    _seqCurrWriteCalModeStatus.DOAction(Sequence.Adjust);
             }
 
         }
@@ -294,7 +294,7 @@ namespace AWT210DTM
                 if (_objDtgItems == null)
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.NotOK;
+                    return ViewResult.Error;
                 }
 
 
@@ -314,7 +314,7 @@ namespace AWT210DTM
                 switch (objF1Item.ItemType)
                 {
                     //Handles sequence item here.
-                    case DTGSVItemType.DTG_NORMAL:
+                    case DTGSVItemType.Sequence:
                         // For a DTG_NORMAL item, the item name is looked up as a sequence
                         // identifier; other item types are not routed anywhere.
                         objSequence = _sequenceManager.GetSequenceByIdentifier(objF1Item.ItemName);
@@ -365,7 +365,7 @@ namespace AWT210DTM
             }
             catch (NullReferenceException)
             {
-                return ViewResult.NotOK;
+                return ViewResult.Error;
             }
         }
 

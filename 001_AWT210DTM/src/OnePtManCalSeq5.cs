@@ -124,12 +124,12 @@ namespace AWT210DTM
             // Disposing the items here releases the item registrations. A later NotifyChanged call
             // still finds a non-null _objDtgItems.
             if (_objDtgItems != null) _objDtgItems.Dispose();
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         public ViewResult Hide()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -138,26 +138,26 @@ namespace AWT210DTM
             {
                 // Notifications flagged as transaction-state updates are acknowledged without
                 // being forwarded to any sequence.
-                if ((lStateInfo & TRANSACTION_STATE_UPDATE) != 0) return ViewResult.Ok;
+                if ((lStateInfo & TRANSACTION_STATE_UPDATE) != 0) return ViewResult.OK;
                 if (_objDtgItems == null)
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
                     return ViewResult.Error;
                 }
                 DTGSVItem objItem = _objDtgItems.GetItemByHandle(lAppletItemHandle);
-                if (objItem == null) return ViewResult.Ok;
+                if (objItem == null) return ViewResult.OK;
 
                 object val = _objDtgItems.GetItemCurrentValue(objItem);
                 DTGSequence seqCurrSeq;
                 switch (objItem.ItemType)
                 {
-                    case DTGSVItemType.NONE:
+                    case DTGSVItemType.Parameter:
                         break;
 
                     // Sequence items are routed to the registered sequence with the same
                     // identifier. The abort handler and the current sequence name are set first so
                     // an abort during the event targets this manager.
-                    case DTGSVItemType.SEQUENCE:
+                    case DTGSVItemType.Sequence:
                         seqCurrSeq = _sequenceManager.GetSequenceByIdentifier(objItem.ItemName);
                         if (seqCurrSeq != null)
                         {
@@ -168,13 +168,13 @@ namespace AWT210DTM
                         break;
                 }
 
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
                 // Any exception while dispatching is swallowed and still reported as Ok to the
                 // host.
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
         }
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
@@ -193,7 +193,7 @@ namespace AWT210DTM
                 _sequenceManager = new DTGSequenceManager(_objDtgItems);
 
                 HandleAbortSequence.Instance.SequenceManager = _sequenceManager;
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
@@ -203,7 +203,7 @@ namespace AWT210DTM
 
         public ViewResult Show()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         #endregion
@@ -256,14 +256,14 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.SEQ_ACTIVE:
+                    case Sequence.WriteActive:
 
                         break;
-                    case Sequence.SEQ_BUSY:
+                    case Sequence.ReadActive:
 
                         this._bReadActive = true;
                         break;
-                    case Sequence.SEQ_IDLE:
+                    case Sequence.Idle:
                         // The flag ensures cleanup runs only on the transition from BUSY to IDLE.
                         // An IDLE reported before the read ran does not unregister the sequence or
                         // read the error value.
@@ -290,19 +290,19 @@ namespace AWT210DTM
 
                         break;
                 }
-                if (e.SeqState != Sequence.SEQ_IDLE && _seqCurrSequence != null)
-                    _seqCurrSequence.DOAction(Sequence.SEQ_ABORT);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.SEQ_IDLE && _seqCurrSequence != null)
-                    _seqCurrSequence.DOAction(Sequence.SEQ_ABORT);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
         private void ContinueSequence()
         {
-            if (_objDtgItems.Register(DataTypeId.INT32, "MeasurementPh_calibrationErrorValue", true, DTGSVItemType.INT32) == null)
+            if (_objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationErrorValue", true, DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register the SVD_CAL_ERR_VAL");
             // Convert.ToUInt16 throws OverflowException for a negative value or one above 65535,
             // and that exception is not caught here; a null current value converts to 0, which
@@ -352,8 +352,8 @@ namespace AWT210DTM
                 UpdateControl();
             }
             // Additional code added to handle restoring state back to normal measurement
-            _objDtgItems.Register(DataTypeId.INT32, "MeasurementPh_calibrationMode", false, DTGSVItemType.INT32);
-            _objDtgItems.Register(DataTypeId.INT32, "MeasurementPh_calibrationStatus", false, DTGSVItemType.INT32);
+            _objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter);
+            _objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter);
 
             // Both values go back to 0 so the device leaves calibration and resumes normal
             // measurement. They are written before the items are unregistered because PutItemValue
@@ -406,14 +406,14 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.SEQ_ACTIVE:
+                    case Sequence.WriteActive:
 
                         _bCurrWriteCalStateActive = true;
                         break;
-                    case Sequence.SEQ_BUSY:
+                    case Sequence.ReadActive:
 
                         break;
-                    case Sequence.SEQ_IDLE:
+                    case Sequence.Idle:
                         // Unregister only after the write was seen ACTIVE, so an initial IDLE
                         // notification does not remove the sequence before it has run.
                         if (_bCurrWriteCalStateActive)
@@ -423,13 +423,13 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                if (e.SeqState != Sequence.SEQ_IDLE && _seqCurrWriteCalModeStatus != null)
-                    _seqCurrWriteCalModeStatus.DOAction(Sequence.SEQ_ABORT);
+                if (e.SeqState != Sequence.Idle && _seqCurrWriteCalModeStatus != null)
+                    _seqCurrWriteCalModeStatus.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.SEQ_IDLE && _seqCurrWriteCalModeStatus != null)
-                    _seqCurrWriteCalModeStatus.DOAction(Sequence.SEQ_ABORT);
+                if (e.SeqState != Sequence.Idle && _seqCurrWriteCalModeStatus != null)
+                    _seqCurrWriteCalModeStatus.DOAction(Sequence.Adjust);
             }
         }
 

@@ -73,7 +73,7 @@ namespace AWT210DTM
         {
             // _alwaysView is set only by ApplyResources with a non-null view; if that has not
             // happened, this line throws.
-            if (this._alwaysView.AccessLevel == AccessLevels.AccessNone)
+            if (this._alwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 String msg = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(msg, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, "Access Denied", "", (uint)0);

@@ -175,7 +175,7 @@ namespace AWT210DTM
         {
 
 
-            GeneralCodes iRet = GeneralCodes.S_FALSE;
+            GeneralCodes iRet = GeneralCodes.Failed;
             // A null or empty name returns S_FALSE without registering anything or showing a
             // message.
             if (!string.IsNullOrEmpty(strSequenceName))
@@ -191,15 +191,15 @@ namespace AWT210DTM
                 // Any result other than S_OK is reported here and the flow stops: no state change
                 // follows, so the screen stays on this step. Only the two listed codes are treated
                 // as recoverable. Every other code is shown as critical.
-                if (iRet != GeneralCodes.S_OK)
+                if (iRet != GeneralCodes.OK)
                 {
                     //Condition to handle sequence already in progress in background
-                    if (iRet == GeneralCodes.AWT210_S_NOTHING_TO_ADJUST)
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.HandleAndContinue, "There is no change in the values, Sequence is no needed!");
-                    else if (iRet == GeneralCodes.AWT210_E_DEVICE_BUSY)
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.HandleAndContinue, "Sequence is running in background, Please Wait!");
+                    if (iRet == GeneralCodes.NoValueChanged)
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                    else if (iRet == GeneralCodes.SequenceRunning)
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
                 }
             }
             return iRet;
@@ -210,11 +210,11 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.State_Force:
+                    case Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
-                    case Sequence.State_Adjust:
+                    case Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
@@ -222,7 +222,7 @@ namespace AWT210DTM
                     // cleared here and set again only by Force or Adjust. The write flag is
                     // checked before the read flag, so a write that finishes always leads to the
                     // read sequence and never straight to the next screen.
-                    case Sequence.State_Finished:
+                    case Sequence.Idle:
                         if (bCurrStateActive)
                         {
                             bCurrStateActive = false;
@@ -276,9 +276,9 @@ namespace AWT210DTM
                 // Events are acknowledged for every state except Stopped, including the Finished
                 // case that has just unregistered the sequence, so the ack goes through the
                 // sequence object still held in seqCurrSequence.
-                if (e.SeqState != (Sequence.State_Stopped) && (this.seqCurrSequence != null))
+                if (e.SeqState != (Sequence.Idle) && (this.seqCurrSequence != null))
                 {
-                    seqCurrSequence.DOAction(Sequence.Action_AckEvents);
+                    seqCurrSequence.DOAction(Sequence.Adjust);
                 }
 
             }
@@ -288,9 +288,9 @@ namespace AWT210DTM
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", Severity.Error, ee.Message);
                 // The same acknowledgement is repeated here so that an exception in the switch
                 // above does not leave the sequence's events unacknowledged.
-                if (e.SeqState != (Sequence.State_Stopped) && (this.seqCurrSequence != null))
+                if (e.SeqState != (Sequence.Idle) && (this.seqCurrSequence != null))
                 {
-                    seqCurrSequence.DOAction(Sequence.Action_AckEvents);
+                    seqCurrSequence.DOAction(Sequence.Adjust);
                 }
             }
         }
@@ -328,12 +328,12 @@ namespace AWT210DTM
             // Only the item collection is disposed here. Sequences that are still registered are
             // not unregistered by this method.
             if (DTGItems != null) DTGItems.Dispose();
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         public ViewResult Hide()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -342,19 +342,19 @@ namespace AWT210DTM
             {
                 // Notifications carrying the UPDATED bit are acknowledged and ignored. Only the
                 // other notifications are routed below.
-                if ((lStateInfo & Notification.UPDATED) != 0)
+                if ((lStateInfo & StateInfo.Ignore) != 0)
                 {
-                    return ViewResult.Ok;
+                    return ViewResult.OK;
                 }
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Failed;
+                    return ViewResult.Error;
                 }
                 DTGSVItem dtgcom_obj = DTGItems.GetItemByHandle(lAppletItemHandle);
                 if (dtgcom_obj == null)
                 {
-                    return ViewResult.Ok;
+                    return ViewResult.OK;
                 }
 
                 object o = DTGItems.GetItemCurrentValue(dtgcom_obj);
@@ -362,7 +362,7 @@ namespace AWT210DTM
                 {
                     case "&&private&&Connect":
                         ConnectState connect;
-                        connect = ConnectState.DISCONNECTED;
+                        connect = ConnectState.Disconnected;
                         // The connect state is converted but not stored or acted on.
                         connect = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCultureInfo.NumberFormat);
 
@@ -371,7 +371,7 @@ namespace AWT210DTM
                         DTGSVItemType type = dtgcom_obj.ItemType;
                         switch (type)
                         {
-                            case DTGSVItemType.CMI:
+                            case DTGSVItemType.Sequence:
                                 // A CMI item whose name matches a registered sequence identifier
                                 // is forwarded to that sequence. Before that, the abort handler
                                 // and the current sequence name are pointed at it.
@@ -388,7 +388,7 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
             catch (Exception ee)
             {
@@ -396,7 +396,7 @@ namespace AWT210DTM
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.Error, ee.Message);
                 // Exceptions are logged and still reported as Ok, so the host never sees a failure
                 // from this method.
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
         }
 
@@ -417,33 +417,33 @@ namespace AWT210DTM
                 // Only a failure to register Connect or CommunicationActive makes the result
                 // Failed. The other registrations are logged or passed over silently, and they do
                 // not change the result.
-                if (DTGItems.Register((DataTypeId)DTGSVDataTypeId.VT_I2, "&&private&&Connect", false, DTGSVItemType.OFFLINE) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     blSuccess = false;
                 }
-                if (DTGItems.Register((DataTypeId)DTGSVDataTypeId.VT_BOOL, "&&private&&CommunicationActive", false, DTGSVItemType.OFFLINE) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     blSuccess = false;
                 }
 
                 // Register the user access level item
-                if (DTGItems.Register((DataTypeId)DTGSVDataTypeId.VT_I2, "&&private&&UserLevel", false, DTGSVItemType.OFFLINE) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
                 }
-                if (DTGItems.Register((DataTypeId)DTGSVDataTypeId.VT_BOOL, "&&private_Fdt&&Locked", false, DTGSVItemType.OFFLINE) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 }
-                if (DTGItems.Register((DataTypeId)DTGSVDataTypeId.VT_I2, "MeasurementEc_calibrationMode", false, DTGSVItemType.OFFLINE) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MeasurementEc_calibrationMode", false, DTGSVItemType.Parameter) == null)
                 {
                 }
-                if (DTGItems.Register((DataTypeId)DTGSVDataTypeId.VT_I2, "MeasurementEc_calibrationStatus", false, DTGSVItemType.OFFLINE) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MeasurementEc_calibrationStatus", false, DTGSVItemType.Parameter) == null)
                 {
                 }
-                if (DTGItems.Register((DataTypeId)DTGSVDataTypeId.VT_I4, "Mapper_PV_Unit_0", false, DTGSVItemType.OFFLINE) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "Mapper_PV_Unit_0", false, DTGSVItemType.Parameter) == null)
                 {
                 }
                 // The culture-change subscription is marshalled to the UI thread when needed. When
@@ -457,7 +457,7 @@ namespace AWT210DTM
                 {
                     RegisterEvent();
                 }
-                return blSuccess ? ViewResult.Ok : ViewResult.Failed;
+                return blSuccess ? ViewResult.OK : ViewResult.Error;
             }
             catch (NullReferenceException exception)
             {
@@ -465,8 +465,8 @@ namespace AWT210DTM
                 // it is fetched again here before the error is shown.
                 if (null == objDlg)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Fatal, exception.Message + exception.StackTrace);
-                return ViewResult.Failed;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, exception.Message + exception.StackTrace);
+                return ViewResult.Error;
             }
 
         }
@@ -475,7 +475,7 @@ namespace AWT210DTM
 
         public ViewResult Show()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         #endregion
@@ -600,7 +600,7 @@ namespace AWT210DTM
             this.dtgLblTxtPrimVal.RegisterStatusText = false;
             this.dtgLblTxtPrimVal.RegisterStatusUnit = false;
             this.dtgLblTxtPrimVal.ScrollBars = ScrollBars.None;
-            this.dtgLblTxtPrimVal.SetIcon = ParameterIcon.Dynamic;
+            this.dtgLblTxtPrimVal.SetIcon = ParameterIcon.None;
             this.dtgLblTxtPrimVal.SetPrecision = 2;
             this.dtgLblTxtPrimVal.ShowIcon = true;
             this.dtgLblTxtPrimVal.Size = new Size(353, 20);

@@ -124,7 +124,7 @@ namespace AWT210DTM
             this.dtgLblTxtPrimVal.RegisterStatusText = false;
             this.dtgLblTxtPrimVal.RegisterStatusUnit = false;
             this.dtgLblTxtPrimVal.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLblTxtPrimVal.SetIcon = ParameterIcon.Dynamic;
+            this.dtgLblTxtPrimVal.SetIcon = ParameterIcon.None;
             this.dtgLblTxtPrimVal.SetPrecision = 2;
             this.dtgLblTxtPrimVal.ShowIcon = true;
             this.dtgLblTxtPrimVal.Size = new System.Drawing.Size(353, 20);

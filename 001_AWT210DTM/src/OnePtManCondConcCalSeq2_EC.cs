@@ -126,7 +126,7 @@ namespace AWT210DTM
         private void button1_Click(object sender, EventArgs e)
         {
             // Only AccessLevels.None is refused; every other level may calibrate.
-            if (objAlwaysView.AccessLevel == AccessLevels.None)
+            if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string strMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, (MessageBoxOptions)0, "Access Denied", "", 0L);
@@ -163,7 +163,7 @@ namespace AWT210DTM
         private GeneralCodes ExecuteSequence(string strSequenceName)
         {
             // Stays DTG_E_FAIL for a null or empty name or when registration returns null.
-            GeneralCodes iReturn = GeneralCodes.DTG_E_FAIL;
+            GeneralCodes iReturn = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 seqCurrSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -177,14 +177,14 @@ namespace AWT210DTM
                 iReturn = seqCurrSequence.Force();
                 // Any code other than OK only shows a message. Nothing is retried and the sequence
                 // stays registered.
-                if (iReturn != GeneralCodes.DTG_E_OK)
+                if (iReturn != GeneralCodes.OK)
                 {
-                    if (iReturn == GeneralCodes.DTG_E_APP_REQCVGOOD_NEEDED)
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTGSEVEROR_INFORMATION, "There is no change in the values, Sequence is no needed!");
-                    else if (iReturn == GeneralCodes.DTG_E_DEVICE_NOT_RESPONDING)
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTGSEVEROR_INFORMATION, "Sequence is running in background, Please Wait!");
+                    if (iReturn == GeneralCodes.NoValueChanged)
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                    else if (iReturn == GeneralCodes.SequenceRunning)
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTGSEVEROR_WARNING, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
                 }
             }
             return iReturn;
@@ -201,19 +201,19 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.STATE_WRITE_ACTIVE:
+                    case Sequence.WriteActive:
                         {
                             bCurrStateActive = true;
                             bWriteSequence = true;
                             break;
                         }
-                    case Sequence.STATE_READ_ACTIVE:
+                    case Sequence.ReadActive:
                         {
                             bCurrStateActive = true;
                             bReadSequence = true;
                             break;
                         }
-                    case Sequence.STATE_NONE:
+                    case Sequence.Idle:
                         {
                             if (bCurrStateActive)
                             {
@@ -267,18 +267,18 @@ namespace AWT210DTM
 
                 // Every active state is acknowledged with DO_COMPLETED so the sequence can
                 // advance. STATE_NONE is never acknowledged.
-                if (e.SeqState != Sequence.STATE_NONE && seqCurrSequence != null)
-                    seqCurrSequence.DOAction(Sequence.DO_COMPLETED);
+                if (e.SeqState != Sequence.Idle && seqCurrSequence != null)
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception ex)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from StartPVSpanCal " + ex.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", Severity.DTGSEVERITY_WARNING, ex.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", Severity.Warning, ex.Message);
 
                 // The same acknowledgement happens on an exception, so a failing handler does not
                 // leave the sequence waiting.
-                if (e.SeqState != Sequence.STATE_NONE && seqCurrSequence != null)
-                    seqCurrSequence.DOAction(Sequence.DO_COMPLETED);
+                if (e.SeqState != Sequence.Idle && seqCurrSequence != null)
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
         
@@ -327,12 +327,12 @@ namespace AWT210DTM
         {
             if (DTGItems != null)
                 DTGItems.Dispose();
-            return ViewResult.DTG_OK;
+            return ViewResult.OK;
         }
 
         public ViewResult Hide()
         {
-            return ViewResult.DTG_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -346,22 +346,22 @@ namespace AWT210DTM
                 // Notifications with bit 16 (0x10) set in lStateInfo are ignored and reported as
                 // OK.
                 if ((lStateInfo & 16) != 0)
-                    return ViewResult.DTG_OK;
+                    return ViewResult.OK;
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.DTG_ERROR;
+                    return ViewResult.Error;
                 }
                 DTGSVItem objDTGSVItem = DTGItems.GetItemByHandle(lAppletItemHandle);
                 // Unknown handles are not an error.
                 if (objDTGSVItem == null)
-                    return ViewResult.DTG_OK;
+                    return ViewResult.OK;
                 object objItemValue = DTGItems.GetItemCurrentValue(objDTGSVItem);
                 switch (objDTGSVItem.ItemName)
                 {
                     case "&&private&&Connect":
                         {
-                            ConnectState intConnectState = ConnectState.NOT_CONNECTED;
+                            ConnectState intConnectState = ConnectState.Disconnected;
                             intConnectState = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCultureInfo.NumberFormat);
                             break;
                         }
@@ -369,7 +369,7 @@ namespace AWT210DTM
                         {
                             switch (objDTGSVItem.ItemType)
                             {
-                                case DTGSVItemType.VarIn: { break; }
+                                case DTGSVItemType.Sequence: { break; }
                                 default:
                                     {
                                         // The item name doubles as the sequence identifier. Only
@@ -395,9 +395,9 @@ namespace AWT210DTM
             catch (Exception ex)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from Calibration - Notifychanged " + ex.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.DTGSEVERITY_WARNING, ex.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.Warning, ex.Message);
             }
-            return ViewResult.DTG_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace AWT210DTM
         /// </summary>
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
-            ViewResult ret = ViewResult.DTG_OK;
+            ViewResult ret = ViewResult.OK;
             try
             {
                 // objAlwaysView must already be set through SetAlwaysView. Otherwise the
@@ -423,28 +423,28 @@ namespace AWT210DTM
 
                 // Only failures of Connect and CommunicationActive turn the result into DTG_ERROR.
                 // Failures of the other registrations are only logged or ignored.
-                if (null == DTGItems.Register(DataTypeId.VT_U8, "&&private&&Connect", false, DTGSVItemType.AppVar))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(this.strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     bReturnValue = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.VT_BOOL, "&&private&&CommunicationActive", false, DTGSVItemType.AppVar))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(this.strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     bReturnValue = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.VT_U8, "&&private&&UserLevel", false, DTGSVItemType.AppVar))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(this.strComponentName, "Failed to register the private Applet Item User Level");
-                if (null == DTGItems.Register(DataTypeId.VT_BOOL, "&&private_Fdt&&Locked", false, DTGSVItemType.AppVar))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(this.strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 // The two calibration items are registered here so that PutItemValue in the
                 // Continue handler has items to write.
-                if (null == DTGItems.Register(DataTypeId.VT_U8, "MeasurementEc_calibrationMode", false, DTGSVItemType.AppVar))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MeasurementEc_calibrationMode", false, DTGSVItemType.Parameter))
                 { /*Failed to Register SVD Object*/ }
-                if (null == DTGItems.Register(DataTypeId.VT_U8, "MeasurementEc_calibrationStatus", false, DTGSVItemType.AppVar))
+                if (null == DTGItems.Register(DataTypeId.Integer, "MeasurementEc_calibrationStatus", false, DTGSVItemType.Parameter))
                 { /*Failed to Register SVD Object*/ }
-                if (null == DTGItems.Register(DataTypeId.VT_R4, "Mapper_PV_Unit_0", false, DTGSVItemType.AppVar))
+                if (null == DTGItems.Register(DataTypeId.Float, "Mapper_PV_Unit_0", false, DTGSVItemType.Parameter))
                 { /*Failed to Register SVD Object*/ }
 
                 // The culture subscription is made on the UI thread. From another thread it is
@@ -460,24 +460,24 @@ namespace AWT210DTM
                 }
 
                 if (bReturnValue)
-                    ret = ViewResult.DTG_OK;
+                    ret = ViewResult.OK;
                 else
-                    ret = ViewResult.DTG_ERROR;
+                    ret = ViewResult.Error;
             }
             catch (System.NullReferenceException exp)
             {
                 // objDlg may still be null if the exception occurred before it was assigned.
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.DTGSEVEROR_CRITICAL, exp.Message + exp.StackTrace);
-                ret = ViewResult.DTG_ERROR;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, exp.Message + exp.StackTrace);
+                ret = ViewResult.Error;
             }
             return ret;
         }
 
         public ViewResult Show()
         {
-            return ViewResult.DTG_OK;
+            return ViewResult.OK;
         }
         #endregion
     }

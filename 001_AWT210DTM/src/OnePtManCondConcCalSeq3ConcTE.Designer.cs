@@ -123,7 +123,7 @@ namespace AWT210DTM
             this.dtgLblTxtNewCalVal.RegisterStatusText = false;
             this.dtgLblTxtNewCalVal.RegisterStatusUnit = false;
             this.dtgLblTxtNewCalVal.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLblTxtNewCalVal.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.NoIcon;
+            this.dtgLblTxtNewCalVal.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.dtgLblTxtNewCalVal.SetPrecision = 2;
             this.dtgLblTxtNewCalVal.ShowIcon = true;
             this.dtgLblTxtNewCalVal.Size = new System.Drawing.Size(277, 20);

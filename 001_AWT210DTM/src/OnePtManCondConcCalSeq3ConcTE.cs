@@ -112,7 +112,7 @@ namespace AWT210DTM
 
             
 
-            if (objAlwaysView.AccessLevel == AWT210SAV.AccessLevels.None)//Null/Block 
+            if (objAlwaysView.AccessLevel == AWT210SAV.AccessLevels.Read_only)//Null/Block 
             {
                 strErrorMsg = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strErrorMsg, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
@@ -159,7 +159,7 @@ namespace AWT210DTM
             //Description: This function is to execute the sequence.
             #endregion
 
-            GeneralCodes retVal = GeneralCodes.Error;
+            GeneralCodes retVal = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 // This replaces the field that the state handler uses for unregistering and
@@ -174,12 +174,12 @@ namespace AWT210DTM
                 this.seqCurrSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrSequence_SequenceStateChanged);
                 retVal = this.seqCurrSequence.Force();
 
-                if (retVal != GeneralCodes.ok)
+                if (retVal != GeneralCodes.OK)
                 {
-                    if (retVal == (GeneralCodes.NoChange))
-                        objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Warning, "There is no change in the values, Sequence is no needed!");
-                    else if (retVal == (GeneralCodes.sequenceAlreadyRunning))
-                        objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Warning, "Sequence is running in background, Please Wait!");
+                    if (retVal == (GeneralCodes.NoValueChanged))
+                        objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                    else if (retVal == (GeneralCodes.SequenceRunning))
+                        objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
                     objDlg.DTGErrorMsg(this.strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
                 }
@@ -207,11 +207,11 @@ namespace AWT210DTM
 
                 switch (e.SeqState)
                 {
-                    case Sequence.Active:
+                    case Sequence.WriteActive:
                         this.bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
-                    case Sequence.ReadRequested:
+                    case Sequence.ReadActive:
                         this.bCurrStateActive = true;
                         bReadSequence = true;
                         break;
@@ -314,15 +314,15 @@ namespace AWT210DTM
                 // recorded in the switch above, so the sequence is asked to stop on each change
                 // that is not Idle.
                 if (e.SeqState != Sequence.Idle && null != seqCurrSequence)
-                    seqCurrSequence.DOAction(Sequence.Abort);
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
             
             catch (Exception ex)
             {
                 DebugTrace.LogError(this.strComponentName, "Exception Raised from StartPVSpanCal " + ex.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", Severity.Fatal, ex.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", Severity.FatalError, ex.Message);
                 if (e.SeqState != Sequence.Idle && null != seqCurrSequence)
-                    seqCurrSequence.DOAction(Sequence.Abort);
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
 
         }
@@ -384,7 +384,7 @@ namespace AWT210DTM
             //Description: This function is to execute the sequence.
             #endregion
 
-            GeneralCodes retVal = GeneralCodes.Error;
+            GeneralCodes retVal = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 this.seqCurrWriteSequence = this.sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -397,7 +397,7 @@ namespace AWT210DTM
                 this.seqCurrWriteSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrWriteSequence_SequenceStateChanged);
                 retVal = this.seqCurrWriteSequence.Force();
 
-                if (retVal != GeneralCodes.ok)
+                if (retVal != GeneralCodes.OK)
                 {
                     DebugTrace.LogError(this.strComponentName, "Error in Starting the sequence-" + this.seqCurrWriteSequence.Identifier);
                 }
@@ -425,7 +425,7 @@ namespace AWT210DTM
 
                 switch (e.SeqState)
                 {
-                    case Sequence.Active:
+                    case Sequence.WriteActive:
                         this.bCurrWriteStateActive = true;
                         break;
                     case Sequence.Idle:
@@ -455,15 +455,15 @@ namespace AWT210DTM
                 }
 
                 if (e.SeqState != Sequence.Idle && null != seqCurrWriteSequence)
-                    seqCurrWriteSequence.DOAction(Sequence.Abort);
+                    seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
 
             catch (Exception ex)
             {
                 DebugTrace.LogError(this.strComponentName, "Exception Raised from Easy SetUp " + ex.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", Severity.Fatal, ex.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", Severity.FatalError, ex.Message);
                 if (e.SeqState != Sequence.Idle && null != seqCurrWriteSequence)
-                    seqCurrWriteSequence.DOAction(Sequence.Abort);
+                    seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
 
         }
@@ -481,7 +481,7 @@ namespace AWT210DTM
             //Description: This function is to execute the sequence.
             #endregion
 
-            GeneralCodes retVal = GeneralCodes.Error;
+            GeneralCodes retVal = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 this.seqCurrWriteCalModeStatus = this.sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -494,7 +494,7 @@ namespace AWT210DTM
                 this.seqCurrWriteCalModeStatus.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrWriteCalModeStatus_SequenceStateChanged);
                 retVal = this.seqCurrWriteCalModeStatus.Force();
 
-                if (retVal != GeneralCodes.ok)
+                if (retVal != GeneralCodes.OK)
                 {
                     DebugTrace.LogError(this.strComponentName, "Error in Starting the sequence-" + this.seqCurrWriteCalModeStatus.Identifier);
                 }
@@ -521,7 +521,7 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Active:
+                    case Sequence.WriteActive:
                         this.bCurrWriteCalStateActive = true;
                         break;
                     case Sequence.Idle:
@@ -573,15 +573,15 @@ namespace AWT210DTM
                 }
 
                 if (e.SeqState != Sequence.Idle && null != seqCurrWriteCalModeStatus)
-                    seqCurrWriteCalModeStatus.DOAction(Sequence.Abort);
+                    seqCurrWriteCalModeStatus.DOAction(Sequence.Adjust);
             }
 
             catch (Exception ex)
             {
                 DebugTrace.LogError(this.strComponentName, "Exception Raised from Easy SetUp " + ex.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", Severity.Fatal, ex.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", Severity.FatalError, ex.Message);
                 if (e.SeqState != Sequence.Idle && null != seqCurrWriteCalModeStatus)
-                    seqCurrWriteCalModeStatus.DOAction(Sequence.Abort);
+                    seqCurrWriteCalModeStatus.DOAction(Sequence.Adjust);
             }
 
         }
@@ -609,12 +609,12 @@ namespace AWT210DTM
         {
             if (null != this.DTGItems)
                 this.DTGItems.Dispose();
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         public ViewResult Hide()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -630,9 +630,9 @@ namespace AWT210DTM
             try
             {
                
-                if ((lStateInfo & (int)ItemState.Creating) == (int)ItemState.Creating)
+                if ((lStateInfo & (int)StateInfo.Ignore) == (int)StateInfo.Ignore)
                 {
-                    return ViewResult.Ok;
+                    return ViewResult.OK;
                 }
                 if (DTGItems == null)
                 {
@@ -644,23 +644,23 @@ namespace AWT210DTM
 
                 if (_item == null)
                 {
-                    return ViewResult.Ok;
+                    return ViewResult.OK;
                 }else
                     objNewValue = DTGItems.GetItemCurrentValue(_item);
 
                 switch (_item.ItemName)
                 {
                     case "&&private&&Connect":
-                        ConnectState connectstate = ConnectState.DeviceOnline;
+                        ConnectState connectstate = ConnectState.Connected;
                         // The connect state is parsed and switched on, but every branch is empty,
                         // so it has no effect here.
                         connectstate = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"),
                             objCurrentCultureInfo.NumberFormat);
                         switch (connectstate)
                         { 
-                            case ConnectState.DeviceOffline:
+                            case ConnectState.Disconnected:
                                 break;
-                            case ConnectState.DeviceOnline:
+                            case ConnectState.Connected:
                                 break;
                             default:
                                 break;
@@ -671,7 +671,7 @@ namespace AWT210DTM
                         break;
                 }
 
-                if (_item.ItemType == DTGSVItemType.AppletData)
+                if (_item.ItemType == DTGSVItemType.Sequence)
                 {
                     DTGSequence openSVItemSequence = sequenceManager.GetSequenceByIdentifier(_item.ItemName);
                     if (openSVItemSequence != null)
@@ -685,13 +685,13 @@ namespace AWT210DTM
                     }
                 }
 
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
             catch (Exception ex)
             {
                 DebugTrace.LogError(this.strComponentName, "Exception Raised from Calibration - Notifychanged " + ex.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.Fatal, ex.Message);
-                return ViewResult.Ok;
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.FatalError, ex.Message);
+                return ViewResult.OK;
             }
         }
 
@@ -716,31 +716,31 @@ namespace AWT210DTM
                 this.objDlg = Dlg.GetInstance;
                 this.objAppManager = clsAppletItemManager;
 
-                if (null == this.DTGItems.Register(DataTypeId.UInt16, "&&private&&Connect", false, DTGSVItemType.AppletPrivateData))
+                if (null == this.DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(this.strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     bStatus = false;
                 }
 
-                if (null == this.DTGItems.Register(DataTypeId.Bool, "&&private&&CommunicationActive", false, DTGSVItemType.AppletPrivateData))
+                if (null == this.DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(this.strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     bStatus = false;
                 }
 
-                if (null == this.DTGItems.Register(DataTypeId.UInt16, "&&private&&UserLevel", false, DTGSVItemType.AppletPrivateData))
+                if (null == this.DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(this.strComponentName, "Failed to register the private Applet Item User Level");
 
-                if (null == this.DTGItems.Register(DataTypeId.Bool, "&&private_Fdt&&Locked", false, DTGSVItemType.AppletPrivateData))
+                if (null == this.DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(this.strComponentName, "Failed to register the private Applet Item FDT Locked");
 
-                if (null == this.DTGItems.Register(DataTypeId.UInt16, "MeasurementTe_calibrationMode", false, DTGSVItemType.AppletPrivateData))
+                if (null == this.DTGItems.Register(DataTypeId.Integer, "MeasurementTe_calibrationMode", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(this.strComponentName, "Failed to register the private Applet Item FDT Locked");
 
-                if (null == this.DTGItems.Register(DataTypeId.Float, "MeasurementPh_calibrationNewValue", true, DTGSVItemType.AppletPrivateData))
+                if (null == this.DTGItems.Register(DataTypeId.Float, "MeasurementPh_calibrationNewValue", true, DTGSVItemType.Parameter))
                     DebugTrace.LogError(this.strComponentName, "Failed to register the private Applet Item FDT Locked");
 
-                if (null == this.DTGItems.Register(DataTypeId.UInt16, "MeasurementTe_calibrationStatus", false, DTGSVItemType.AppletPrivateData))
+                if (null == this.DTGItems.Register(DataTypeId.Integer, "MeasurementTe_calibrationStatus", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(this.strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 // The culture subscription is made on the control's thread when called from
@@ -758,7 +758,7 @@ namespace AWT210DTM
 
                 if (bStatus)
                 {
-                    return ViewResult.Ok;
+                    return ViewResult.OK;
                 }
                 return ViewResult.Error;
             }
@@ -766,14 +766,14 @@ namespace AWT210DTM
             {
                 if (null == objDlg)
                     this.objDlg = Dlg.GetInstance;
-                this.objDlg.DTGErrorMsg(strComponentName, SeverityLevel.InputResult, nullEx.Message + nullEx.StackTrace);
+                this.objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, nullEx.Message + nullEx.StackTrace);
                 return ViewResult.Error;
             }
         }
 
         public ViewResult Show()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         internal DTGSVItems DTGItems { get; private set; }

@@ -183,7 +183,7 @@ namespace AWT210DTM
                 {
                     DebugTrace.LogError(strComponentName
                                             , "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Fatal;
+                    return ViewResult.Error;
                 }
 
                 DTGSVItem objDTGSVItem = DTGItems.GetItemByHandle(lAppletItemHandle);
@@ -201,7 +201,7 @@ namespace AWT210DTM
                     // objCurrentCultureInfo, which is null until SetAppletItemManagRef has run.
                     case "&&private&&Connect":
                         {
-                            ConnectState iconnectState = ConnectState.Unknown;
+                            ConnectState iconnectState = ConnectState.Disconnected;
                             iconnectState = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue
                             ("&&private&&Connect"), objCurrentCultureInfo.NumberFormat);
                             break;
@@ -210,7 +210,7 @@ namespace AWT210DTM
                         {
                             switch (objDTGSVItem.ItemType)
                             {
-                                case DTGSVItemType.COMMAND_NOTIFICATION:
+                                case DTGSVItemType.Sequence:
                                     {
                                         break;
                                     }
@@ -274,30 +274,30 @@ namespace AWT210DTM
 
                 // A failed registration of Connect or CommunicationActive makes the result Fatal.
                 // Failures for UserLevel and the FDT lock are only logged.
-                if (DTGItems.Register(DataTypeId.DatatypeInteger2, "&&private&&Connect", false
-                                                    , DTGSVItemType.DTM_PRIVATE_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false
+                                                    , DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object"
                                             + "&&private&&Connect");
                     bSuccess = false;
                 }
 
-                if (DTGItems.Register(DataTypeId.DatatypeBoolean, "&&private&&CommunicationActive", false
-                                                    , DTGSVItemType.DTM_PRIVATE_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false
+                                                    , DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to Register SVD Object" + "&&private&&CommunicationActive");
                     bSuccess = false;
                 }
 
-                if (DTGItems.Register(DataTypeId.DatatypeInteger2,
+                if (DTGItems.Register(DataTypeId.Integer,
                     "&&private&&UserLevel", false,
-                    DTGSVItemType.DTM_PRIVATE_ITEM) == null)
+                    DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
-                if (DTGItems.Register(DataTypeId.DatatypeBoolean,
+                if (DTGItems.Register(DataTypeId.Boolean,
                   "&&private_Fdt&&Locked", false,
-                  DTGSVItemType.DTM_PRIVATE_ITEM) == null)
+                  DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 // The culture-change subscription is made on the UI thread. It runs even when the
@@ -320,7 +320,7 @@ namespace AWT210DTM
                 if (bSuccess)
                     return ViewResult.OK;
 
-                return ViewResult.Fatal;
+                return ViewResult.Error;
             }
             catch (System.NullReferenceException ex)
             {
@@ -329,7 +329,7 @@ namespace AWT210DTM
 
                 objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information,
                     ex.Message + ex.StackTrace);
-                return ViewResult.Fatal;
+                return ViewResult.Error;
             }
         }
 
@@ -413,16 +413,16 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Started:
+                    case Sequence.WriteActive:
                         {
                             break;
                         }
-                    case Sequence.Completed:
+                    case Sequence.ReadActive:
                         {
                             bReadActive = true;
                             break;
                         }
-                    case Sequence.Stopped:
+                    case Sequence.Idle:
                         {
                             // Only a stop that follows a completed read goes on to
                             // continueSequence. The flag is cleared first so that a second Stopped
@@ -458,16 +458,16 @@ namespace AWT210DTM
                 // one pass only, and the Stopped event that follows drives the steps above. The
                 // catch block makes the same request, so an exception cannot leave the sequence
                 // running.
-                if (e.SeqState != Sequence.Stopped && seqCurrSequence != null)
-                    seqCurrSequence.DOAction(Sequence.Stop);
+                if (e.SeqState != Sequence.Idle && seqCurrSequence != null)
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception ex)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from condConCal " + ex.Message);
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.Debug,
                    ex.Message);
-                if (e.SeqState != Sequence.Stopped && seqCurrSequence != null)
-                    seqCurrSequence.DOAction(Sequence.Stop);
+                if (e.SeqState != Sequence.Idle && seqCurrSequence != null)
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -481,8 +481,8 @@ namespace AWT210DTM
             string strMessageDescriptionResolved;          // message string
             string strCalibrationErr;
 
-            if (DTGItems.Register(DataTypeId.DatatypeInteger2, "MeasurementEc_calibrationErrorValue",
-                true, DTGSVItemType.DTM_PRIVATE_ITEM) == null)
+            if (DTGItems.Register(DataTypeId.Integer, "MeasurementEc_calibrationErrorValue",
+                true, DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError(strComponentName, "Failed to register the SVD_CAL_ERR_VAL");
 
             // The value is read with the culture from SetAppletItemManagRef, or from the latest
@@ -558,10 +558,10 @@ namespace AWT210DTM
             // Both items are registered here only for the two writes below and are unregistered
             // straight after. This keeps them out of the item set that the view keeps across
             // calls.
-            DTGItems.Register(DataTypeId.DatatypeInteger2, "MeasurementEc_calibrationMode", 
-                                                    false, DTGSVItemType.DTM_PRIVATE_ITEM);
-            DTGItems.Register(DataTypeId.DatatypeInteger2, "MeasurementEc_calibrationStatus", 
-                                                    false, DTGSVItemType.DTM_PRIVATE_ITEM);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementEc_calibrationMode", 
+                                                    false, DTGSVItemType.Parameter);
+            DTGItems.Register(DataTypeId.Integer, "MeasurementEc_calibrationStatus", 
+                                                    false, DTGSVItemType.Parameter);
 
             // Both values are written before the write sequence is started, so
             // WriteCalModeStatus_Ec sends mode 0 and status 0 to the device.
@@ -589,7 +589,7 @@ namespace AWT210DTM
         /// <param name="strSequenceName"></param>
         private GeneralCodes ExecuteWriteCalModeStatus(string strSequenceName)
         {
-            GeneralCodes returnCode = GeneralCodes.NOK;
+            GeneralCodes returnCode = GeneralCodes.Failed;
 
             if (!String.IsNullOrEmpty(strSequenceName))
             {
@@ -619,16 +619,16 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Started:
+                    case Sequence.WriteActive:
                         {
                             bCurrWriteCalStateActive = true;
                             break;
                         }
-                    case Sequence.Completed:
+                    case Sequence.ReadActive:
                         {
                             break;
                         }
-                    case Sequence.Stopped:
+                    case Sequence.Idle:
                         {
                             if (bCurrWriteCalStateActive)
                             {
@@ -639,16 +639,16 @@ namespace AWT210DTM
                         }
                 }
 
-                if (e.SeqState != Sequence.Stopped && seqCurrWriteCalModeStatus != null)
-                    seqCurrWriteCalModeStatus.DOAction(Sequence.Stop);
+                if (e.SeqState != Sequence.Idle && seqCurrWriteCalModeStatus != null)
+                    seqCurrWriteCalModeStatus.DOAction(Sequence.Adjust);
             }
             catch (Exception ex)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from Easy SetUp " + ex.Message);
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.Debug,
                    ex.Message);
-                if (e.SeqState != Sequence.Stopped && seqCurrWriteCalModeStatus != null)
-                    seqCurrWriteCalModeStatus.DOAction(Sequence.Stop);
+                if (e.SeqState != Sequence.Idle && seqCurrWriteCalModeStatus != null)
+                    seqCurrWriteCalModeStatus.DOAction(Sequence.Adjust);
             }
         }
         #endregion Sequence

@@ -34,6 +34,7 @@ namespace AWT210DTM
             this.sC_Success1 = new AWT210DTM.SC_Success();
             this.sC_UnstableInput1 = new AWT210DTM.SC_UnstableInput();
             this.startPVSpanCal1 = new AWT210DTM.StartPVSpanCal();
+            this.autoBuffCalNoSecSeq1 = new AWT210DTM.AutoBuffCalNoSecSeq();
             this.SuspendLayout();
             // 
             // autoBuffCalRelOpCurrPVSpan1
@@ -92,6 +93,14 @@ namespace AWT210DTM
             this.startPVSpanCal1.Size = new System.Drawing.Size(593, 79);
             this.startPVSpanCal1.TabIndex = 6;
             // 
+            // autoBuffCalNoSecSeq1
+            // 
+            this.autoBuffCalNoSecSeq1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
+            this.autoBuffCalNoSecSeq1.Location = new System.Drawing.Point(48, 48);
+            this.autoBuffCalNoSecSeq1.Name = "autoBuffCalNoSecSeq1";
+            this.autoBuffCalNoSecSeq1.Size = new System.Drawing.Size(322, 146);
+            this.autoBuffCalNoSecSeq1.TabIndex = 7;
+            // 
             // PVSpanLoader
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -103,6 +112,7 @@ namespace AWT210DTM
             this.Controls.Add(this.autoBuffCalSeq5PVSpan1);
             this.Controls.Add(this.autoBuffCalSeq1PVSpan1);
             this.Controls.Add(this.autoBuffCalRelOpCurrPVSpan1);
+            this.Controls.Add(this.autoBuffCalNoSecSeq1);
             this.Name = "PVSpanLoader";
             this.Size = new System.Drawing.Size(593, 412);
             this.ResumeLayout(false);
@@ -117,5 +127,6 @@ namespace AWT210DTM
         private SC_Success sC_Success1;
         private SC_UnstableInput sC_UnstableInput1;
         private StartPVSpanCal startPVSpanCal1;
+        private AutoBuffCalNoSecSeq autoBuffCalNoSecSeq1;
     }
 }

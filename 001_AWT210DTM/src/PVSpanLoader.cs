@@ -53,7 +53,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Destroy()
         {
-            return ViewResult.DTGS_VIEWRESULT_NORMAL;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Hide()
         {
-            return ViewResult.DTGS_VIEWRESULT_NORMAL;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult NotifyChanged(int lAppletItemHandle, Boolean bShadowValue, int lStateInfo, int lUserlong)
         {
-            return ViewResult.DTGS_VIEWRESULT_NORMAL;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace AWT210DTM
             else
                 InitControls();
 
-            return ViewResult.DTGS_VIEWRESULT_NORMAL;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Show()
         {
-            return ViewResult.DTGS_VIEWRESULT_NORMAL;
+            return ViewResult.OK;
         }
         /// <summary>
         /// Sets the controls.
@@ -155,6 +155,7 @@ namespace AWT210DTM
             }
             switch (controlName)
             {
+                case "DTM_PERFORM_AUTO_BUFF_CAL":
                 case "DTM_PV_SPAN_CAL":
                     startPVSpanCal1.Visible = true;
                     // Resources are applied again each time a step is shown so its text reflects
@@ -190,6 +191,11 @@ namespace AWT210DTM
                 case "sC_UnstableInput1":
                     sC_UnstableInput1.Visible = true;
                     sC_UnstableInput1.ApplyResources(_alwaysView);
+                    break;
+
+                case "AutoBuffCal_NoSecSeq_SC":
+                    autoBuffCalNoSecSeq1.Visible = true;
+                    autoBuffCalNoSecSeq1.ApplyResources(_alwaysView);
                     break;
             }
         }
@@ -254,6 +260,7 @@ namespace AWT210DTM
             sC_Success1.OnShowGUI += new System.EventHandler<CalEventArgs>(OnShowGUI);
             sC_UnstableInput1.OnShowGUI += new System.EventHandler<CalEventArgs>(OnShowGUI);
             sC_Error1.OnShowGUI += new System.EventHandler<CalEventArgs>(OnShowGUI);
+            autoBuffCalNoSecSeq1.OnShowGUI += new System.EventHandler<CalEventArgs>(OnShowGUI);
 
         }
     }

@@ -21,6 +21,7 @@ namespace AWT210DTM
             this.autoBuffCalSeq7PVZero1 = new AutoBuffCalSeq7PVZero();
             this.autotBuffCalHoldOpCurrentPVZero1 = new AutotBuffCalHoldOpCurrentPVZero();
             this.calPVZero1 = new CalPVZero();
+            this.autoBuffCalNoSecSeq1 = new AutoBuffCalNoSecSeq();
             this.SuspendLayout();
             // 
             // autoBuffCalSeq2PVZero1
@@ -70,6 +71,14 @@ namespace AWT210DTM
             this.calPVZero1.Size = new System.Drawing.Size(593, 79);
             this.calPVZero1.TabIndex = 5;
             // 
+            // autoBuffCalNoSecSeq1
+            // 
+            this.autoBuffCalNoSecSeq1.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
+            this.autoBuffCalNoSecSeq1.Location = new System.Drawing.Point(40, 40);
+            this.autoBuffCalNoSecSeq1.Name = "autoBuffCalNoSecSeq1";
+            this.autoBuffCalNoSecSeq1.Size = new System.Drawing.Size(322, 146);
+            this.autoBuffCalNoSecSeq1.TabIndex = 6;
+            // 
             // PVZeroLoader
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -80,6 +89,7 @@ namespace AWT210DTM
             this.Controls.Add(this.autoBuffCalSeq6PVZero1);
             this.Controls.Add(this.autoBuffCalSeq3PVZero1);
             this.Controls.Add(this.autoBuffCalSeq2PVZero1);
+            this.Controls.Add(this.autoBuffCalNoSecSeq1);
             this.Name = "PVZeroLoader";
             this.Size = new System.Drawing.Size(593, 412);
             this.ResumeLayout(false);

@@ -17,6 +17,7 @@ namespace AWT210DTM
         private AutoBuffCalSeq7PVZero autoBuffCalSeq7PVZero1;
         private AutotBuffCalHoldOpCurrentPVZero autotBuffCalHoldOpCurrentPVZero1;
         private CalPVZero calPVZero1;
+        private AutoBuffCalNoSecSeq autoBuffCalNoSecSeq1;
 
         public PVZeroLoader()
         {
@@ -36,17 +37,17 @@ namespace AWT210DTM
 
         public ViewResult Destroy()
         {
-            return ViewResult.DTMVIEW_S_OK;
+            return ViewResult.OK;
         }
 
         public ViewResult Hide()
         {
-            return ViewResult.DTMVIEW_S_OK;
+            return ViewResult.OK;
         }
 
         public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            return ViewResult.DTMVIEW_S_OK;
+            return ViewResult.OK;
         }
 
 
@@ -64,12 +65,12 @@ namespace AWT210DTM
             }
             else
                 InitControls();
-            return ViewResult.DTMVIEW_S_OK;
+            return ViewResult.OK;
         }
 
         public ViewResult Show()
         {
-            return ViewResult.DTMVIEW_S_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -113,6 +114,7 @@ namespace AWT210DTM
 
             switch (controlName)
             {
+                case "DTM_PERFORM_AUTO_BUFF_CAL":
                 case "PV_ZERO_CAL":
                     calPVZero1.Visible = true;
                     calPVZero1.ApplyResources(_alwaysView);
@@ -139,6 +141,11 @@ namespace AWT210DTM
                 case "AutoBuffSeq7":
                     autoBuffCalSeq7PVZero1.Visible = true;
                     autoBuffCalSeq7PVZero1.ApplyResources(_alwaysView);
+                    break;
+
+                case "AutoBuffCal_NoSecSeq_ZC":
+                    autoBuffCalNoSecSeq1.Visible = true;
+                    autoBuffCalNoSecSeq1.ApplyResources(_alwaysView);
                     break;
             }
         }
@@ -197,6 +204,7 @@ namespace AWT210DTM
             autoBuffCalSeq6PVZero1.OnShowGUI += OnShowGUI;
             autoBuffCalSeq7PVZero1.OnShowGUI += OnShowGUI;
             autotBuffCalHoldOpCurrentPVZero1.OnShowGUI += OnShowGUI;
+            autoBuffCalNoSecSeq1.OnShowGUI += OnShowGUI;
         }
     }
 }

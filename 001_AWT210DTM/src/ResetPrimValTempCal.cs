@@ -55,10 +55,10 @@ namespace AWT210DTM
         {
             switch (objAlwaysView.GetBoardType)
             {
-                case AWT210SAV.BoardTypes.boardTC:  return "ResetPVTempCal_tc"; 
-                case AWT210SAV.BoardTypes.boardTE:  return "ResetPVTempCal_te";
-                case AWT210SAV.BoardTypes.boardEA:  return "ResetPVTempCal_ph";
-                case AWT210SAV.BoardTypes.boardEC:  return "ResetPVTempCal_ec";
+                case AWT210SAV.BoardTypes.TC:  return "ResetPVTempCal_tc"; 
+                case AWT210SAV.BoardTypes.TE:  return "ResetPVTempCal_te";
+                case AWT210SAV.BoardTypes.PH:  return "ResetPVTempCal_ph";
+                case AWT210SAV.BoardTypes.EC:  return "ResetPVTempCal_ec";
                 default: return "ResetPVTempCal_ph";
             }
         }
@@ -97,7 +97,7 @@ namespace AWT210DTM
         {
             // An UNKNOWN access level means nobody is logged in, so the user gets a warning and no
             // sequence is started.
-            if (objAlwaysView.AccessLevel == AWT210SAV.AccessLevels.UNKNOWN)
+            if (objAlwaysView.AccessLevel == AWT210SAV.AccessLevels.Read_only)
             {
                 string strMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 DRAVEVIO.DTM500.Library.Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, "Access Denied", "");
@@ -136,7 +136,7 @@ namespace AWT210DTM
                 {
                     // Marks that the device write happened, so the Idle that follows is treated as
                     // completion rather than the starting Idle.
-                    case DRAVEVIO.DTM500.Library.Sequence.Write:
+                    case DRAVEVIO.DTM500.Library.Sequence.WriteActive:
                         bWriteActive = true;
                         break;
                     case DRAVEVIO.DTM500.Library.Sequence.Idle:
@@ -150,13 +150,13 @@ namespace AWT210DTM
 
                 if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle)
                     if(seqRstPVTempCal != null)
-                        seqRstPVTempCal.DOAction(DRAVEVIO.DTM500.Library.Sequence.Signal);
+                        seqRstPVTempCal.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
             catch (Exception) // All exceptions are handled here
             {
                 if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle)
                     if (seqRstPVTempCal != null)
-                        seqRstPVTempCal.DOAction(DRAVEVIO.DTM500.Library.Sequence.Signal);
+                        seqRstPVTempCal.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
         }
 
@@ -193,7 +193,7 @@ namespace AWT210DTM
             try
             {
                 // Shadow value failures are ignored without touching the item table.
-                if ((lStateInfo & (int)(GeneralCodes.SHADOW_VALUE_FAILURE)) != 0)
+                if ((lStateInfo & (int)(StateInfo.Ignore)) != 0)
                         return ViewResult.OK;
                 if (DTGItems == null)
                 {
@@ -218,7 +218,7 @@ namespace AWT210DTM
 
                 switch (objItem.ItemType)
                 {
-                    case DTGSVItemType.Variable:
+                    case DTGSVItemType.Parameter:
                         break;
                     // Sequence items are routed to their registered sequence. The abort handler
                     // and the current sequence name are set first, so they refer to this sequence
@@ -272,19 +272,19 @@ namespace AWT210DTM
                 bool bRegisterSuccess = true;
                 objDlg = Dlg.GetInstance;
 
-                if (DTGItems.Register(DataTypeId.BYTE, "&&private&&Connect", false, DTGSVItemType.Unique) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     bRegisterSuccess = false;
                 }
-                if (DTGItems.Register(DataTypeId.BOOLEAN, "&&private&&CommunicationActive", false, DTGSVItemType.Unique) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     bRegisterSuccess = false;
                 }
-                if (DTGItems.Register(DataTypeId.BYTE, "&&private&&UserLevel", false, DTGSVItemType.Unique) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
-                if (DTGItems.Register(DataTypeId.BOOLEAN, "&&private_Fdt&&Locked", false, DTGSVItemType.Unique) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 // The culture event is hooked on the UI thread. When marshalled, it is hooked
                 // asynchronously and may not be in place when this method returns.

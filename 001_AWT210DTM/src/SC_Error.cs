@@ -223,14 +223,14 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.SNoExecution:
+                    case Sequence.WriteActive:
                         break;
 
-                    case Sequence.SStarted:
+                    case Sequence.ReadActive:
                         bReadErrActive = true;
                         break;
 
-                    case Sequence.SOk:
+                    case Sequence.Idle:
                         // SOk is acted on only after SStarted was seen in this run. Adjust is then
                         // called before the sequence is unregistered, and the error is read
                         // afterwards.
@@ -262,15 +262,15 @@ namespace AWT210DTM
                 // Every state other than SOk resets the read sequence, including SStarted. The
                 // exception path below does the same, so a failure inside the switch also leaves
                 // the sequence reset.
-                if (e.SeqState != Sequence.SOk && seqReadCalErr != null)
-                    seqReadCalErr.DOAction(Sequence.Reset);
+                if (e.SeqState != Sequence.Idle && seqReadCalErr != null)
+                    seqReadCalErr.DOAction(Sequence.Adjust);
             }
             catch (Exception expn)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from PVZeroUnstable " + expn.Message);
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.Error, expn.Message);
-                if (e.SeqState != Sequence.SOk && seqReadCalErr != null)
-                    seqReadCalErr.DOAction(Sequence.Reset);
+                if (e.SeqState != Sequence.Idle && seqReadCalErr != null)
+                    seqReadCalErr.DOAction(Sequence.Adjust);
             }
         }
 
@@ -285,7 +285,7 @@ namespace AWT210DTM
             // mid-update.
             Visible = false;
             string strBeginErrMsg, strErrMsg;
-            DTGItems.Register(DataTypeId.Unsigned8, "MEASUREMENTTC_calibrationErrorValue", true, DTGSVItemType.Session);
+            DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationErrorValue", true, DTGSVItemType.Parameter);
             
             // The item is registered as Unsigned8 and converted with ToUInt16, so any value from 0
             // to 255 fits. Only codes 1, 6, 7, 8 and 9 get a specific reason. Every other code,
@@ -341,7 +341,7 @@ namespace AWT210DTM
             // Unlike the other continue methods, this one does not hide the panel first. Any code
             // other than 1 shows only the opening text, with no specific reason.
             string strBeginErrMsg, strErrMsg;
-            DTGItems.Register(DataTypeId.Unsigned8, "MEASUREMENTTC_calibrationErrorValue", true, DTGSVItemType.Session);
+            DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationErrorValue", true, DTGSVItemType.Parameter);
             
             uint iAIError = Convert.ToUInt16(DTGItems.GetItemCurrentValue("MEASUREMENTTC_calibrationErrorValue", true), objCurrentCultureInfo.NumberFormat);
             
@@ -367,7 +367,7 @@ namespace AWT210DTM
         {
             Visible = false;
             string strBeginErrMsg, strErrMsg;
-            DTGItems.Register(DataTypeId.Unsigned8, "MEASUREMENTTC_calibrationErrorValue", true, DTGSVItemType.Session);
+            DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationErrorValue", true, DTGSVItemType.Parameter);
             
             uint iAIError = Convert.ToUInt16(DTGItems.GetItemCurrentValue("MEASUREMENTTC_calibrationErrorValue", true), objCurrentCultureInfo.NumberFormat);
 
@@ -455,7 +455,7 @@ namespace AWT210DTM
         }
         private GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            var opResult = GeneralCodes.Invalid;
+            var opResult = GeneralCodes.Failed;
 
             if (!string.IsNullOrEmpty(strSequenceName))
             {
@@ -478,17 +478,17 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.SNoExecution:
+                    case Sequence.WriteActive:
                         // Unlike the read sequence, the write sequence arms its flag on
                         // SNoExecution rather than SStarted. SOk is handled only after that state
                         // has been reported.
                         bCurrWriteStateActive = true;
                         break;
 
-                    case Sequence.SStarted:
+                    case Sequence.ReadActive:
                         break;
 
-                    case Sequence.SOk:
+                    case Sequence.Idle:
                         if (bCurrWriteStateActive)
                         {
                             bCurrWriteStateActive = false;
@@ -548,15 +548,15 @@ namespace AWT210DTM
                 }
 
 
-                if (e.SeqState != Sequence.SOk && seqCurrWriteSequence != null)
-                    seqCurrWriteSequence.DOAction(Sequence.Reset);
+                if (e.SeqState != Sequence.Idle && seqCurrWriteSequence != null)
+                    seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception expn)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from PVZeroUnstable " + expn.Message);
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.Error, expn.Message);
-                if (e.SeqState != Sequence.SOk && seqCurrWriteSequence != null)
-                    seqCurrWriteSequence.DOAction(Sequence.Reset);
+                if (e.SeqState != Sequence.Idle && seqCurrWriteSequence != null)
+                    seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -586,7 +586,7 @@ namespace AWT210DTM
                 if (null == DTGItems)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Failed;
+                    return ViewResult.Error;
                 }
                 DTGSVItem objAppletItem = DTGItems.GetItemByHandle(lAppletItemHandle);
                 // A handle that does not belong to this view's items is ignored and counts as
@@ -597,13 +597,13 @@ namespace AWT210DTM
                 switch (objAppletItem.ItemName)
                 {
                     case "&&private&&Connect":
-                        ConnectState eVal = ConnectState.notConnected;
+                        ConnectState eVal = ConnectState.Disconnected;
                         eVal = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCultureInfo.NumberFormat);
                         break;
                     default:
                         switch (objAppletItem.ItemType)
                         {
-                            case DTGSVItemType.GUI:
+                            case DTGSVItemType.Sequence:
                                 DTGSequence objsequence = sequenceManager.GetSequenceByIdentifier(objAppletItem.ItemName);
                                 if (objsequence != null)
                                 {
@@ -660,28 +660,28 @@ namespace AWT210DTM
                                 
                 objDlg = Dlg.GetInstance;
                 //Register Basic SVD Objects
-                if (null == DTGItems.Register(DataTypeId.Unsigned8, "&&private&&Connect", false,
-                    DTGSVItemType.Session))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false,
+                    DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     bOk = false;
                 }
 
                 if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false,
-                    DTGSVItemType.Session))
+                    DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     bOk = false;
                 }
-                if (DTGItems.Register(DataTypeId.Unsigned8, "&&private&&UserLevel", false, DTGSVItemType.Session) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
                 
-                if (DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Session) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 // calibrationMode is registered without a check. button1_Click later writes to it.
-                DTGItems.Register(DataTypeId.Unsigned8, "MEASUREMENTTC_calibrationMode", false, DTGSVItemType.Session);
+                DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationMode", false, DTGSVItemType.Parameter);
 
-                if (DTGItems.Register(DataTypeId.Unsigned8, "MEASUREMENTTC_calibrationStatus", false, DTGSVItemType.Session) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationStatus", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 } 
@@ -705,15 +705,15 @@ namespace AWT210DTM
                 
                 if (bOk)
                     return ViewResult.OK;
-                return ViewResult.Failed;
+                return ViewResult.Error;
             }
             catch (NullReferenceException nullexpn)
             {
                 if (null == objDlg)
                     objDlg = Dlg.GetInstance;
                 objDlg.DTGErrorMsg(strComponentName,
-                    SeverityLevel.Irrecoverable, nullexpn.Message + nullexpn.StackTrace);
-                return ViewResult.Failed;
+                    SeverityLevel.FatalError, nullexpn.Message + nullexpn.StackTrace);
+                return ViewResult.Error;
 
             }
         }

@@ -147,7 +147,7 @@ namespace  AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            GeneralCodes eSeqresult = GeneralCodes.InvalidParameter;
+            GeneralCodes eSeqresult = GeneralCodes.Failed;
 
             // - Execute the Sequence Provided
             if (!string.IsNullOrEmpty(strSequenceName))
@@ -185,10 +185,10 @@ namespace  AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Impossible:
+                    case Sequence.WriteActive:
                         bCurrWriteStateActive = true;
                         break;
-                    case Sequence.Passive:
+                    case Sequence.ReadActive:
 
                         break;
                     case Sequence.Idle:
@@ -265,14 +265,14 @@ namespace  AWT210DTM
             try
             {
                 // - Drop all Internal Events
-                if ((lStateInfo & DTGLibrary.IEC_INTERNAL) == DTGLibrary.IEC_INTERNAL)
+                if ((lStateInfo & StateInfo.Ignore) == StateInfo.Ignore)
                     return ViewResult.OK;
 
                 // - Check if the DTGSVItems variable is null
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.NotFunctional;
+                    return ViewResult.Error;
                 }
 
                 // - Get hold of the desired Applet Item
@@ -288,7 +288,7 @@ namespace  AWT210DTM
                 switch (objAppletItem.ItemName)
                 {
                     case "&&private&&Connect":
-                        ConnectState State = ConnectState.No;
+                        ConnectState State = ConnectState.Disconnected;
 
                         //retrieves the connection state
 
@@ -355,23 +355,23 @@ namespace  AWT210DTM
                 //Get the Applet Item Manager
                 objAppManager = clsAppletItemManager;
 
-                if (null == DTGItems.Register(DataTypeId.Word, "&&private&&Connect", false, DTGSVItemType.SequenceVariable))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
 
                     bIsRegistered = false;
                 }
 
-                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.SequenceVariable))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
 
                     bIsRegistered = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.Word, "&&private&&UserLevel", false, DTGSVItemType.SequenceVariable))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
-                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.SequenceVariable))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
 
@@ -392,15 +392,15 @@ namespace  AWT210DTM
                 if (true == bIsRegistered)
                     return ViewResult.OK;
                 else
-                    return ViewResult.NotFunctional;
+                    return ViewResult.Error;
             }
             catch (NullReferenceException nllEx)
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.vFatalError,
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError,
                                         nllEx.Message + nllEx.StackTrace);
-                return ViewResult.NotFunctional;
+                return ViewResult.Error;
             }
         }
 
@@ -438,13 +438,13 @@ namespace  AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Impossible:
+                    case Sequence.WriteActive:
                         {
 
                             break;
                         }
 
-                    case Sequence.Passive:
+                    case Sequence.ReadActive:
                         {
                             bReadActive = true;
                             break;

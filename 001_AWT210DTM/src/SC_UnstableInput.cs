@@ -202,15 +202,15 @@ namespace AWT210DTM
                 // moves to the next screen only once the write has actually been seen executing.
                 switch (e.SeqState)
                 {
-                    case Sequence.Executing:
+                    case Sequence.WriteActive:
                         bCurrWriteStateActive = true;
                         break;
-                    case Sequence.EvaluatingResults:
+                    case Sequence.ReadActive:
                         break;
 
                     // An Undefined state arriving before Executing is ignored. Otherwise the next
                     // screen could be shown before anything had been written.
-                    case Sequence.Undefined:
+                    case Sequence.Idle:
                         if (bCurrWriteStateActive)
                         {
 
@@ -223,7 +223,7 @@ namespace AWT210DTM
 
                 // Every state except Undefined is acknowledged with Adjust so the write sequence
                 // can proceed. The same acknowledgement is repeated in the catch block.
-                if (e.SeqState != Sequence.Undefined && null != seqCurrWriteSequence)
+                if (e.SeqState != Sequence.Idle && null != seqCurrWriteSequence)
 
                     seqCurrWriteSequence.DOAction(Sequence.Adjust);
 
@@ -232,8 +232,8 @@ namespace AWT210DTM
             catch (Exception exc)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from PVZeroUnstable " + exc.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.HIGH, exc.Message);
-                if (e.SeqState != Sequence.Undefined && null != seqCurrWriteSequence)
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.High, exc.Message);
+                if (e.SeqState != Sequence.Idle && null != seqCurrWriteSequence)
 
                     seqCurrWriteSequence.DOAction(Sequence.Adjust);
 
@@ -271,12 +271,12 @@ namespace AWT210DTM
 
                 if (genCode != GeneralCodes.OK)
                 {
-                    if (genCode == GeneralCodes.NothingToDo)
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.LOWLEVEL, "There is no change in the values, Sequence is no needed!");
-                    else if (genCode == GeneralCodes.ResourceBusy)
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.LOWLEVEL, "Sequence is running in background, Please Wait!");
+                    if (genCode == GeneralCodes.NoValueChanged)
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                    else if (genCode == GeneralCodes.SequenceRunning)
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
-                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.BLOCKINGCANCEL_STOP, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
                 }
             }
             return genCode;
@@ -292,16 +292,16 @@ namespace AWT210DTM
                 // phase is ignored because bCurrStateActive is still false.
                 switch (e.SeqState)
                 {
-                    case Sequence.Executing:
+                    case Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
-                    case Sequence.EvaluatingResults:
+                    case Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
 
-                    case Sequence.Undefined:
+                    case Sequence.Idle:
                         if (bCurrStateActive)
                         {
                             bCurrStateActive = false;
@@ -351,14 +351,14 @@ namespace AWT210DTM
                 // Every state except Undefined is answered with an Adjust action, which lets the
                 // sequence move to its next state. The catch block repeats this so that an
                 // exception in the switch does not leave the sequence waiting.
-                if ((e.SeqState != Sequence.Undefined) && (null != seqCurrSequence))
+                if ((e.SeqState != Sequence.Idle) && (null != seqCurrSequence))
                     seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception exc)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from Unstableinput " + exc.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.HIGH, exc.Message);
-                if ((e.SeqState != Sequence.Undefined) && (null != seqCurrSequence))
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.High, exc.Message);
+                if ((e.SeqState != Sequence.Idle) && (null != seqCurrSequence))
                     seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
@@ -475,13 +475,13 @@ namespace AWT210DTM
             {
                 // Notifications that only report a change of validity are ignored, so they never
                 // reach a sequence.
-                if ((lStateInfo & (int)DTGSVItemState.VALIDITY_CHANGED) != 0)
+                if ((lStateInfo & (int)StateInfo.Ignore) != 0)
                     return ViewResult.OK;
 
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.ABORT;
+                    return ViewResult.Error;
                 }
 
                 // Handles that do not belong to this view's items are ignored.
@@ -516,7 +516,7 @@ namespace AWT210DTM
                 // Exceptions are logged and OK is still returned, so one bad notification does not
                 // abort the view.
                 DebugTrace.LogError(strComponentName, "Exception Raised from SC_unStableInput - Notifychanged " + ex.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.HIGH, ex.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.High, ex.Message);
                 return ViewResult.OK;
             }
         }
@@ -541,34 +541,34 @@ namespace AWT210DTM
 
                 // Only failures for Connect and CommunicationActive make this method return ABORT.
                 // The remaining registrations are logged and then tolerated.
-                if (null == DTGItems.Register(DataTypeId.UnsignedShort, "&&private&&Connect", false, DTGSVItemType.Status))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     bFlag = false;
                 }
 
-                if (null == DTGItems.Register(DataTypeId.UnsignedChar, "&&private&&CommunicationActive", false, DTGSVItemType.Status))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     bFlag = false;
                 }
 
-                if (null == DTGItems.Register(DataTypeId.UnsignedShort, "&&private&&UserLevel", false, DTGSVItemType.Status))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
-                if (DTGItems.Register(DataTypeId.UnsignedChar, "&&private_Fdt&&Locked", false, DTGSVItemType.Status) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
 
                 // This item is registered with true as its third argument, while the others pass
                 // false.
-                if (DTGItems.Register(DataTypeId.Float, "MEASUREMENTTC_calibrationNewValue", true, DTGSVItemType.Status) == null)
+                if (DTGItems.Register(DataTypeId.Float, "MEASUREMENTTC_calibrationNewValue", true, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
-                if (DTGItems.Register(DataTypeId.UnsignedShort, "MEASUREMENTTC_calibrationStatus", false, DTGSVItemType.Status) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationStatus", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
-                if (DTGItems.Register(DataTypeId.UnsignedShort, "MEASUREMENTTC_calibrationMode", false, DTGSVItemType.Status) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationMode", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
 
@@ -586,7 +586,7 @@ namespace AWT210DTM
                     RegisterEvent();
                 }
 
-                return bFlag ? ViewResult.OK : ViewResult.ABORT;
+                return bFlag ? ViewResult.OK : ViewResult.Error;
             }
             catch (NullReferenceException objNullRefEx)
             {
@@ -595,8 +595,8 @@ namespace AWT210DTM
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
 
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.NORMAL, objNullRefEx.Message + objNullRefEx.StackTrace);
-                return ViewResult.ABORT;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, objNullRefEx.Message + objNullRefEx.StackTrace);
+                return ViewResult.Error;
 
             }
         }

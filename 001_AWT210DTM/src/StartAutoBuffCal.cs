@@ -52,7 +52,7 @@ namespace AWT210DTM
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            if (_alwaysView.AccessLevel == AWT210SAV.AccessLevels.UNKNOWN)
+            if (_alwaysView.AccessLevel == AWT210SAV.AccessLevels.Read_only)
             {
                 string strMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 DRAVEVIO.DTM500.Library.Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, "Access Denied", "");

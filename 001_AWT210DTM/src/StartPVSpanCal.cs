@@ -104,7 +104,7 @@ namespace AWT210DTM
         {
             //STARTED PV SPAN CALIBRATION
 
-            if (objAlwaysView.AccessLevel == AWT210SAV.AccessLevels.Operator)
+            if (objAlwaysView.AccessLevel == AWT210SAV.AccessLevels.Read_only)
             {
                 string message = "Please login as Calibrate or Advanced to perform Calibration";
                 DRAVEVIO.DTM500.Library.Dlg.GetInstance.DTGMessageBox(message,
@@ -140,7 +140,7 @@ namespace AWT210DTM
         /// </summary>
         private DRAVEVIO.DTM500.Library.GeneralCodes ExecuteSequence(string strSequenceName)
         {
-            DRAVEVIO.DTM500.Library.GeneralCodes rc = DRAVEVIO.DTM500.Library.GeneralCodes.DLL_OK;
+            DRAVEVIO.DTM500.Library.GeneralCodes rc = DRAVEVIO.DTM500.Library.GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 // If registration returns null, the method returns DLL_OK without running anything
@@ -154,14 +154,14 @@ namespace AWT210DTM
                 // Any result other than LGF_OK is reported to the user. "No data exchange needed"
                 // and "already executing" are shown as information, and anything else is shown as
                 // an error. The code is still returned to the caller.
-                if (rc != DRAVEVIO.DTM500.Library.GeneralCodes.LGF_OK)
+                if (rc != DRAVEVIO.DTM500.Library.GeneralCodes.OK)
                 {
-                    if ((int)DRAVEVIO.DTM500.Library.GeneralCodes.LGF_DATAEXCHANGE_NOT_REQUIRED == (int)rc)
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.INFORMATION, "There is no change in the values, Sequence is no needed!");
-                    else if ((int)DRAVEVIO.DTM500.Library.GeneralCodes.LGF_DATAEXCHANGE_EXECUTING == (int)rc)
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.INFORMATION, "Sequence is running in background, Please Wait!");
+                    if ((int)DRAVEVIO.DTM500.Library.GeneralCodes.NoValueChanged == (int)rc)
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                    else if ((int)DRAVEVIO.DTM500.Library.GeneralCodes.SequenceRunning == (int)rc)
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.ERROR, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Error, "Error in Starting Sequence");
                 }
             }
             return rc;
@@ -177,15 +177,15 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case DRAVEVIO.DTM500.Library.Sequence.WRITE_PREPARE:
+                    case DRAVEVIO.DTM500.Library.Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.READ_PREPARE:
+                    case DRAVEVIO.DTM500.Library.Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.IDLE:
+                    case DRAVEVIO.DTM500.Library.Sequence.Idle:
                         // An IDLE that arrives without an earlier prepare state is ignored, so the
                         // calibration check cannot start before the read has actually run.
                         if (bCurrStateActive)
@@ -225,21 +225,21 @@ namespace AWT210DTM
 
                 // Every state except IDLE has to be acknowledged, or the sequence would not move
                 // on.
-                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.IDLE) && (seqCurrSequence != null))
+                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqCurrSequence != null))
                 {
-                    seqCurrSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.MOVE_TO_NEXT);
+                    seqCurrSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
                 }
             }
             catch (Exception ex)
             {
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from StartPVSpanCal " + ex.Message);
                 DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:",
-                    DRAVEVIO.DTM500.Library.Severity.DEBUG_HIGH,
+                    DRAVEVIO.DTM500.Library.Severity.Debug,
                     ex.Message);
                 // The acknowledgement is repeated after an exception so a failure in handling does
                 // not leave the sequence stuck.
-                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.IDLE) && (seqCurrSequence != null))
-                    seqCurrSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.MOVE_TO_NEXT);
+                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqCurrSequence != null))
+                    seqCurrSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
         }
 
@@ -251,8 +251,8 @@ namespace AWT210DTM
         {
             bool bState = false;
 
-            double hwWriteProt = Convert.ToInt32(GetObjectValue("ElettronicServices_hwWriteProtection", DRAVEVIO.DTM500.Library.DataTypeId.DataType_INTEGER, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
-            double swWriteProt = Convert.ToInt32(GetObjectValue("ElettronicServices_swWriteProtection", DRAVEVIO.DTM500.Library.DataTypeId.DataType_INTEGER, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
+            double hwWriteProt = Convert.ToInt32(GetObjectValue("ElettronicServices_hwWriteProtection", DRAVEVIO.DTM500.Library.DataTypeId.Integer, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
+            double swWriteProt = Convert.ToInt32(GetObjectValue("ElettronicServices_swWriteProtection", DRAVEVIO.DTM500.Library.DataTypeId.Integer, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
 
             if (1 == swWriteProt || 1 == hwWriteProt)
                 bState = true;
@@ -274,7 +274,7 @@ namespace AWT210DTM
                 {
                     if (DTGItems.GetItemByName(objectName) == null)
                     {
-                        DTGItems.Register(dataType, objectName, blnShadow, DRAVEVIO.DTM500.Library.DTGSVItemType.PRIVATE);
+                        DTGItems.Register(dataType, objectName, blnShadow, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter);
                     }
                     objectValue = DTGItems.GetItemCurrentValue(objectName);
                     DTGItems.UnRegister(DTGItems.GetItemByName(objectName));
@@ -387,7 +387,7 @@ namespace AWT210DTM
         /// </summary>
         private DRAVEVIO.DTM500.Library.GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            DRAVEVIO.DTM500.Library.GeneralCodes rc = DRAVEVIO.DTM500.Library.GeneralCodes.DLL_OK;
+            DRAVEVIO.DTM500.Library.GeneralCodes rc = DRAVEVIO.DTM500.Library.GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 seqWriteSequence = sequenceManager.RegisterSequence(strSequenceName, 0);
@@ -396,14 +396,14 @@ namespace AWT210DTM
 
                 seqWriteSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqWriteSequence_SequenceStateChanged);
                 rc = seqWriteSequence.Force();
-                if (rc != DRAVEVIO.DTM500.Library.GeneralCodes.LGF_OK)
+                if (rc != DRAVEVIO.DTM500.Library.GeneralCodes.OK)
                 {
-                    if ((int)DRAVEVIO.DTM500.Library.GeneralCodes.LGF_DATAEXCHANGE_NOT_REQUIRED == (int)rc)
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.INFORMATION, "There is no change in the values, Sequence is no needed!");
-                    else if ((int)DRAVEVIO.DTM500.Library.GeneralCodes.LGF_DATAEXCHANGE_EXECUTING == (int)rc)
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.INFORMATION, "Sequence is running in background, Please Wait!");
+                    if ((int)DRAVEVIO.DTM500.Library.GeneralCodes.NoValueChanged == (int)rc)
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                    else if ((int)DRAVEVIO.DTM500.Library.GeneralCodes.SequenceRunning == (int)rc)
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
-                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.ERROR, "Error in Starting Sequence");
+                        objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Error, "Error in Starting Sequence");
                 }
             }
             return rc;
@@ -419,15 +419,15 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case DRAVEVIO.DTM500.Library.Sequence.WRITE_PREPARE:
+                    case DRAVEVIO.DTM500.Library.Sequence.WriteActive:
                         bWriteStateActive = true;
                         bWWriteSequence = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.READ_PREPARE:
+                    case DRAVEVIO.DTM500.Library.Sequence.ReadActive:
                         bWriteStateActive = true;
                         bWReadSequence = true;
                         break;
-                    case DRAVEVIO.DTM500.Library.Sequence.IDLE:
+                    case DRAVEVIO.DTM500.Library.Sequence.Idle:
                         if (bWriteStateActive)
                         {
                             bWriteStateActive = false;
@@ -469,19 +469,19 @@ namespace AWT210DTM
 
                 // Acknowledges every state except IDLE so the write sequence keeps advancing, and
                 // does it again from the catch block after an exception.
-                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.IDLE) && (seqWriteSequence != null))
+                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqWriteSequence != null))
                 {
-                    seqWriteSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.MOVE_TO_NEXT);
+                    seqWriteSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
                 }
             }
             catch (Exception ex)
             {
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from Unstableinput " + ex.Message);
                 DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:",
-                    DRAVEVIO.DTM500.Library.Severity.DEBUG_HIGH,
+                    DRAVEVIO.DTM500.Library.Severity.Debug,
                     ex.Message);
-                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.IDLE) && (seqWriteSequence != null))
-                    seqWriteSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.MOVE_TO_NEXT);
+                if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqWriteSequence != null))
+                    seqWriteSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
         }
         #endregion execute-the-write-sequence
@@ -494,12 +494,12 @@ namespace AWT210DTM
         {
             if (DTGItems != null)
                 DTGItems.Dispose();
-            return DRAVEVIO.DTM500.Library.ViewResult.VIEW_OK;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
 
         public DRAVEVIO.DTM500.Library.ViewResult Hide()
         {
-            return DRAVEVIO.DTM500.Library.ViewResult.VIEW_OK;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
 
         //Parameter View Implementation
@@ -508,27 +508,27 @@ namespace AWT210DTM
             try
             {
                 // Exit when the value changed flag is set
-                if ((lStateInfo & (int)DRAVEVIO.DTM500.Library.StateInfo.VALCHANGED) != 0)
-                    return DRAVEVIO.DTM500.Library.ViewResult.VIEW_OK;
+                if ((lStateInfo & (int)DRAVEVIO.DTM500.Library.StateInfo.Ignore) != 0)
+                    return DRAVEVIO.DTM500.Library.ViewResult.OK;
 
                 if (DTGItems == null)
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return DRAVEVIO.DTM500.Library.ViewResult.VIEW_FAILED;
+                    return DRAVEVIO.DTM500.Library.ViewResult.Error;
                 }
 
                 // Notifications for handles this view does not know are accepted without doing
                 // anything.
                 DRAVEVIO.DTM500.Library.DTGSVItem dtgSVItem = DTGItems.GetItemByHandle(lAppletItemHandle);
                 if (dtgSVItem == null)
-                    return DRAVEVIO.DTM500.Library.ViewResult.VIEW_OK;
+                    return DRAVEVIO.DTM500.Library.ViewResult.OK;
 
                 object objValue = DTGItems.GetItemCurrentValue(dtgSVItem);
                 switch (dtgSVItem.ItemName)
                 {
                     // The connect state is converted but not acted on.
                     case "&&private&&Connect":
-                        DRAVEVIO.DTM500.Library.ConnectState lConnect = DRAVEVIO.DTM500.Library.ConnectState.DISCONNECTED;
+                        DRAVEVIO.DTM500.Library.ConnectState lConnect = DRAVEVIO.DTM500.Library.ConnectState.Disconnected;
                         lConnect = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCultureInfo.NumberFormat);
                         break;
                     default:
@@ -538,7 +538,7 @@ namespace AWT210DTM
                             // A parameter item is forwarded to the sequence whose identifier
                             // matches the item name. The abort helper and the current method name
                             // are pointed at that sequence first.
-                            case DTGSVItemType.PARAM:
+                            case DTGSVItemType.Sequence:
                                 {
                                     DTGSequence seq = sequenceManager.GetSequenceByIdentifier(dtgSVItem.ItemName);
                                     if (seq != null)
@@ -554,15 +554,15 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                return DRAVEVIO.DTM500.Library.ViewResult.VIEW_OK;
+                return DRAVEVIO.DTM500.Library.ViewResult.OK;
             }
             catch (Exception ex)
             {
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from StartPVZeroCal - Notifychanged " + ex.Message);
                 DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:",
-                    DRAVEVIO.DTM500.Library.Severity.DEBUG_HIGH,
+                    DRAVEVIO.DTM500.Library.Severity.Debug,
                     ex.Message);
-                return DRAVEVIO.DTM500.Library.ViewResult.VIEW_OK;
+                return DRAVEVIO.DTM500.Library.ViewResult.OK;
             }
         }
 
@@ -586,30 +586,30 @@ namespace AWT210DTM
                 sequenceManager = new DRAVEVIO.DTM500.Library.DTGSequenceManager(DTGItems);
                 bValid = true;
                 objDlg = Dlg.GetInstance;
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataType_INTEGER, "&&private&&Connect", false, DRAVEVIO.DTM500.Library.DTGSVItemType.PRIVATE))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "&&private&&Connect", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     bValid = false;
                 }
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataType_BOOLEAN, "&&private&&CommunicationActive", false, DRAVEVIO.DTM500.Library.DTGSVItemType.PRIVATE))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "&&private&&CommunicationActive", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     bValid = false;
                 }
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataType_INTEGER, "&&private&&UserLevel", false, DRAVEVIO.DTM500.Library.DTGSVItemType.PRIVATE))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "&&private&&UserLevel", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataType_BOOLEAN, "&&private_Fdt&&Locked", false, DRAVEVIO.DTM500.Library.DTGSVItemType.PRIVATE))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataType_INTEGER, "MEASUREMENTTC_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.PRIVATE))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MEASUREMENTTC_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the calibration status object");
 
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataType_BOOLEAN, "dummy_CalInProgress", false, DRAVEVIO.DTM500.Library.DTGSVItemType.PRIVATE))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "dummy_CalInProgress", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register SVD_CAL_IN_PROGRESS");
 
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataType_INTEGER, "MEASUREMENTTC_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.PRIVATE))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MEASUREMENTTC_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
-                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.DataType_INTEGER, "MEASUREMENTTC_calibrationMode", false, DRAVEVIO.DTM500.Library.DTGSVItemType.PRIVATE))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MEASUREMENTTC_calibrationMode", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
                 //register CultureInfo event handler 
@@ -628,11 +628,11 @@ namespace AWT210DTM
 
                 if (bValid == true)
                 {
-                    rc = DRAVEVIO.DTM500.Library.ViewResult.VIEW_OK;
+                    rc = DRAVEVIO.DTM500.Library.ViewResult.OK;
                 }
                 else
                 {
-                    rc = DRAVEVIO.DTM500.Library.ViewResult.VIEW_FAILED;
+                    rc = DRAVEVIO.DTM500.Library.ViewResult.Error;
                 }
                 return rc;
             }
@@ -640,14 +640,14 @@ namespace AWT210DTM
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.FATAL_ERROR, ex.Message + ex.StackTrace);
-                return DRAVEVIO.DTM500.Library.ViewResult.VIEW_FAILED;
+                objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.FatalError, ex.Message + ex.StackTrace);
+                return DRAVEVIO.DTM500.Library.ViewResult.Error;
             }
         }
 
         public DRAVEVIO.DTM500.Library.ViewResult Show()
         {
-            return DRAVEVIO.DTM500.Library.ViewResult.VIEW_OK;
+            return DRAVEVIO.DTM500.Library.ViewResult.OK;
         }
 
         #endregion IView Members

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using AWT210SAV;
-using AWT210SAV.EvenetAggregator;
 using System.Globalization;
 using DRAVEVIO.DTM500.Library.Arm;
 
@@ -75,7 +74,7 @@ namespace AWT210DTM
         private void button1_Click(object sender, EventArgs e)
         {
             // Validating AccessLevel
-            if (_alwaysView.AccessLevel == AccessLevels.None)
+            if (_alwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string strMsg = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strMsg, MessageBoxButtons.OK, MessageBoxIcon.Warning,
@@ -111,15 +110,16 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.DO_REQUEST: //DO_REQUEST
+                    case Sequence.WriteActive: //DO_REQUEST
                         break;
-                    case Sequence.DO_READ_ACTIVE: //Read Active
+                    case Sequence.ReadActive: //Read Active
                         this._bReadActive = true;
                         break;
-                    case Sequence.IDLE: //IDle
+                    case Sequence.Idle: //IDle
                         if (_bReadActive)
                         {
                             _bReadActive = false;
+                            this._seqReadCalMdStatus.SequenceStateChanged -= new EventHandler<SequenceStateEventArgs>(this.seqReadCalMdStatus_SequenceStateChanged);
                             // Adjust is called before branching, so the one-point or two-point
                             // step reads the calibration status only after this call.
                             this._seqReadCalMdStatus.Adjust();
@@ -155,14 +155,14 @@ namespace AWT210DTM
                 // After any state other than IDLE, including DO_REQUEST and DO_READ_ACTIVE,
                 // UNDO_DO is sent to the sequence. This is repeated in the catch block so an
                 // exception in the switch leads to the same call.
-                if (e.SeqState != Sequence.IDLE && this._seqReadCalMdStatus != null)
-                    this._seqReadCalMdStatus.DOAction((Sequence)DOActions.UNDO_DO);
+                if (e.SeqState != Sequence.Idle && this._seqReadCalMdStatus != null)
+                    this._seqReadCalMdStatus.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
                 // To undo completed sequence actions
-                if (e.SeqState != Sequence.IDLE && this._seqReadCalMdStatus != null)
-                    this._seqReadCalMdStatus.DOAction((Sequence)DOActions.UNDO_DO);
+                if (e.SeqState != Sequence.Idle && this._seqReadCalMdStatus != null)
+                    this._seqReadCalMdStatus.DOAction(Sequence.Adjust);
             }
         }
 
@@ -172,8 +172,8 @@ namespace AWT210DTM
             // Both flags are read as single bytes on every call and parsed with the frame culture;
             // a value of exactly 1 in either one counts as locked, and any other value counts as
             // unlocked.
-            int iLw_hwWriteProtection = Convert.ToInt32(GetObjectValue("ElettronicServices_hwWriteProtection", DataTypeId.VP_LOCAL_DISPLAY_DATA_TYPE_BYTE, true), this._objAlwaysView.CurrentFrameCulture.NumberFormat);
-            int iLw_swWriteProtection = Convert.ToInt32(GetObjectValue("ElettronicServices_swWriteProtection", DataTypeId.VP_LOCAL_DISPLAY_DATA_TYPE_BYTE, true), this._objAlwaysView.CurrentFrameCulture.NumberFormat);
+            int iLw_hwWriteProtection = Convert.ToInt32(GetObjectValue("ElettronicServices_hwWriteProtection", DataTypeId.Integer, true), this._objAlwaysView.CurrentFrameCulture.NumberFormat);
+            int iLw_swWriteProtection = Convert.ToInt32(GetObjectValue("ElettronicServices_swWriteProtection", DataTypeId.Integer, true), this._objAlwaysView.CurrentFrameCulture.NumberFormat);
             if (1 == iLw_swWriteProtection || 1 == iLw_hwWriteProtection)
                 blnWriteProtected = true;
             return blnWriteProtected;
@@ -194,7 +194,7 @@ namespace AWT210DTM
                     // beforehand also ends up unregistered here.
                     if (this._objDtgItems.GetItemByName(objectName) == null)
                     {
-                        this._objDtgItems.Register(dataType, objectName, blnShadow, DTGSVItemType.VIEW);
+                        this._objDtgItems.Register(dataType, objectName, blnShadow, DTGSVItemType.Parameter);
                     }
 
                     returnValue = this._objDtgItems.GetItemCurrentValue(objectName);
@@ -318,7 +318,7 @@ namespace AWT210DTM
         private void button2_Click(object sender, EventArgs e)
         {
             // Validating AccessLevel
-            if (_alwaysView.AccessLevel == AccessLevels.None)
+            if (_alwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string strMsg = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strMsg, MessageBoxButtons.OK, MessageBoxIcon.Warning,
@@ -363,7 +363,7 @@ namespace AWT210DTM
                 if (this._objDtgItems == null)
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems " );
-                    return ViewResult.ERROR;
+                    return ViewResult.Error;
                 }
                 DTGSVItem objSV = this._objDtgItems.GetItemByHandle(lAppletItemHandle);
                 if(objSV == null)
@@ -372,7 +372,7 @@ namespace AWT210DTM
                 DTGSequence objDtgSequence;
                 switch (objSV.ItemType)
                 {
-                    case DTGSVItemType.ABORT:
+                    case DTGSVItemType.Sequence:
                         objDtgSequence = this._sequenceManager.GetSequenceByIdentifier(objSV.ItemName);
                         if (objDtgSequence != null)
                         {
@@ -408,11 +408,11 @@ namespace AWT210DTM
                 this._sequenceManager = new DTGSequenceManager(_objDtgItems);
                 this._objDlg = Dlg.GetInstance;
 
-                if (this._objDtgItems.Register(DataTypeId.VT_BYTE, "MeasurementPh_calibrationStatus", false, 
-                    DTGSVItemType.VIEW) == null)
+                if (this._objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, 
+                    DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register the calibration status object");
-                if (this._objDtgItems.Register(DataTypeId.VP_LOCAL_DISPLAY_DATA_TYPE_BOOLEAN, "dummy_CalInProgress", false,
-                    DTGSVItemType.VIEW) == null)
+                if (this._objDtgItems.Register(DataTypeId.Boolean, "dummy_CalInProgress", false,
+                    DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register SVD_CAL_IN_PROGRESS");
                
                 // The status-read sequence is registered once per item manager. Both start buttons
@@ -425,7 +425,7 @@ namespace AWT210DTM
             catch (Exception)
             {
 
-                return ViewResult.ERROR;
+                return ViewResult.Error;
             }
         }
 

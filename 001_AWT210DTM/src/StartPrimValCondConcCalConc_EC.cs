@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using DTGTrend;
 using AWT210SAV;
 using System.Diagnostics;
@@ -34,14 +34,14 @@ namespace AWT210DTM
         private CultureInfo objCurrentCulture = null;
         private CultureInfo objCurrentCultureInfo = null;
 
-        private ABB.DTM500.Library.IDlg objDlg = null;
-        private ABB.DTM500.Library.DTGSequence seqReadCalMdStatus;
+        private DRAVEVIO.DTM500.Library.IDlg objDlg = null;
+        private DRAVEVIO.DTM500.Library.DTGSequence seqReadCalMdStatus;
         private DTGSVItems dtgsvdata_items = null;
         private DTGSequenceManager sequenceManager;
 
         private System.Windows.Forms.Button btnStartCal1;
         private System.Windows.Forms.GroupBox grpPrimValCal;
-        private ABB.DTM500.Library.DTGLabel dtgLblOnePtManCal;
+        private DRAVEVIO.DTM500.Library.DTGLabel dtgLblOnePtManCal;
         private System.ComponentModel.IContainer components = null;
         #endregion PrivateMemData
 
@@ -147,7 +147,7 @@ namespace AWT210DTM
                 // from piling up.
                 seqReadCalMdStatus = sequenceManager.RegisterSequence("ReadCalModeStatus_Ec", 0);
                 seqReadCalMdStatus.SequenceStateChanged += seqReadCalMdStatus_SequenceStateChanged;
-                if (seqReadCalMdStatus.Force() != GeneralCodes.oleSuccess)
+                if (seqReadCalMdStatus.Force() != GeneralCodes.OK)
                 {
                     DebugTrace.LogError(strComponentName, "Error in Starting the sequence-" + seqReadCalMdStatus.Identifier);
 
@@ -166,15 +166,15 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.sqDoNothing:
+                    case Sequence.WriteActive:
                       break;
-                    case Sequence.sqStart:
+                    case Sequence.ReadActive:
                         // Init Members
                         {
                             bReadActive = true; ;
                         }
                         break;
-                    case Sequence.sqDone:
+                    case Sequence.Idle:
                         {
                             // bReadActive is set only by sqStart, so a sqDone that arrives without
                             // a preceding start is ignored and the sequence is neither adjusted
@@ -211,19 +211,19 @@ namespace AWT210DTM
                 // Only sqDone stops re-activation; every other state (including sqDoNothing and
                 // sqStart) asks the sequence to keep running, so the read is driven step by step
                 // until it reports done.
-                if (e.SeqState != Sequence.sqDone)
+                if (e.SeqState != Sequence.Idle)
                     if (seqReadCalMdStatus != null)
-                        seqReadCalMdStatus.DOAction(Actions.aActivate);
+                        seqReadCalMdStatus.DOAction(Sequence.Adjust);
             }
             catch (Exception Ex)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from Unstableinput " + Ex.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.dtgdsError, Ex.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.Error, Ex.Message);
                 // The same re-activation rule as the normal path applies after an exception, so an
                 // error while handling a non-final state does not leave the sequence stalled.
-                if (e.SeqState != Sequence.sqDone)
+                if (e.SeqState != Sequence.Idle)
                     if (seqReadCalMdStatus != null)
-                        seqReadCalMdStatus.DOAction(Actions.aActivate);
+                        seqReadCalMdStatus.DOAction(Sequence.Adjust);
             }
         }
 
@@ -238,10 +238,10 @@ namespace AWT210DTM
 
             // Each protection object is registered only for this read and unregistered again by
             // GetObjectValue, so it is not left in the item list.
-            double dFwrwadWriteProtection = Convert.ToInt32(GetObjectValue("ElettronicServices_hwWriteProtection", DataTypeId.dtgInteger, true), objAlwaysView.CurrentFrameCulture.NumberFormat);        // Hardware write protection
+            double dFwrwadWriteProtection = Convert.ToInt32(GetObjectValue("ElettronicServices_hwWriteProtection", DataTypeId.Integer, true), objAlwaysView.CurrentFrameCulture.NumberFormat);        // Hardware write protection
 
 
-            double dBackWriteProtectionSw = Convert.ToInt32(GetObjectValue("ElettronicServices_swWriteProtection", DataTypeId.dtgInteger, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
+            double dBackWriteProtectionSw = Convert.ToInt32(GetObjectValue("ElettronicServices_swWriteProtection", DataTypeId.Integer, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
 
 
             // Either flag alone locks calibration; each is compared against 1 after integer
@@ -266,7 +266,7 @@ namespace AWT210DTM
                 {
                     if (DTGItems.GetItemByName(objectName) == null)
                     {
-                        DTGItems.Register(dataType, objectName, blnShadow, DTGSVItemType.dtgitAppletItem);
+                        DTGItems.Register(dataType, objectName, blnShadow, DTGSVItemType.Parameter);
                     }
 
                     val = DTGItems.GetItemCurrentValue(objectName);
@@ -361,7 +361,7 @@ namespace AWT210DTM
             bOnePtManCal = false;
             seqReadCalMdStatus = sequenceManager.RegisterSequence("ReadCalModeStatus_Ec", 0);
             seqReadCalMdStatus.SequenceStateChanged += seqReadCalMdStatus_SequenceStateChanged;
-            if (seqReadCalMdStatus.Force() != GeneralCodes.oleSuccess)
+            if (seqReadCalMdStatus.Force() != GeneralCodes.OK)
             {
                 DebugTrace.LogError(strComponentName, "Error in Starting the sequence-" + seqReadCalMdStatus.Identifier);
             }
@@ -374,14 +374,14 @@ namespace AWT210DTM
             //Unregister all items.
             if (DTGItems != null)
                 DTGItems.Dispose();
-            return ViewResult.dtgNoError;
+            return ViewResult.OK;
 
         }
 
         public ViewResult Hide()
         {
 
-            return ViewResult.dtgNoError;
+            return ViewResult.OK;
 
         }
 
@@ -390,13 +390,13 @@ namespace AWT210DTM
             try
             {
                 // A write failure is acknowledged without any further handling.
-                if ((lStateInfo & (int)ASStateInformation.dtgssWriteFail) != 0)
-                    return ViewResult.dtgNoError;
+                if ((lStateInfo & (int)StateInfo.Ignore) != 0)
+                    return ViewResult.OK;
 
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.dtgError;
+                    return ViewResult.Error;
                 }
                 DTGSVItem objItemUpdated = DTGItems.GetItemByHandle(lAppletItemHandle);
 
@@ -404,14 +404,14 @@ namespace AWT210DTM
                 // views can handle them.
                 if (null == objItemUpdated)
                     // Notification is for other rows...
-                    return ViewResult.dtgNoError;
+                    return ViewResult.OK;
 
                 object val = DTGItems.GetItemCurrentValue(objItemUpdated);
 
                 switch (objItemUpdated.ItemName)
                 {
                     case "&&private&&Connect":
-                        ConnectState istate = ConnectState.cstDisconnected;
+                        ConnectState istate = ConnectState.Disconnected;
                         istate = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"), objCurrentCultureInfo.NumberFormat);
 
                         break;
@@ -419,7 +419,7 @@ namespace AWT210DTM
                     default:
                         // Sequence items are passed to their sequence, so notifications for
                         // "ReadCalModeStatus_Ec" end up raising SequenceStateChanged.
-                        if (objItemUpdated.ItemType == DTGSVItemType.dtgitSequenceItem)
+                        if (objItemUpdated.ItemType == DTGSVItemType.Sequence)
                         {
                             DTGSequence sequence = sequenceManager.GetSequenceByIdentifier(objItemUpdated.ItemName);
                             if (sequence != null)
@@ -434,15 +434,15 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                return ViewResult.dtgNoError;
+                return ViewResult.OK;
             }
             catch (Exception Ex)
             {
                 DebugTrace.LogError(strComponentName, "Exception Raised from StartCondConCol - Notifychanged " + Ex.Message);
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.dtgdsError, Ex.Message);
+                DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.Error, Ex.Message);
                 // Exceptions are logged but reported as success, so a failed notification never
                 // returns an error to the caller.
-                return ViewResult.dtgNoError;
+                return ViewResult.OK;
             }
 
 
@@ -472,28 +472,28 @@ namespace AWT210DTM
                 // other registrations are just logged.
                 Boolean bSuccess = true;
                 this.objDlg = Dlg.GetInstance;
-                if (null == DTGItems.Register(ABB.DTM500.Library.DataTypeId.dtgInteger, "&&private&&Connect", false, ABB.DTM500.Library.DTGSVItemType.dtgitAppletItem))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "&&private&&Connect", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object" + "&&private&&Connect");
                     bSuccess = false;
                 }
 
-                if (null == DTGItems.Register(ABB.DTM500.Library.DataTypeId.dtgBoolean, "&&private&&CommunicationActive", false, ABB.DTM500.Library.DTGSVItemType.dtgitAppletItem))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "&&private&&CommunicationActive", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object" + "&&private&&CommunicationActive");
                     bSuccess = false;
                 }
 
-                if (null == DTGItems.Register(ABB.DTM500.Library.DataTypeId.dtgInteger, "&&private&&UserLevel", false, ABB.DTM500.Library.DTGSVItemType.dtgitAppletItem))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "&&private&&UserLevel", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
 
-                if (null == DTGItems.Register(ABB.DTM500.Library.DataTypeId.dtgBoolean, "&&private_Fdt&&Locked", false, ABB.DTM500.Library.DTGSVItemType.dtgitAppletItem))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
-                if (null == DTGItems.Register(ABB.DTM500.Library.DataTypeId.dtgInteger, "MeasurementEc_calibrationStatus", false, ABB.DTM500.Library.DTGSVItemType.dtgitAppletItem))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MeasurementEc_calibrationStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the calibration status object");
 
-                if (null == DTGItems.Register(ABB.DTM500.Library.DataTypeId.dtgBoolean, "dummy_CalInProgress", false, ABB.DTM500.Library.DTGSVItemType.dtgitAppletItem))
+                if (null == DTGItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Boolean, "dummy_CalInProgress", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register SVD_CAL_IN_PROGRESS");
 
                 // The culture handler is attached on the UI thread, so a later culture change
@@ -513,11 +513,11 @@ namespace AWT210DTM
 
                 if (bSuccess == true)
                 {
-                    return ViewResult.dtgNoError;
+                    return ViewResult.OK;
                 }
                 else
                 {
-                    return ViewResult.dtgError;
+                    return ViewResult.Error;
                 }
             }
 
@@ -525,8 +525,8 @@ namespace AWT210DTM
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.dtgsLevelRequestUser, Ex.Message + Ex.StackTrace);
-                return ViewResult.dtgError;
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError, Ex.Message + Ex.StackTrace);
+                return ViewResult.Error;
             }
 
         }
@@ -537,7 +537,7 @@ namespace AWT210DTM
         /// <returns></returns>
         public ViewResult Show()
         {
-            return ViewResult.dtgNoError;
+            return ViewResult.OK;
         }
 
         private void grpPrimValCal_MouseHover(object sender, EventArgs e)
@@ -560,7 +560,7 @@ namespace AWT210DTM
         {
             this.btnStartCal1 = new System.Windows.Forms.Button();
             this.grpPrimValCal = new System.Windows.Forms.GroupBox();
-            this.dtgLblOnePtManCal = new ABB.DTM500.Library.DTGLabel();
+            this.dtgLblOnePtManCal = new DRAVEVIO.DTM500.Library.DTGLabel();
             this.grpPrimValCal.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -93,7 +93,7 @@ namespace AWT210DTM
         {
             // Only AccessLevels.None is refused here; every other access level may start the
             // calibration.
-            if (objAlwaysView.AccessLevel == AccessLevels.None)
+            if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string errmsg = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(errmsg, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, "Access Denied", "", 0);
@@ -115,12 +115,12 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Inquiring:
+                    case Sequence.WriteActive:
                         break;
-                    case Sequence.Writing:
+                    case Sequence.ReadActive:
                         bReadActive = true;
                         break;
-                    case Sequence.Finished:
+                    case Sequence.Idle:
                         // Finished only acts after a Writing state has been seen. bReadActive is
                         // cleared first so a repeated Finished notification does not unregister
                         // the sequence or open the calibration step twice.
@@ -149,8 +149,8 @@ namespace AWT210DTM
                 // The read sequence is refreshed on every state except Finished, so it keeps
                 // advancing until it finishes; once Finished it is unregistered and must not be
                 // driven again.
-                if (e.SeqState != Sequence.Finished)
-                    if (seqReadCalMdStatus != null) seqReadCalMdStatus.DOAction(Sequence.Refresh);
+                if (e.SeqState != Sequence.Idle)
+                    if (seqReadCalMdStatus != null) seqReadCalMdStatus.DOAction(Sequence.Adjust);
             }
             catch (Exception ex)
             {
@@ -158,8 +158,8 @@ namespace AWT210DTM
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:OnReadSequenceStateChanged:", Severity.Error, ex.Message);
                 // The refresh is repeated in the handler so an exception in one state does not
                 // stall the sequence before it reaches Finished.
-                if (e.SeqState != Sequence.Finished)
-                    if (seqReadCalMdStatus != null) seqReadCalMdStatus.DOAction(Sequence.Refresh);
+                if (e.SeqState != Sequence.Idle)
+                    if (seqReadCalMdStatus != null) seqReadCalMdStatus.DOAction(Sequence.Adjust);
 
             }
         }
@@ -169,8 +169,8 @@ namespace AWT210DTM
             bool lockFlag = false;
             // Both protection flags count as set only when they equal 1; any other value,
             // including the fallback from GetObjectValue, leaves the device unlocked.
-            double hwWriteProtect = Convert.ToInt32(GetObjectValue("ElettronicServices_hwWriteProtection", DataTypeId.Enum, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
-            double swWriteProtect = Convert.ToInt32(GetObjectValue("ElettronicServices_swWriteProtection", DataTypeId.Enum, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
+            double hwWriteProtect = Convert.ToInt32(GetObjectValue("ElettronicServices_hwWriteProtection", DataTypeId.Integer, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
+            double swWriteProtect = Convert.ToInt32(GetObjectValue("ElettronicServices_swWriteProtection", DataTypeId.Integer, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
             if (((1 == swWriteProtect) || ((1 == hwWriteProtect))))
                 lockFlag = true;
             return lockFlag;
@@ -188,7 +188,7 @@ namespace AWT210DTM
                     // so repeated lock checks leave no extra scratch-pad items behind.
                     if (DTGItems.GetItemByName(objectName) == null)
                     {
-                        DTGItems.Register(dataType, objectName, blnShadow, DTGSVItemType.ScratchPad);
+                        DTGItems.Register(dataType, objectName, blnShadow, DTGSVItemType.Parameter);
                     }
                     objValue = DTGItems.GetItemCurrentValue(objectName);
                     DTGItems.UnRegister(DTGItems.GetItemByName(objectName));
@@ -293,12 +293,12 @@ namespace AWT210DTM
             // Destroy would pass the null check.
             if (DTGItems != null)
                 DTGItems.Dispose();
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         public ViewResult Hide()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -307,8 +307,8 @@ namespace AWT210DTM
             {
                 // Writes that reported an item failure are ignored and still report Ok to the
                 // host.
-                if ((lStateInfo & (int)DTGSVWriteState.ItemFailure) != 0)
-                    return ViewResult.Ok;
+                if ((lStateInfo & (int)StateInfo.Ignore) != 0)
+                    return ViewResult.OK;
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
@@ -317,7 +317,7 @@ namespace AWT210DTM
 
                 DTGSVItem objItem = DTGItems.GetItemByHandle(lAppletItemHandle);
                 // Handles that belong to no item of this view are ignored.
-                if (objItem == null) return ViewResult.Ok;
+                if (objItem == null) return ViewResult.OK;
 
                 object objValue = DTGItems.GetItemCurrentValue(objItem);
                 switch (objItem.ItemName)
@@ -335,7 +335,7 @@ namespace AWT210DTM
                         // ignored here.
                         switch (objItem.ItemType)
                         {
-                            case DTGSVItemType.Regular:
+                            case DTGSVItemType.Sequence:
                                 var n = sequenceManager.GetSequenceByIdentifier(objItem.ItemName);
                                 if (n != null)
                                 {
@@ -347,9 +347,7 @@ namespace AWT210DTM
                                     n.RaiseEvent(objItem.ItemName, objValue, lStateInfo, bShadowValue);
                                 }
                                 break;
-                            case DTGSVItemType.Volatile:
-                                break;
-                            case DTGSVItemType.ScratchPad:
+                            case DTGSVItemType.Parameter:
                                 break;
                             default:
                                 break;
@@ -357,7 +355,7 @@ namespace AWT210DTM
                         break;
                 }
 
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
             catch (Exception ex)
             {
@@ -365,7 +363,7 @@ namespace AWT210DTM
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage("NotifyChanged:", Severity.Error, ex.Message);
                 // Exceptions are logged but reported as Ok so the host keeps sending
                 // notifications.
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
         }
 
@@ -387,25 +385,25 @@ namespace AWT210DTM
                 objDlg = Dlg.GetInstance;
                 // Only the Connect and CommunicationActive registrations decide the result;
                 // failures of the remaining items are only logged.
-                if (DTGItems.Register(DataTypeId.Enum, "&&private&&Connect", false, DTGSVItemType.ScratchPad) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&Connect");
                     bSuccess = false;
                 }
-                if (DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.ScratchPad) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object&&private&&CommunicationActive");
                     bSuccess = false;
                 }
-                if (DTGItems.Register(DataTypeId.Enum, "&&private&&UserLevel", false, DTGSVItemType.ScratchPad) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
-                if (DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.ScratchPad) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 // The calibration status and in-progress flag are registered here because
                 // PerformCondConCalOP and the click handlers read and write them by name.
-                if (DTGItems.Register(DataTypeId.Enum, "MeasurementEc_calibrationStatus", false, DTGSVItemType.ScratchPad) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MeasurementEc_calibrationStatus", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the calibration status object");
-                if (DTGItems.Register(DataTypeId.Boolean, "dummy_CalInProgress", false, DTGSVItemType.ScratchPad) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "dummy_CalInProgress", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register SVD_CAL_IN_PROGRESS");
 
                 // The culture subscription is made on the UI thread so that OnCultureChanged runs
@@ -423,7 +421,7 @@ namespace AWT210DTM
 
                 // Returns Error if either required private item could not be registered, even
                 // though the rest of the setup completed.
-                return (bSuccess) ? ViewResult.Ok : ViewResult.Error;
+                return (bSuccess) ? ViewResult.OK : ViewResult.Error;
             }
             catch (NullReferenceException exp)
             {
@@ -439,7 +437,7 @@ namespace AWT210DTM
 
         public ViewResult Show()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
         #endregion
         private void grpPrimValCal_MouseHover(object sender, EventArgs e)

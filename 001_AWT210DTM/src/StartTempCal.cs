@@ -46,6 +46,7 @@ namespace AWT210DTM
         private IAlwaysView _alwaysView = null;
 
         private readonly string strComponentName = "Calibration - StartTempCal";
+        private string calStatusItem; // status item of the board whose status is read
 
         #endregion
 
@@ -141,7 +142,7 @@ namespace AWT210DTM
         {
             // Observe users are rejected before the in-progress flag or any device read is
             // touched, so a refused click leaves no state behind.
-            if (_alwaysView.AccessLevel == AccessLevels.Observe)
+            if (_alwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string strMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning,
@@ -163,20 +164,24 @@ namespace AWT210DTM
                 // EC
                 case BoardTypes.EC:
                     calStatusSeq = "ReadCalModeStatus_Ec";
+                    calStatusItem = "MeasurementEc_calibrationStatus";
                     break;
                 // PH
                 case BoardTypes.PH:
                     calStatusSeq = "ReadCalModeStatus_Ph";
+                    calStatusItem = "MeasurementPh_calibrationStatus";
                     break;
                 // TC
                 case BoardTypes.TC:
                      calStatusSeq = "ReadCalModeStatus_Tc";
+                     calStatusItem = "MEASUREMENTTC_calibrationStatus";
                     break;
                 // TE
                 case BoardTypes.TE:
                     calStatusSeq = "ReadCalModeStatus_Te";
+                    calStatusItem = "MeasurementTe_calibrationStatus";
                     break;
-                case BoardTypes.CT:
+                case BoardTypes.UNKNOWN:
                     break;
             }
             // Sequence registration and the UI work it triggers are marshalled to the control's
@@ -207,7 +212,7 @@ namespace AWT210DTM
         {
             // Returned unchanged for an empty name or a failed registration, so those cases raise
             // no dialog.
-            GeneralCodes returnValue = GeneralCodes.DTM_E_INVALIDARG;
+            GeneralCodes returnValue = GeneralCodes.Failed;
             if (!String.IsNullOrEmpty(strSequenceName))
             {
                 //Register the Sequence
@@ -223,19 +228,19 @@ namespace AWT210DTM
                 returnValue = seqCurrSequence.Force();
                 //Check the return value
                 
-                if (returnValue != GeneralCodes.DTM_S_OK)
+                if (returnValue != GeneralCodes.OK)
                 {
                     // Each failure code gets its own dialog text. Any failure other than these two
                     // is shown as an applet error.
-                    if(returnValue == GeneralCodes.DTM_E_NOCHENODATA)
+                    if(returnValue == GeneralCodes.NoValueChanged)
                         objDlg.DTGErrorMsg(strComponentName,
-                        SeverityLevel.Warning, "There is no change in the values, Sequence is no needed!");
-                     else if (returnValue == GeneralCodes.DTM_E_SEQISRUNNING)
+                        SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
+                     else if (returnValue == GeneralCodes.SequenceRunning)
                         objDlg.DTGErrorMsg(strComponentName,
-                        SeverityLevel.Warning, "Sequence is running in background, Please Wait!");
+                        SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     else
                         objDlg.DTGErrorMsg(strComponentName,
-                            SeverityLevel.AppletError, "Error in Starting Sequence");
+                            SeverityLevel.Error, "Error in Starting Sequence");
                 }
             }
             return returnValue;
@@ -254,17 +259,17 @@ namespace AWT210DTM
                 switch (e.SeqState)
                 {
                     //DTM_SEQ_STATE_RUNNING_WRITE
-                    case Sequence.DTM_SEQ_STATE_RUNNING_WRITE:
+                    case Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
                     //DTM_SEQ_STATE_RUNNING_READ
-                    case Sequence.DTM_SEQ_STATE_RUNNING_READ:
+                    case Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
                     // DTM_SEQ_STATE_IDLE
-                    case Sequence.DTM_SEQ_STATE_IDLE:
+                    case Sequence.Idle:
                         // IDLE is only acted on after a RUNNING state has been seen. An IDLE state
                         // that arrives first is ignored.
                         if (bCurrStateActive)
@@ -306,17 +311,17 @@ namespace AWT210DTM
                 }
 
                 // Perform ACT_RESET on the sequence unless it is idle.
-                if (e.SeqState != Sequence.DTM_SEQ_STATE_IDLE)
+                if (e.SeqState != Sequence.Idle)
                     if (seqCurrSequence != null)
-                        seqCurrSequence.DOAction(Sequence.DTM_SEQ_ACT_RESET);
+                        seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception) //To Avoid Crashing
             {
                 // Same reset as in the try block, so a throwing handler still leaves a running
                 // sequence reset.
-                if (e.SeqState != Sequence.DTM_SEQ_STATE_IDLE)
+                if (e.SeqState != Sequence.Idle)
                     if (seqCurrSequence != null)
-                        seqCurrSequence.DOAction(Sequence.DTM_SEQ_ACT_RESET);
+                        seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
         /// <summary>
@@ -328,9 +333,9 @@ namespace AWT210DTM
             // Converted to int and then stored in a double. For example, a value of "1" gives 1.0,
             // which equals 1 in the comparison below.
             double writeProtection = Convert.ToInt32(GetObjectValue(
-                "ElettronicServices_hwWriteProtection", DataTypeId.INT, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
+                "ElettronicServices_hwWriteProtection", DataTypeId.Integer, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
             double writeProtectionSw = Convert.ToInt32(GetObjectValue(
-               "ElettronicServices_swWriteProtection", DataTypeId.INT, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
+               "ElettronicServices_swWriteProtection", DataTypeId.Integer, true), objAlwaysView.CurrentFrameCulture.NumberFormat);
             // 1 = write protection active
             if (1 == writeProtectionSw)
                 returnValue = true;
@@ -368,7 +373,7 @@ namespace AWT210DTM
                     {
                         // Items are registered only when missing, then always unregistered after
                         // the read, including ones that were already registered before this call.
-                        DTGItems.Register(dataType, objectName, blnShadow, DTGSVItemType.DTGSVITEM_SVD);
+                        DTGItems.Register(dataType, objectName, blnShadow, DTGSVItemType.Parameter);
                     }
                     objectValue = DTGItems.GetItemCurrentValue(objectName);
                     DTGItems.UnRegister(DTGItems.GetItemByName(objectName));
@@ -410,7 +415,7 @@ namespace AWT210DTM
             {
                 // The value is parsed as a 16-bit unsigned number. Anything outside 0..65535 makes
                 // Convert throw.
-                uint tempStatus = Convert.ToUInt16(DTGItems.GetItemCurrentValue("MeasurementPh_calibrationStatus", true), objCurrentCultureInfo.NumberFormat);
+                uint tempStatus = Convert.ToUInt16(DTGItems.GetItemCurrentValue(calStatusItem, true), objCurrentCultureInfo.NumberFormat);
                 // calibration status 0, 7, 8 or 11
                 if ((tempStatus == 0
                         || tempStatus == 7
@@ -475,7 +480,7 @@ namespace AWT210DTM
             // would use the disposed instance.
             if (null != DTGItems)
                 DTGItems.Dispose();
-            return ViewResult.DTM_S_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -484,7 +489,7 @@ namespace AWT210DTM
         /// <returns><see cref="DRAVEVIO.DTM500.Library.ViewResult.DTM_S_OK"/></returns>
         public ViewResult Hide()
         {
-            return ViewResult.DTM_S_OK;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -505,19 +510,19 @@ namespace AWT210DTM
             {
                 // Notifications that carry the operation-error bit are acknowledged with S_OK and
                 // not processed.
-                if ((lStateInfo & DTGLibraryConstants.DTGSVITEMSTATE_ERR_OPERATION) !=
-                     DTGLibraryConstants.ERROR_SUCCESS)
-                    return ViewResult.DTM_S_OK;
+                if ((lStateInfo & StateInfo.Ignore) !=
+                     0)
+                    return ViewResult.OK;
                 if (null == DTGItems)
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.DTM_E_FAIL;
+                    return ViewResult.Error;
                 }
                 DTGSVItem appletItem = DTGItems.GetItemByHandle(lAppletItemHandle);
                 if (null == appletItem)
                 {
-                    return ViewResult.DTM_S_OK;
+                    return ViewResult.OK;
                 }
                 object objValue = DTGItems.GetItemCurrentValue(appletItem);
                 
@@ -526,7 +531,7 @@ namespace AWT210DTM
                     // CurState is computed but not used, so connect notifications have no effect
                     // on this view.
                     case "&&private&&Connect":
-                                ConnectState CurState = ConnectState.DTGCS_NOT_CONNECTED;
+                                ConnectState CurState = ConnectState.Disconnected;
                                 CurState = (ConnectState)Convert.ToInt16(DTGItems.GetItemCurrentValue
                                     ("&&private&&Connect"), objCurrentCultureInfo.NumberFormat); 
                                       break;
@@ -535,7 +540,7 @@ namespace AWT210DTM
                 // Only sequence-type items are passed on. Before the event is raised, the shared
                 // abort handler and current sequence name are pointed at this view's manager and
                 // sequence.
-                if ((appletItem.ItemType & DTGSVItemType.DTGSVITEM_SEQUENCE) != 0)
+                if ((appletItem.ItemType & DTGSVItemType.Sequence) != 0)
                 {
                     DTGSequence CurrSeqence = sequenceManager.GetSequenceByIdentifier(appletItem.ItemName);
                     if (CurrSeqence != null)
@@ -546,19 +551,19 @@ namespace AWT210DTM
                     }
                 }
                 
-                return ViewResult.DTM_S_OK;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
                 objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, (ex.Message + ex.StackTrace));
-                return ViewResult.DTM_E_FAIL;
+                return ViewResult.Error;
             }
             catch(Exception)
             {                
                 // Any other exception is swallowed and reported as success to the caller.
-                return ViewResult.DTM_S_OK;
+                return ViewResult.OK;
             }        
         }
 
@@ -592,34 +597,34 @@ namespace AWT210DTM
 
                 // Only the Connect and CommunicationActive registrations count toward the return
                 // value. The other failed registrations are logged but still return S_OK.
-                if (null == DTGItems.Register(DataTypeId.INT,
-                    "&&private&&Connect", false, DTGSVItemType.DTGSVITEM_SVD))
+                if (null == DTGItems.Register(DataTypeId.Integer,
+                    "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to Register SVD Object" + "&&private&&Connect");
                     bAllRegistered = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.BOOLEAN,
-                    "&&private&&CommunicationActive", false, DTGSVItemType.DTGSVITEM_SVD))
+                if (null == DTGItems.Register(DataTypeId.Boolean,
+                    "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName,
                     "Failed to Register SVD Object" + "&&private&&CommunicationActive");
                     bAllRegistered = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.INT,
-               "&&private&&UserLevel", false, DTGSVItemType.DTGSVITEM_SVD))
+                if (null == DTGItems.Register(DataTypeId.Integer,
+               "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName,
                        "Failed to register the private Applet Item User Level");
-                if (null == DTGItems.Register(DataTypeId.BOOLEAN,
-                    "&&private_Fdt&&Locked", false, DTGSVItemType.DTGSVITEM_SVD))
+                if (null == DTGItems.Register(DataTypeId.Boolean,
+                    "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName,
                        "Failed to register the private Applet Item FDT Locked");
-                if (null == DTGItems.Register(DataTypeId.INT,
-                    "MeasurementPh_calibrationStatus", false, DTGSVItemType.DTGSVITEM_SVD))
+                if (null == DTGItems.Register(DataTypeId.Integer,
+                    "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName,
                        "Failed to register the calibration status object");
-                if (null == DTGItems.Register(DataTypeId.BOOLEAN,
-                    "dummy_CalInProgress", false, DTGSVItemType.DTGSVITEM_SVD))
+                if (null == DTGItems.Register(DataTypeId.Boolean,
+                    "dummy_CalInProgress", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName,
                        "Failed to register SVD_CAL_IN_PROGRESS");
                 // The culture-change subscription runs on the UI thread. When it is posted, it may
@@ -639,9 +644,9 @@ namespace AWT210DTM
                 }
                 if (bAllRegistered)
                 {
-                    return ViewResult.DTM_S_OK;
+                    return ViewResult.OK;
                 }
-                return ViewResult.DTM_E_FAIL;
+                return ViewResult.Error;
             }
             catch (NullReferenceException ex)
             {
@@ -649,7 +654,7 @@ namespace AWT210DTM
                     objDlg = Dlg.GetInstance;
                 objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information,
                       (ex.Message + ex.StackTrace));
-                return ViewResult.DTM_E_FAIL;
+                return ViewResult.Error;
             }
         }
 
@@ -662,7 +667,7 @@ namespace AWT210DTM
         /// </returns>
         public ViewResult Show()
         {
-            return ViewResult.DTM_S_OK;
+            return ViewResult.OK;
         }
         #endregion
         /// <summary>

@@ -4,7 +4,7 @@ namespace AWT210DTM
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using ABB.DTM500.Library;
+    using DRAVEVIO.DTM500.Library;
     using AWT210SAV;
     /// <summary>
     /// Hosts every step of the guided temperature calibration as stacked child controls and shows

@@ -99,7 +99,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteSequence(string strSequenceName)
         {
-            var byRetValues = GeneralCodes.e_Error;
+            var byRetValues = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 // Registering overwrites seqCurrSequence, so only the most recent sequence can be
@@ -109,12 +109,12 @@ namespace AWT210DTM
                 {
                     seqCurrSequence.SequenceStateChanged += seqCurrSequence_SequenceStateChanged;
                     byRetValues = seqCurrSequence.Force();
-                    if (byRetValues != GeneralCodes.e_No_Error)
+                    if (byRetValues != GeneralCodes.OK)
                     {
-                        if (byRetValues == GeneralCodes.e_DE_Specific_ErrorNoValueChanged)
+                        if (byRetValues == GeneralCodes.NoValueChanged)
                             objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information,
                                 "There is no change in the values, Sequence is no needed!");
-                        else if (byRetValues == GeneralCodes.e_DE_Specific_ErrorSequenceRunning)
+                        else if (byRetValues == GeneralCodes.SequenceRunning)
                             objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information,
                                 "Sequence is running in background, Please Wait!");
                         else
@@ -137,17 +137,17 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.e_SEQUENCE_STARTED:
+                    case Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
 
-                    case Sequence.e_SEQUENCE_PAUSED:
+                    case Sequence.ReadActive:
                         bCurrStateActive = true;
                         bReadSequence = true;
                         break;
 
-                    case Sequence.e_SEQUENCE_ENDED:
+                    case Sequence.Idle:
                         // ENDED is acted on only after a STARTED or PAUSED for the same run, so a
                         // stray or repeated end notification does nothing.
                         if (bCurrStateActive)
@@ -183,8 +183,8 @@ namespace AWT210DTM
                                 // The status item is registered only for this one read and
                                 // unregistered right after. The same name is registered once more
                                 // in SetAppletItemManagRef, so the two registrations overlap here.
-                                DTGItems.Register(DataTypeId.DataUnsigned16, GetStatusObject(), true,
-                                    DTGSVItemType.APPLET_ITEM);
+                                DTGItems.Register(DataTypeId.Integer, GetStatusObject(), true,
+                                    DTGSVItemType.Parameter);
                                 // The status is parsed with the number format of the culture last
                                 // reported by the always-view, so a separator matches what that
                                 // culture would produce.
@@ -230,13 +230,13 @@ namespace AWT210DTM
                 // On every state except ENDED, the running sequence is sent an abort after the
                 // switch. This also happens after STARTED and PAUSED, and again in the catch if
                 // the switch threw.
-                if (e.SeqState != Sequence.e_SEQUENCE_ENDED && seqCurrSequence != null)
-                    seqCurrSequence.DOAction(Sequence.e_SEQUENCE_ABORT);
+                if (e.SeqState != Sequence.Idle && seqCurrSequence != null)
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.e_SEQUENCE_ENDED && seqCurrSequence != null)
-                    seqCurrSequence.DOAction(Sequence.e_SEQUENCE_ABORT);
+                if (e.SeqState != Sequence.Idle && seqCurrSequence != null)
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -264,7 +264,7 @@ namespace AWT210DTM
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            if (objAlwaysView.AccessLevel == AccessLevels.Unlocked)
+            if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string message = "Please login as Calibrate or Advanced to perform Calibration";
                 string title = "Access Denied";
@@ -296,7 +296,7 @@ namespace AWT210DTM
         private void button2_Click(object sender, EventArgs e)
         {
             // A failed registration is only logged. The resets below still run.
-            if (DTGItems.Register(DataTypeId.DataUnsigned16, GetStatusObject(), false, DTGSVItemType.APPLET_ITEM) == null)
+            if (DTGItems.Register(DataTypeId.Integer, GetStatusObject(), false, DTGSVItemType.Parameter) == null)
                 DebugTrace.LogError(strComponentName, "Failed to register the calibration status");
             DTGItems.PutItemValue(GetModeObject(), 0);
             DTGItems.PutItemValue(GetStatusObject(), 0);
@@ -318,7 +318,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
-            var byRetValues = GeneralCodes.e_Error;
+            var byRetValues = GeneralCodes.Failed;
             if (!string.IsNullOrEmpty(strSequenceName))
             {
                 seqCurrWriteSequence = sequenceManager.RegisterSequence(strSequenceName, 00);
@@ -326,12 +326,12 @@ namespace AWT210DTM
                 {
                     seqCurrWriteSequence.SequenceStateChanged += seqCurrWriteSequence_SequenceStateChanged;
                     byRetValues = seqCurrWriteSequence.Force();
-                    if (byRetValues != GeneralCodes.e_No_Error)
+                    if (byRetValues != GeneralCodes.OK)
                     {
-                        if (byRetValues == GeneralCodes.e_DE_Specific_ErrorNoValueChanged)
+                        if (byRetValues == GeneralCodes.NoValueChanged)
                             objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information,
                                 "There is no change in the values, Sequence is no needed!");
-                        else if (byRetValues == GeneralCodes.e_DE_Specific_ErrorSequenceRunning)
+                        else if (byRetValues == GeneralCodes.SequenceRunning)
                             objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information,
                                 "Sequence is running in background, Please Wait!");
                         else
@@ -352,14 +352,14 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.e_SEQUENCE_STARTED:
+                    case Sequence.WriteActive:
                         bCurrWriteStateActive = true;
                         break;
 
-                    case Sequence.e_SEQUENCE_PAUSED:
+                    case Sequence.ReadActive:
                         break;
 
-                    case Sequence.e_SEQUENCE_ENDED:
+                    case Sequence.Idle:
                         if (bCurrWriteStateActive)
                         {
                             bCurrWriteStateActive = false;
@@ -382,13 +382,13 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                if (e.SeqState != Sequence.e_SEQUENCE_ENDED && seqCurrWriteSequence != null)
-                    seqCurrWriteSequence.DOAction(Sequence.e_SEQUENCE_ABORT);
+                if (e.SeqState != Sequence.Idle && seqCurrWriteSequence != null)
+                    seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.e_SEQUENCE_ENDED && seqCurrWriteSequence != null)
-                    seqCurrWriteSequence.DOAction(Sequence.e_SEQUENCE_ABORT);
+                if (e.SeqState != Sequence.Idle && seqCurrWriteSequence != null)
+                    seqCurrWriteSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -398,9 +398,9 @@ namespace AWT210DTM
         /// </summary>
         private void UploadFromDevice()
         {
-            seqCurrSequence1 = sequenceManager.RegisterSequence("ReadTempSequence", 00);
+            seqCurrSequence1 = sequenceManager.RegisterSequence(GetReadTempSequence(), 00);
             seqCurrSequence1.SequenceStateChanged += seqCurrSequence1_SequenceStateChanged;
-            if (seqCurrSequence1.Force() != GeneralCodes.e_No_Error)
+            if (seqCurrSequence1.Force() != GeneralCodes.OK)
             {
                 DebugTrace.LogError(strComponentName, "Error in Starting the sequence-" + seqCurrSequence1.Identifier);
             }
@@ -412,14 +412,14 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.e_SEQUENCE_STARTED:
+                    case Sequence.WriteActive:
                         break;
 
-                    case Sequence.e_SEQUENCE_PAUSED:
+                    case Sequence.ReadActive:
                         bReadActive = true;
                         break;
 
-                    case Sequence.e_SEQUENCE_ENDED:
+                    case Sequence.Idle:
                         // Switches to TempSeq3 only if the read sequence paused at least once
                         // before it ended.
                         if (bReadActive)
@@ -442,13 +442,13 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                if (e.SeqState != Sequence.e_SEQUENCE_ENDED && seqCurrSequence != null)
-                    seqCurrSequence.DOAction(Sequence.e_SEQUENCE_ABORT);
+                if (e.SeqState != Sequence.Idle && seqCurrSequence != null)
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.e_SEQUENCE_ENDED && seqCurrSequence != null)
-                    seqCurrSequence.DOAction(Sequence.e_SEQUENCE_ABORT);
+                if (e.SeqState != Sequence.Idle && seqCurrSequence != null)
+                    seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -459,12 +459,12 @@ namespace AWT210DTM
         public ViewResult Destroy()
         {
             if (DTGItems != null) DTGItems.Dispose();
-            return ViewResult.e_No_Error;
+            return ViewResult.OK;
         }
 
         public ViewResult Hide()
         {
-            return ViewResult.e_No_Error;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -477,27 +477,27 @@ namespace AWT210DTM
         {
             try
             {
-                if ((lStateInfo & DTGLibraryConstants.NOTIFY_UIUPDATE) != 0)
+                if ((lStateInfo & StateInfo.Ignore) != 0)
                 {
-                    return ViewResult.e_No_Error;
+                    return ViewResult.OK;
                 }
                 if (DTGItems == null)
                 {
                     DebugTrace.LogError(this.strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.e_Error;
+                    return ViewResult.Error;
                 }
                 DTGSVItem objSVItem = DTGItems.GetItemByHandle(lAppletItemHandle);
                 if (objSVItem == null)
                 {
-                    return ViewResult.e_No_Error;
+                    return ViewResult.OK;
                 }
                 object byItemValue = DTGItems.GetItemCurrentValue(objSVItem);
                 switch (objSVItem.ItemName)
                 {
                     case "&&private&&Connect":
                         if (Convert.ToInt16(DTGItems.GetItemCurrentValue("&&private&&Connect"),
-                            objCurrentCultureInfo.NumberFormat) != (Int16)ConnectState.e_CONNECTED ||
-                            (Int16)ConnectState.e_CONNECTED == 0)
+                            objCurrentCultureInfo.NumberFormat) != (Int16)ConnectState.Connected ||
+                            (Int16)ConnectState.Connected == 0)
                         {
                         }
                         break;
@@ -505,10 +505,10 @@ namespace AWT210DTM
                     default:
                         switch (objSVItem.ItemType)
                         {
-                            case DTGSVItemType.APPLET_ITEM:
+                            case DTGSVItemType.Parameter:
                                 break;
 
-                            case DTGSVItemType.SEQUENCE_ITEM:
+                            case DTGSVItemType.Sequence:
                                 DTGSequence objSequence = sequenceManager.GetSequenceByIdentifier(objSVItem.ItemName);
                                 if (objSequence != null)
                                 {
@@ -528,18 +528,18 @@ namespace AWT210DTM
                 }
 
 
-                return ViewResult.e_No_Error;
+                return ViewResult.OK;
             }
             catch (NullReferenceException myException)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical,
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError,
                     myException.Message + myException.StackTrace);
-                return ViewResult.e_Error;
+                return ViewResult.Error;
             }
             catch (Exception)
             {
-                return ViewResult.e_No_Error;
+                return ViewResult.OK;
             }
         }
 
@@ -560,41 +560,41 @@ namespace AWT210DTM
                 sequenceManager = new DTGSequenceManager(DTGItems);
                 bool bOpStatus = true;
                 objDlg = Dlg.GetInstance;
-                if (null == DTGItems.Register(DataTypeId.DataUnsigned16, "&&private&&Connect", false, DTGSVItemType.APPLET_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&Connect", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object" + "&&private&&Connect");
                     bOpStatus = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.DataBoolean, "&&private&&CommunicationActive", false, DTGSVItemType.APPLET_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Boolean, "&&private&&CommunicationActive", false, DTGSVItemType.Parameter))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object" + "&&private&&CommunicationActive");
                     bOpStatus = false;
                 }
-                if (null == DTGItems.Register(DataTypeId.DataUnsigned16, "&&private&&UserLevel", false, DTGSVItemType.APPLET_ITEM))
+                if (null == DTGItems.Register(DataTypeId.Integer, "&&private&&UserLevel", false, DTGSVItemType.Parameter))
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item User Level");
-                if (DTGItems.Register(DataTypeId.DataBoolean, "&&private_Fdt&&Locked", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataUnsigned16, "MeasurementPh_calibrationMode", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataFloatingPoint, "MeasurementPh_calibrationNewValue", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Float, "MeasurementPh_calibrationNewValue", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataFloatingPoint, "MeasurementTc_calibrationNewValue", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Float, "MEASUREMENTTC_calibrationNewValue", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataFloatingPoint, "MeasurementTe_calibrationNewValue", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Float, "MeasurementTe_calibrationNewValue", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataFloatingPoint, "MEASUREMENTTC_calibrationNewValue", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Float, "MEASUREMENTTC_calibrationNewValue", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataUnsigned16, "MeasurementTe_calibrationStatus", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MeasurementTe_calibrationStatus", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataUnsigned16, "MeasurementTe_calibrationMode", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MeasurementTe_calibrationMode", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataUnsigned16, "MeasurementEc_calibrationStatus", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MeasurementEc_calibrationStatus", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataUnsigned16, "MeasurementEc_calibrationMode", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MeasurementEc_calibrationMode", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataUnsigned16, "MEASUREMENTTC_calibrationStatus", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationStatus", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.DataUnsigned16, "MEASUREMENTTC_calibrationMode", false, DTGSVItemType.APPLET_ITEM) == null)
+                if (DTGItems.Register(DataTypeId.Integer, "MEASUREMENTTC_calibrationMode", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 // The culture event is subscribed on the UI thread when a marshal is needed. Until
                 // then, objCurrentCultureInfo keeps the code read above.
@@ -607,14 +607,14 @@ namespace AWT210DTM
                 {
                     RegisterEvent();
                 }
-                return bOpStatus ? ViewResult.e_No_Error : ViewResult.e_Error;
+                return bOpStatus ? ViewResult.OK : ViewResult.Error;
             }
             catch (NullReferenceException myException)
             {
                 if (objDlg == null) objDlg = Dlg.GetInstance;
-                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Critical,
+                objDlg.DTGErrorMsg(strComponentName, SeverityLevel.FatalError,
                     myException.Message + myException.StackTrace);
-                return ViewResult.e_Error;
+                return ViewResult.Error;
             }
         }
 
@@ -627,13 +627,13 @@ namespace AWT210DTM
         {
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.e_AWT210_PH_TEMP:
+                case BoardTypes.PH:
                     return "MeasurementPh_calibrationStatus";
-                case BoardTypes.e_AWT210_HART_TEMP:
+                case BoardTypes.TC:
                     return "MEASUREMENTTC_calibrationStatus";
-                case BoardTypes.e_AWT210_TEMP:
+                case BoardTypes.TE:
                     return "MeasurementTe_calibrationStatus";
-                case BoardTypes.e_AWT210_EC_TEMP:
+                case BoardTypes.EC:
                     return "MeasurementEc_calibrationStatus";
                 default:
                     return "MeasurementPh_calibrationStatus";
@@ -644,13 +644,13 @@ namespace AWT210DTM
         {
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.e_AWT210_PH_TEMP:
+                case BoardTypes.PH:
                     return "MeasurementPh_calibrationMode";
-                case BoardTypes.e_AWT210_HART_TEMP:
+                case BoardTypes.TC:
                     return "MEASUREMENTTC_calibrationMode";
-                case BoardTypes.e_AWT210_TEMP:
+                case BoardTypes.TE:
                     return "MeasurementTe_calibrationMode";
-                case BoardTypes.e_AWT210_EC_TEMP:
+                case BoardTypes.EC:
                     return "MeasurementEc_calibrationMode";
                 default:
                     return "MeasurementPh_calibrationMode";
@@ -661,13 +661,13 @@ namespace AWT210DTM
         {
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.e_AWT210_PH_TEMP:
+                case BoardTypes.PH:
                     return "MeasurementPh_calibrationNewValue";
-                case BoardTypes.e_AWT210_HART_TEMP:
+                case BoardTypes.TC:
                     return "MEASUREMENTTC_calibrationNewValue";
-                case BoardTypes.e_AWT210_TEMP:
+                case BoardTypes.TE:
                     return "MeasurementTe_calibrationNewValue";
-                case BoardTypes.e_AWT210_EC_TEMP:
+                case BoardTypes.EC:
                     return "MeasurementEc_calibrationNewValue";
                 default:
                     return "MeasurementPh_calibrationNewValue";
@@ -678,13 +678,13 @@ namespace AWT210DTM
         {
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.e_AWT210_PH_TEMP:
+                case BoardTypes.PH:
                     return "WriteNewCalValue";
-                case BoardTypes.e_AWT210_HART_TEMP:
+                case BoardTypes.TC:
                     return "WriteNewCalValue_Tc";
-                case BoardTypes.e_AWT210_TEMP:
+                case BoardTypes.TE:
                     return "WriteNewCalValue_Te";
-                case BoardTypes.e_AWT210_EC_TEMP:
+                case BoardTypes.EC:
                     return "WriteNewCalValue_Ec";
                 default:
                     return "WriteNewCalValue";
@@ -695,16 +695,31 @@ namespace AWT210DTM
         {
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.e_AWT210_PH_TEMP:
+                case BoardTypes.PH:
                     return "WriteCalModeStatus_Ph";
-                case BoardTypes.e_AWT210_HART_TEMP:
+                case BoardTypes.TC:
                     return "WriteCalModeStatus_Tc";
-                case BoardTypes.e_AWT210_TEMP:
+                case BoardTypes.TE:
                     return "WriteCalModeStatus_Te";
-                case BoardTypes.e_AWT210_EC_TEMP:
+                case BoardTypes.EC:
                     return "WriteCalModeStatus_Ec";
                 default:
                     return "WriteCalModeStatus_Ph";
+            }
+        }
+
+        private string GetReadTempSequence()
+        {
+            switch (objAlwaysView.GetBoardType)
+            {
+                case BoardTypes.TC:
+                    return "ReadTempSequence_Tc";
+                case BoardTypes.TE:
+                    return "ReadTempSequence_Te";
+                case BoardTypes.EC:
+                    return "ReadTempSequence_Ec";
+                default:
+                    return "ReadTempSequence";
             }
         }
 
@@ -712,13 +727,13 @@ namespace AWT210DTM
         {
             switch (objAlwaysView.GetBoardType)
             {
-                case BoardTypes.e_AWT210_PH_TEMP:
+                case BoardTypes.PH:
                     return "ReadCalModeStatus_Ph";
-                case BoardTypes.e_AWT210_HART_TEMP:
+                case BoardTypes.TC:
                     return "ReadCalModeStatus_Tc";
-                case BoardTypes.e_AWT210_TEMP:
+                case BoardTypes.TE:
                     return "ReadCalModeStatus_Te";
-                case BoardTypes.e_AWT210_EC_TEMP:
+                case BoardTypes.EC:
                     return "ReadCalModeStatus_Ec";
                 default:
                     return "ReadCalModeStatus_Ph";
@@ -727,7 +742,7 @@ namespace AWT210DTM
 
         public ViewResult Show()
         {
-            return ViewResult.e_No_Error;
+            return ViewResult.OK;
         }
 
         internal DTGSVItems DTGItems { get; private set; }
@@ -843,7 +858,7 @@ namespace AWT210DTM
             this.dtgLabelTextUnit3.RegisterStatusText = false;
             this.dtgLabelTextUnit3.RegisterStatusUnit = false;
             this.dtgLabelTextUnit3.ScrollBars = ScrollBars.None;
-            this.dtgLabelTextUnit3.SetIcon = ParameterIcon.Write;
+            this.dtgLabelTextUnit3.SetIcon = ParameterIcon.None;
             this.dtgLabelTextUnit3.SetPrecision = 1;
             this.dtgLabelTextUnit3.ShowIcon = true;
             this.dtgLabelTextUnit3.Size = new Size(292, 20);

@@ -66,7 +66,7 @@ namespace AWT210DTM
         {
             // The same access rule as the start screen: Observe users get a warning and no screen
             // change.
-            if (_alwaysView.AccessLevel == AccessLevels.Observe)
+            if (_alwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string strMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning,

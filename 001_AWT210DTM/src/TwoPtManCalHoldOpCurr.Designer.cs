@@ -98,7 +98,7 @@ namespace AWT210DTM
             this.dtgLblCmbUnit_pHSensTyp.SelectedIndex = -1;
             this.dtgLblCmbUnit_pHSensTyp.SelectedItem = null;
             this.dtgLblCmbUnit_pHSensTyp.SelectedValue = null;
-            this.dtgLblCmbUnit_pHSensTyp.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Info;
+            this.dtgLblCmbUnit_pHSensTyp.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.None;
             this.dtgLblCmbUnit_pHSensTyp.ShowIcon = false;
             this.dtgLblCmbUnit_pHSensTyp.Size = new System.Drawing.Size(763, 21);
             this.dtgLblCmbUnit_pHSensTyp.Sorted = false;

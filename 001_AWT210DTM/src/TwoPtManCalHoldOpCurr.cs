@@ -208,11 +208,11 @@ namespace AWT210DTM
                 {
                     // Write and Read states only set flags; the follow-up work waits for Idle, so
                     // an Idle with no active state before it does nothing.
-                    case Sequence.WriteState:
+                    case Sequence.WriteActive:
                         this._bCurrStateActive = true;
                         this._bWriteSequence = true;
                         break;
-                    case Sequence.ReadState:
+                    case Sequence.ReadActive:
                         this._bCurrStateActive = true;
                         this._bReadSequence = true;
                         break;
@@ -292,7 +292,7 @@ namespace AWT210DTM
                 {
                     // Every non-Idle state clears the sequence screen, also after an exception, so
                     // the handler never lets an exception out to the sequence that raised it.
-                    this._seqCurrSequence.DOAction(Sequence.Clear);
+                    this._seqCurrSequence.DOAction(Sequence.Adjust);
                 }
             }
             catch (Exception)
@@ -302,7 +302,7 @@ namespace AWT210DTM
                 */
                 if (e.SeqState != Sequence.Idle && this._seqCurrSequence != null)
                 {
-                    this._seqCurrSequence.DOAction(Sequence.Clear);
+                    this._seqCurrSequence.DOAction(Sequence.Adjust);
                 }
             }
         }
@@ -354,7 +354,7 @@ namespace AWT210DTM
         {
             string strMsgTxt2;
             // Basic users are only shown a warning; no item is registered and no sequence runs.
-            if (this._objAlwaysView.AccessLevel == AccessLevels.Basic)
+            if (this._objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 strMsgTxt2 = "Please login as Calibrate or Advanced to perform Calibration";
 
@@ -370,7 +370,7 @@ namespace AWT210DTM
             {
                 // HoldAnalogOp is registered only while the click runs and unregistered at the
                 // end; the sequence starts asynchronously and may read it after that.
-                this._objDtgItems.Register(DataTypeId.tBool, "HoldAnalogOp", false, DTGSVItemType.Basic);
+                this._objDtgItems.Register(DataTypeId.Boolean, "HoldAnalogOp", false, DTGSVItemType.Parameter);
 
                 // Any text other than "Yes", including an empty selection, counts as not holding
                 // the output.
@@ -433,7 +433,7 @@ namespace AWT210DTM
                 this._objDtgItems.Dispose();
             }
 
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace AWT210DTM
         /// </summary>
         public ViewResult Hide()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -460,28 +460,28 @@ namespace AWT210DTM
         /// Custom Information for View.
         /// </param>
         /// <returns>
-        /// Returns ViewResult.Success if successful else returns it as ViewResult.Failed.
+        /// Returns ViewResult.OK if successful else returns it as ViewResult.Error.
         /// </returns>
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
             try
             {
                 //// Check whether the view is in Ignore Mode
-                if ((lStateInfo & (int)StateMask.Ignore) != 0)
+                if ((lStateInfo & (int)StateInfo.Ignore) != 0)
                 {
-                    return ViewResult.Success;
+                    return ViewResult.OK;
                 }
 
                 if (this._objDtgItems == null)
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Failed;
+                    return ViewResult.Error;
                 }
 
                 DTGSVItem objDTGSVItem = this._objDtgItems.GetItemByHandle(lAppletItemHandle);
                 if (objDTGSVItem == null)
                 {
-                    return ViewResult.Success;
+                    return ViewResult.OK;
                 }
 
                 // Only sequence items are passed on; group items and basic items are read and then
@@ -489,7 +489,7 @@ namespace AWT210DTM
                 object value = this._objDtgItems.GetItemCurrentValue(objDTGSVItem);
                 switch (objDTGSVItem.ItemType)
                 {
-                    case DTGSVItemType.Group:
+                    case DTGSVItemType.Parameter:
                         break;
                     case DTGSVItemType.Sequence:
                         DTGSequence seq = this._sequenceManager.GetSequenceByIdentifier(objDTGSVItem.ItemName);
@@ -510,10 +510,10 @@ namespace AWT210DTM
             {
                 // Errors are reported as Success, so the caller never sees a failed notification
                 // from this view.
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
 
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -526,7 +526,7 @@ namespace AWT210DTM
         /// Reference of Applet Item manager.
         /// </param>
         /// <returns>
-        /// Returns ViewResult.Success if successful else returns it as ViewResult.Failed.
+        /// Returns ViewResult.OK if successful else returns it as ViewResult.Error.
         /// </returns>
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {
@@ -541,25 +541,25 @@ namespace AWT210DTM
                 this._sequenceManager = new DTGSequenceManager(this._objDtgItems);
 
                 // Register Control's
-                if (this._objDtgItems.Register(DataTypeId.tFloat, "Current_Out_fixedOutputValue", false, DTGSVItemType.Basic) == null)
+                if (this._objDtgItems.Register(DataTypeId.Float, "Current_Out_fixedOutputValue", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to Register fixed output value");
                 }
 
                 // Register Generic Item
-                this._objDtgItems.Register(DataTypeId.tFloat, "Current_Out_actualOutputValue", false, DTGSVItemType.Basic);
+                this._objDtgItems.Register(DataTypeId.Float, "Current_Out_actualOutputValue", false, DTGSVItemType.Parameter);
                 // The ampersand-wrapped name is a distinct item, registered separately from the
                 // fixed output value it refers to.
-                if (this._objDtgItems.Register(DataTypeId.tFloat, "&&CurrentLimitMin&&Current_Out_fixedOutputValue", false, DTGSVItemType.Basic) == null)
+                if (this._objDtgItems.Register(DataTypeId.Float, "&&CurrentLimitMin&&Current_Out_fixedOutputValue", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to Register CurrentLimitMin");
                 }
 
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
-                return ViewResult.Failed;
+                return ViewResult.Error;
             }
         }
 
@@ -568,7 +568,7 @@ namespace AWT210DTM
         /// </summary>
         public ViewResult Show()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
         #endregion Implements IView
     }

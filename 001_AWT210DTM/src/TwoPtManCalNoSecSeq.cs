@@ -95,7 +95,7 @@ namespace AWT210DTM
         {
             string strMsgTxt2;
             // Basic users get a warning and the calibration does not continue.
-            if (this._alwaysView.AccessLevel == AccessLevels.Basic)
+            if (this._alwaysView.AccessLevel == AccessLevels.Read_only)
             {
 
                 strMsgTxt2 = "Please login as Calibrate or Advanced to perform Calibration";

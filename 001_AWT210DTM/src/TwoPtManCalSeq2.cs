@@ -140,17 +140,17 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Put:
+                    case Sequence.WriteActive:
                         this._bCurrStateActive = true;
                         this._bWriteSequence = true;
                         break;
 
-                    case Sequence.Get:
+                    case Sequence.ReadActive:
                         this._bCurrStateActive = true;
                         this._bReadSequence = true;
                         break;
 
-                    case Sequence.Finish:
+                    case Sequence.Idle:
                         if (this._bCurrStateActive)
                         {
                             this._bCurrStateActive = false;
@@ -171,14 +171,14 @@ namespace AWT210DTM
                 }
                 // Every state except Finish is answered with an Adjust action so the sequence
                 // moves on to its next step.
-                if ((e.SeqState != Sequence.Finish) && (this._seqCurrSequence != null))
+                if ((e.SeqState != Sequence.Idle) && (this._seqCurrSequence != null))
                 {
                     this._seqCurrSequence.DOAction(Sequence.Adjust);
                 }
             }
             catch (Exception)
             {
-                if ((e.SeqState != Sequence.Finish) && (this._seqCurrSequence != null))
+                if ((e.SeqState != Sequence.Idle) && (this._seqCurrSequence != null))
                 {
                     this._seqCurrSequence.DOAction(Sequence.Adjust);
                 }
@@ -251,7 +251,7 @@ namespace AWT210DTM
                 // Only variable items are passed on, and only when a sequence is registered under
                 // the item's name. The abort handler and the current sequence name are set before
                 // the event is raised, so handlers see this sequence.
-                if (itemType == DTGSVItemType.Variable)
+                if (itemType == DTGSVItemType.Sequence)
                 {
                     DTGSequence sequenceByIdentifier = this._sequenceManager.GetSequenceByIdentifier(itemByHandle.ItemName);
                     if (sequenceByIdentifier != null)
@@ -282,11 +282,11 @@ namespace AWT210DTM
                 this._objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 this._sequenceManager = new DTGSequenceManager(this._objDtgItems);
                 // A failed registration is only logged; setup still returns OK.
-                if (this._objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Private) == null)
+                if (this._objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError("Calibration - one point seq 4", "Failed to register the private Applet Item FDT Locked");
                 }
-                if (this._objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Private) == null)
+                if (this._objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError("Calibration - one point seq 4", "Failed to register the private Applet Item FDT Locked");
                 }
@@ -381,7 +381,7 @@ namespace AWT210DTM
             dtgLblCmbUnit_pHSensTyp.SelectedIndex = -1;
             dtgLblCmbUnit_pHSensTyp.SelectedItem = null;
 		    dtgLblCmbUnit_pHSensTyp.SelectedValue = null;
-            dtgLblCmbUnit_pHSensTyp.SetIcon = ComboParameterIcon.Info;
+            dtgLblCmbUnit_pHSensTyp.SetIcon = ComboParameterIcon.None;
             dtgLblCmbUnit_pHSensTyp.ShowIcon = false;
             dtgLblCmbUnit_pHSensTyp.Size = new Size(0x310, 0x15);
             dtgLblCmbUnit_pHSensTyp.Sorted = false;

@@ -155,7 +155,7 @@ namespace AWT210DTM
             this.dtgLabelTextUnit3.RegisterStatusText = false;
             this.dtgLabelTextUnit3.RegisterStatusUnit = false;
             this.dtgLabelTextUnit3.ScrollBars = ScrollBars.None;
-            this.dtgLabelTextUnit3.SetIcon = ParameterIcon.ReadWrite;
+            this.dtgLabelTextUnit3.SetIcon = ParameterIcon.None;
             this.dtgLabelTextUnit3.SetPrecision = 1;
             this.dtgLabelTextUnit3.ShowIcon = true;
             this.dtgLabelTextUnit3.Size = new Size(293, 20);

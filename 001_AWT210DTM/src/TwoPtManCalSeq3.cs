@@ -166,7 +166,7 @@ namespace AWT210DTM
         {
             // Operator access is refused. Only the other levels may write the buffer temperature
             // and start calibration.
-            if (_alwaysView.AccessLevel == AccessLevels.Operator)
+            if (_alwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string strMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 Dlg.GetInstance.DTGMessageBox(
@@ -278,14 +278,14 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.StateActive:
+                    case Sequence.WriteActive:
                         _bWriteStateActive = true;
                         break;
 
-                    case Sequence.StatePostcheck:
+                    case Sequence.ReadActive:
                         break;
 
-                    case Sequence.StateIdle:
+                    case Sequence.Idle:
                         // Idle is also reported before the sequence ever runs; the active flag
                         // makes only the idle that follows an active state count as completion,
                         // and it is cleared so a repeated idle cannot trigger the next step twice.
@@ -313,18 +313,18 @@ namespace AWT210DTM
                 // For every state except idle, the sequence is asked to run its precheck action
                 // again, so each state change drives the sequence one step further; at idle
                 // nothing more is triggered.
-                if (e.SeqState != Sequence.StateIdle && _seqWriteSequence != null)
+                if (e.SeqState != Sequence.Idle && _seqWriteSequence != null)
                 {
-                    _seqWriteSequence.DOAction(Sequence.StatePrecheck);
+                    _seqWriteSequence.DOAction(Sequence.Adjust);
                 }
             }
             catch (Exception)
             {
                 // The same advance is repeated when handling the state throws, so a failure inside
                 // the switch does not stall the write sequence.
-                if (e.SeqState != Sequence.StateIdle && _seqWriteSequence != null)
+                if (e.SeqState != Sequence.Idle && _seqWriteSequence != null)
                 {
-                    _seqWriteSequence.DOAction(Sequence.StatePrecheck);
+                    _seqWriteSequence.DOAction(Sequence.Adjust);
                 }
             }
         }
@@ -343,17 +343,17 @@ namespace AWT210DTM
                     // Active marks the write phase of WriteCalModeStatus_Ph, and postcheck marks
                     // the read phase of ReadBufCal2Pt; the flags decide which branch the following
                     // idle takes.
-                    case Sequence.StateActive:
+                    case Sequence.WriteActive:
                         _bCurrStateActive = true;
                         _bWriteSequence = true;
                         break;
 
-                    case Sequence.StatePostcheck:
+                    case Sequence.ReadActive:
                         _bCurrStateActive = true;
                         _bReadSequence = true;
                         break;
 
-                    case Sequence.StateIdle:
+                    case Sequence.Idle:
                         if (_bCurrStateActive)
                         {
                             _bCurrStateActive = false;
@@ -408,16 +408,16 @@ namespace AWT210DTM
 
                 // Same step-driving rule as for the write sequence: every non-idle state triggers
                 // the precheck action, including when the switch throws.
-                if (e.SeqState != Sequence.StateIdle && _seqCurrSequence != null)
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
                 {
-                    _seqCurrSequence.DOAction(Sequence.StatePrecheck);
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.StateIdle && _seqCurrSequence != null)
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
                 {
-                    _seqCurrSequence.DOAction(Sequence.StatePrecheck);
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
                 }
             }
         }
@@ -465,7 +465,7 @@ namespace AWT210DTM
                 _objDtgItems.Dispose();
             }
 
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -474,7 +474,7 @@ namespace AWT210DTM
         /// <returns>Returns the ViewResult</returns>
         public ViewResult Hide()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -493,29 +493,29 @@ namespace AWT210DTM
                 // success.
                 if ((lStateInfo & 16) != 0)
                 {
-                    return ViewResult.Success;
+                    return ViewResult.OK;
                 }
 
                 if (_objDtgItems == null)
                 {
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Failed;
+                    return ViewResult.Error;
                 }
 
                 DTGSVItem objAppletItem = _objDtgItems.GetItemByHandle(lAppletItemHandle);
                 if (objAppletItem == null)
                 {
-                    return ViewResult.Success;
+                    return ViewResult.OK;
                 }
 
                 object objValue = _objDtgItems.GetItemCurrentValue(objAppletItem);
 
                 switch (objAppletItem.ItemType)
                 {
-                    case DTGSVItemType.DTG_ITEM_PARAM:
+                    case DTGSVItemType.Parameter:
                         break;
 
-                    case DTGSVItemType.DTG_ITEM_SEQUENCE:
+                    case DTGSVItemType.Sequence:
                         // Sequence items are routed to the matching registered sequence. Its
                         // RaiseEvent produces the state changes handled above. The abort handler
                         // and current sequence name are set first so an abort affects this
@@ -535,13 +535,13 @@ namespace AWT210DTM
                         break;
                 }
 
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
                 // Any failure while dispatching a notification is swallowed and reported as
                 // success.
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
         }
 
@@ -565,10 +565,10 @@ namespace AWT210DTM
                 // PreformNextOperation can write them. A failed registration is only logged and
                 // the view still reports success.
                 if (_objDtgItems.Register(
-                    DataTypeId.DT_I4,
+                    DataTypeId.Integer,
                     "MeasurementPh_calibrationStatus",
                     false,
-                    DTGSVItemType.DTG_ITEM_PRIVATE) == null)
+                    DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(
                         STR_COMPONENT_NAME,
@@ -576,21 +576,21 @@ namespace AWT210DTM
                 }
 
                 if (_objDtgItems.Register(
-                    DataTypeId.DT_I4,
+                    DataTypeId.Integer,
                     "MeasurementPh_calibrationMode",
                     false,
-                    DTGSVItemType.DTG_ITEM_PRIVATE) == null)
+                    DTGSVItemType.Parameter) == null)
                 {
                     DebugTrace.LogError(
                         STR_COMPONENT_NAME,
                         "Failed to register the private Applet Item FDT Locked");
                 }
 
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
             catch
             {
-                return ViewResult.Failed;
+                return ViewResult.Error;
             }
         }
 
@@ -600,7 +600,7 @@ namespace AWT210DTM
         /// <returns>Returns the ViewResult</returns>
         public ViewResult Show()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
     }
 }

@@ -183,12 +183,12 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.On:
+                    case Sequence.WriteActive:
                         _bWriteStateActive = true;
                         break;
-                    case Sequence.PreOnReq:
+                    case Sequence.ReadActive:
                         break;
-                    case Sequence.Off:
+                    case Sequence.Idle:
                         // Off only counts once On has been seen. An Off that arrives before the
                         // sequence ever turned on does not unregister it or advance the wizard.
                         if (_bWriteStateActive)
@@ -215,13 +215,13 @@ namespace AWT210DTM
                 // Any state other than Off gets an abort request right after it is handled. A
                 // sequence that has reached On or PreOnReq is therefore wound down, and the Off
                 // branch runs the follow-up work.
-                if (e.SeqState != Sequence.Off && _seqWriteSequence != null)
-                    _seqWriteSequence.DOAction(Sequence.AbortReq);
+                if (e.SeqState != Sequence.Idle && _seqWriteSequence != null)
+                    _seqWriteSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.Off && _seqWriteSequence != null)
-                    _seqWriteSequence.DOAction(Sequence.AbortReq);
+                if (e.SeqState != Sequence.Idle && _seqWriteSequence != null)
+                    _seqWriteSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -260,7 +260,7 @@ namespace AWT210DTM
         /// </summary>
         private GeneralCodes ExecuteSequence(string strSequenceName)
         {
-            var iErrCur = GeneralCodes.ObservationUnavailable;
+            var iErrCur = GeneralCodes.Failed;
 
             if (!string.IsNullOrEmpty(strSequenceName))
             {
@@ -283,17 +283,17 @@ namespace AWT210DTM
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.On:
+                    case Sequence.WriteActive:
                         _bCurrStateActive = true;
                         _bWriteSequence = true;
                         break;
 
-                    case Sequence.PreOnReq:
+                    case Sequence.ReadActive:
                         _bCurrStateActive = true;
                         _bReadSequence = true;
                         break;
 
-                    case Sequence.Off:
+                    case Sequence.Idle:
                         // On marks this as a write sequence and PreOnReq as a read sequence. Both
                         // set the active flag, and Off only acts if one of them was seen first.
                         if (_bCurrStateActive)
@@ -332,13 +332,13 @@ namespace AWT210DTM
                         }
                         break;
                 }
-                if (e.SeqState != Sequence.Off && _seqCurrSequence != null)
-                    _seqCurrSequence.DOAction(Sequence.AbortReq);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
             }
             catch (Exception)
             {
-                if (e.SeqState != Sequence.Off && _seqCurrSequence != null)
-                    _seqCurrSequence.DOAction(Sequence.AbortReq);
+                if (e.SeqState != Sequence.Idle && _seqCurrSequence != null)
+                    _seqCurrSequence.DOAction(Sequence.Adjust);
             }
         }
 
@@ -408,12 +408,12 @@ namespace AWT210DTM
             if (_objDtgItems != null)
                 _objDtgItems.Dispose();
 
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         public ViewResult Hide()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
 
         }
 
@@ -428,14 +428,14 @@ namespace AWT210DTM
         /// <returns></returns>
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            var iRet = ViewResult.Ok;
+            var iRet = ViewResult.OK;
             try
             {
                 // Changes started by the host itself are ignored, so the form's own writes do not
                 // come back as notifications.
-                if ((lStateInfo & (int)NotificationType.ShadowInitiatedByHost) != 0)
+                if ((lStateInfo & (int)StateInfo.Ignore) != 0)
                 {
-                    return ViewResult.Ok;
+                    return ViewResult.OK;
                 }
                 if (_objDtgItems == null)
                 {
@@ -467,11 +467,11 @@ namespace AWT210DTM
                     }
                 }
 
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
         }
 
@@ -490,16 +490,16 @@ namespace AWT210DTM
                 _objAppManager = clsAppletItemManager;
 
                 // Register the required Applet Items with DTGSVItems
-                if (_objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.APPSTATE) == null)
+                if (_objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register the private Applet Item FDT Locked");
 
                 // A failed registration is only logged; the view still reports Ok.
-                if (_objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.APPSTATE) == null)
+                if (_objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(STR_COMPONENT_NAME, "Failed to register the private Applet Item FDT Locked");
 
 
 
-                return ViewResult.Ok;
+                return ViewResult.OK;
             }
             catch (Exception)
             {
@@ -509,7 +509,7 @@ namespace AWT210DTM
 
         public ViewResult Show()
         {
-            return ViewResult.Ok;
+            return ViewResult.OK;
         }
 
         #endregion
@@ -574,7 +574,7 @@ namespace AWT210DTM
             this.dtgLabelTextUnit3.RegisterStatusText = false;
             this.dtgLabelTextUnit3.RegisterStatusUnit = false;
             this.dtgLabelTextUnit3.ScrollBars = ScrollBars.None;
-            this.dtgLabelTextUnit3.SetIcon = ParameterIcon.ReadWrite;
+            this.dtgLabelTextUnit3.SetIcon = ParameterIcon.None;
             this.dtgLabelTextUnit3.SetPrecision = 2;
             this.dtgLabelTextUnit3.ShowIcon = true;
             this.dtgLabelTextUnit3.Size = new Size(237, 20);

@@ -174,7 +174,7 @@ namespace AWT210DTM
 
             // Users at Operate level are refused with a warning. Nothing is written and no
             // sequence runs.
-            if (objAlwaysView.AccessLevel == AccessLevels.Operate)
+            if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 strMessage = "Please login as Calibrate or Advanced to perform Calibration";
                 DRAVEVIO.DTM500.Library.Dlg.GetInstance.DTGMessageBox(strMessage, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, "Access Denied", "", 0);
@@ -183,7 +183,7 @@ namespace AWT210DTM
             {
                 // Status 6 is written before the sequence starts. NotifyChanged later ignores 6
                 // for the same reason.
-                objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.External);
+                objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter);
                 objDtgItems.PutItemValue("MeasurementPh_calibrationStatus", 6);
 
                 // The sequence must start on the UI thread. Calls from another thread are posted
@@ -221,8 +221,8 @@ namespace AWT210DTM
 
             try
             {
-                objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.External);
-                objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.External);
+                objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter);
+                objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter);
 
                 // Both mode and status are set to 0 and the items released before the write
                 // sequence runs. The sequence then sends them, and its End returns the wizard to
@@ -309,16 +309,16 @@ namespace AWT210DTM
                 switch (e.SeqState)
                 {
                     // Start Event
-                    case Sequence.Start:
+                    case Sequence.WriteActive:
                         bCurrWriteStateActive = true;
                         break;
 
                     // Complete Event
-                    case Sequence.Complete:
+                    case Sequence.ReadActive:
                         break;
 
                     // End Event
-                    case Sequence.End:
+                    case Sequence.Idle:
                         if (bCurrWriteStateActive)
                         {
                             bCurrWriteStateActive = false;
@@ -346,18 +346,18 @@ namespace AWT210DTM
                 }
 
                 // Branching from this point forward
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (seqCurrWriteSequence != null)
-                        seqCurrWriteSequence.DOAction(Sequence.Continue);
+                        seqCurrWriteSequence.DOAction(Sequence.Adjust);
                 }
             }
             catch (System.Exception)
             {
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (seqCurrWriteSequence != null)
-                        seqCurrWriteSequence.DOAction(Sequence.Continue);
+                        seqCurrWriteSequence.DOAction(Sequence.Adjust);
                 }
             }
         }
@@ -404,19 +404,19 @@ namespace AWT210DTM
                 switch (e.SeqState)
                 {
                     // Start Event
-                    case Sequence.Start:
+                    case Sequence.WriteActive:
                         bCurrStateActive = true;
                         bWriteSequence = true;
                         break;
 
-                    case Sequence.Complete:
+                    case Sequence.ReadActive:
                          bCurrStateActive = true;
                                                  
                             bReadSequence = true;                                                
 
                         break;
                     // End Event
-                    case Sequence.End:
+                    case Sequence.Idle:
                         // End is handled only after a Start or Complete has been seen, and the
                         // flag is cleared at once, so a repeated End does nothing.
                         if (bCurrStateActive)
@@ -443,7 +443,7 @@ namespace AWT210DTM
                             // This registration polls the status every 5000 with 3 as the last
                             // numeric argument. Its updates arrive through NotifyChanged, which
                             // picks the next step.
-                            if (null == objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MeasurementPh_calibrationStatus", true, 5000, 3, DTGSVItemType.External))
+                            if (null == objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MeasurementPh_calibrationStatus", true, 5000, 3, DTGSVItemType.Parameter))
                             {
                                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Fail in registering MeasurementPh_calibrationStatus");
                             }
@@ -481,18 +481,18 @@ namespace AWT210DTM
                 }
 
                 // Branching from this point forward
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (seqCurrSequence != null)
-                        seqCurrSequence.DOAction(Sequence.Continue);
+                        seqCurrSequence.DOAction(Sequence.Adjust);
                 }
             }
             catch (System.Exception)
             {
-                if (e.SeqState != Sequence.End)
+                if (e.SeqState != Sequence.Idle)
                 {
                     if (seqCurrSequence != null)
-                        seqCurrSequence.DOAction(Sequence.Continue);
+                        seqCurrSequence.DOAction(Sequence.Adjust);
                 }
             }
         }
@@ -529,7 +529,7 @@ namespace AWT210DTM
             if (this.objDtgItems != null)
                 this.objDtgItems.Dispose();
 
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -537,7 +537,7 @@ namespace AWT210DTM
         /// </summary>
         public ViewResult Hide()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
 
         /// <summary>
@@ -561,19 +561,19 @@ namespace AWT210DTM
                 //Check the items flags to prevent all unnecessary updates
                 if ((lStateInfo & 16) != 0)
                 {
-                    return ViewResult.Success;
+                    return ViewResult.OK;
                 }
 
                 if (objDtgItems == null)
                 {
                     DebugTrace.LogError(strComponentName, "Failed to retrieve any items using DTGSVItems ");
-                    return ViewResult.Failed;
+                    return ViewResult.Error;
                 }
 
                 objAppletItem = objDtgItems.GetItemByHandle(lAppletItemHandle);
                 if (objAppletItem == null)
                 {
-                    return ViewResult.Success;
+                    return ViewResult.OK;
                 }
 
                 oItemValue = objDtgItems.GetItemCurrentValue(objAppletItem);
@@ -658,18 +658,18 @@ namespace AWT210DTM
                         break;
                 }
 
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
             catch (NullReferenceException ex)
             {
                 if (objDlg == null)
                     objDlg = Dlg.GetInstance;
                 objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, ex.Message + ex.StackTrace);
-                return ViewResult.Failed;
+                return ViewResult.Error;
             }
             catch (Exception)
             {
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
         }
 
@@ -700,19 +700,19 @@ namespace AWT210DTM
                 objAppManager = clsAppletItemManager;
 
                 //Register to get the object name from the Applet Item Manager
-                if (objDtgItems.Register(DataTypeId.String, "Mapper_PV", false, DTGSVItemType.External) == null)
+                if (objDtgItems.Register(DataTypeId.String, "Mapper_PV", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
 
-                if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MeasurementPh_calibrationErrorValue", false, DRAVEVIO.DTM500.Library.DTGSVItemType.External) == null)
+                if (objDtgItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Integer, "MeasurementPh_calibrationErrorValue", false, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter) == null)
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Failed to register the SVD_CAL_ERR_VAL");
                 }
 
-                return ViewResult.Success;
+                return ViewResult.OK;
             }
             catch (NullReferenceException)
             {
-                return ViewResult.Failed;
+                return ViewResult.Error;
             }
         }
 
@@ -722,7 +722,7 @@ namespace AWT210DTM
         /// </summary>
         public ViewResult Show()
         {
-            return ViewResult.Success;
+            return ViewResult.OK;
         }
         #endregion
         #endregion    
@@ -832,7 +832,7 @@ namespace AWT210DTM
             this.dtgLabelTextUnit2.RegisterStatusText = false;
             this.dtgLabelTextUnit2.RegisterStatusUnit = false;
             this.dtgLabelTextUnit2.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLabelTextUnit2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ReadOnly;
+            this.dtgLabelTextUnit2.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.dtgLabelTextUnit2.SetPrecision = 1;
             this.dtgLabelTextUnit2.ShowIcon = true;
             this.dtgLabelTextUnit2.Size = new System.Drawing.Size(352, 20);
@@ -895,7 +895,7 @@ namespace AWT210DTM
             this.dtgLabelTextUnit1.RegisterStatusText = false;
             this.dtgLabelTextUnit1.RegisterStatusUnit = false;
             this.dtgLabelTextUnit1.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLabelTextUnit1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ReadOnly;
+            this.dtgLabelTextUnit1.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.dtgLabelTextUnit1.SetPrecision = 2;
             this.dtgLabelTextUnit1.ShowIcon = true;
             this.dtgLabelTextUnit1.Size = new System.Drawing.Size(352, 20);
@@ -948,7 +948,7 @@ namespace AWT210DTM
             this.dtgLabelTextUnit3.RegisterStatusText = false;
             this.dtgLabelTextUnit3.RegisterStatusUnit = false;
             this.dtgLabelTextUnit3.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.dtgLabelTextUnit3.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.ReadOnly;
+            this.dtgLabelTextUnit3.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.None;
             this.dtgLabelTextUnit3.SetPrecision = 2;
             this.dtgLabelTextUnit3.ShowIcon = true;
             this.dtgLabelTextUnit3.Size = new System.Drawing.Size(352, 20);

@@ -49,6 +49,12 @@ namespace AWT210Frame
             if (dtm != null)
             {
                 dtm.CloseRequested += OnCloseRequested;
+
+                // The framework reads the cyclically registered items (live values, calibration status)
+                // once a second, as a frame's cyclic communication does.
+                var cyclicReads = new Timer { Interval = 1000 };
+                cyclicReads.Tick += (sender, e) => dtm.ReadCyclicItems();
+                cyclicReads.Start();
             }
 
             ShowStatus(status ?? "Ready.");

@@ -15,6 +15,9 @@ namespace AWT210Frame
     /// A simulated transmitter. It keeps its own item table, started from the data folder's Items.xml start
     /// values, and answers every record's command from it: written items are stored, read items are returned.
     /// A written fixed output value drives the actual output; command 140 restores the factory settings.
+    /// A written calibration status starts a small simulated calibration (see SimulatedCalibration).
+    /// The diagnosis status it reports holds its active conditions and, while diagnosis simulation is on, the
+    /// simulated ones, without the masked ones (see ReportedDiagnosis).
     /// </summary>
     public class SimulatedDevice : IDeviceChannel
     {
@@ -42,6 +45,10 @@ namespace AWT210Frame
         internal const string AccessLevelItem = "Hart_HartAccessLevel";
         internal const string SoftwareProtectionItem = "ElettronicServices_swWriteProtection";
         internal const string HardwareProtectionItem = "ElettronicServices_hwWriteProtection";
+        internal const string DiagnosisStatusItem = "Mapper_diagDeviceStatus_7";
+        internal const string DiagnosisMaskingItem = "Mapper_diagnosisMasking";
+        internal const string DiagnosisSimulationItem = "Mapper_diagnosisSimulation";
+        internal const string DiagnosisSimulationStatusItem = "Mapper_diagSimulationStatus";
 
         private readonly object sync = new object();
         private readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.Ordinal);
@@ -51,9 +58,12 @@ namespace AWT210Frame
         /// <summary>The loop current before a fixed output value was set; null in normal operation.</summary>
         private object outputBeforeFixed;
 
+        private readonly SimulatedCalibration calibration;
+
         public SimulatedDevice(string dataFolder)
         {
             Password = "0000";
+            calibration = new SimulatedCalibration(this);
             string file = Path.Combine(dataFolder ?? string.Empty, "Items.xml");
             if (File.Exists(file))
             {
@@ -98,6 +108,13 @@ namespace AWT210Frame
         /// <summary>Response codes the next transactions answer with, one each, before the device works again
         /// (e.g. 32 busy, 16 access restricted, or a communication error of 128 and above).</summary>
         public Queue<int> ForcedResponses { get; } = new Queue<int>();
+
+        /// <summary>The simulated calibration: the sensor the buffer calibrations measure and how many
+        /// status reads a measurement takes.</summary>
+        public SimulatedCalibration Calibration
+        {
+            get { return calibration; }
+        }
 
         /// <summary>True between Connect() and Disconnect().</summary>
         public bool IsConnected { get; private set; }
@@ -147,6 +164,11 @@ namespace AWT210Frame
             lock (sync)
             {
                 int code = Execute(command, request);
+                if (code == CodeSuccess)
+                {
+                    calibration.Transacted(command, request, reply);
+                }
+
                 FillReply(reply);
                 return new[] { code, 0 };
             }
@@ -279,9 +301,47 @@ namespace AWT210Frame
                 object value;
                 if (values.TryGetValue(name, out value))
                 {
-                    reply[name] = CopyOf(value);
+                    reply[name] = name == DiagnosisStatusItem ? ReportedDiagnosis(value) : CopyOf(value);
                 }
             }
+        }
+
+        /// <summary>
+        /// The diagnosis status the device reports: its active conditions (the bits of its status item), while the
+        /// diagnosis simulation is on also the simulated ones (simulation bit n = status bit n), less the masked bits.
+        /// </summary>
+        private int[] ReportedDiagnosis(object active)
+        {
+            int[] status = Octets(active);
+            int[] simulated = IsSet(DiagnosisSimulationStatusItem) ? Octets(Peek(DiagnosisSimulationItem)) : new int[0];
+            int[] mask = Octets(Peek(DiagnosisMaskingItem));
+            for (int i = 0; i < status.Length; i++)
+            {
+                int bits = status[i] | (i < simulated.Length ? simulated[i] : 0);
+                status[i] = bits & ~(i < mask.Length ? mask[i] : 0) & 0xFF;
+            }
+
+            return status;
+        }
+
+        /// <summary>The device's value of an item, for the simulated calibration (no copy; null when unknown).</summary>
+        internal object Peek(string item)
+        {
+            object value;
+            return values.TryGetValue(item, out value) ? value : null;
+        }
+
+        /// <summary>The item's start value from Items.xml (null when it has none), for the simulated calibration.</summary>
+        internal object StartValue(string item)
+        {
+            object value;
+            return startValues.TryGetValue(item, out value) ? CopyOf(value) : null;
+        }
+
+        /// <summary>Stores an item value for the simulated calibration (converted to the item's type).</summary>
+        internal void Put(string item, object value)
+        {
+            Store(item, value);
         }
 
         /// <summary>Hardware protection always counts; software protection does not block a write of itself.</summary>
@@ -550,6 +610,351 @@ namespace AWT210Frame
         {
             var array = value as Array;
             return array != null ? array.Clone() : value;
+        }
+    }
+
+    /// <summary>
+    /// The device's calibration, one state per sensor board (items Measurement&lt;Ph|Ec|Te&gt;_calibration* and
+    /// MEASUREMENTTC_calibration*; results in MVMeasurement_pvSlope_/pvOffset_/tempSlope_/tempOffset_&lt;Ph|Ec|Te|Tc&gt;).
+    /// A written calibration status starts the step it names; measurements advance on the status reads that
+    /// follow (no clock), so a calibration ends after a fixed number of reads:
+    /// 0 cancels; 1 asks to start (its mode is kept: 1 = zero, 7 = span); 2 starts a one-point calibration:
+    /// the reading (Mapper_PV, with mode 2 the temperature Mapper_SV) becomes the new value; the written new
+    /// value then moves the offset (after a span start: the slope) so the reading shows it, 7 = done or
+    /// 8 = failed with an error value; after a zero start (1, mode 1) status 2 measures the zero instead and
+    /// ends by itself. 3 prepares a buffer calibration, 14 waits for buffer 1; 0x10 (two-point, buffer
+    /// MeasurementPh_bufferValue1Cal2Pt) and 4 (auto buffer, MeasurementPh_bufferValue1) measure buffer 1
+    /// and end with 5; 6 measures buffer 2 (bufferValue2Cal2Pt with mode 3, else bufferValue2) and ends
+    /// with 7 and the slope and offset from the two points, or 8. Error values: 1 unstable input (buffers
+    /// too close), 6/7 offset too high/low, 8/9 slope too high/low. The reset commands 2075 (Ph), 1222 (Ec),
+    /// 1052 (Te) and 1122 (Tc) restore the board's slopes and offsets to their start values.
+    /// </summary>
+    public sealed class SimulatedCalibration
+    {
+        /// <summary>mV per pH unit at 25 degC (ideal electrode slope).</summary>
+        private const double NernstSlope = 59.16;
+
+        private readonly SimulatedDevice device;
+        private readonly List<Board> boards = new List<Board>();
+
+        internal SimulatedCalibration(SimulatedDevice device)
+        {
+            this.device = device;
+            boards.Add(new Board("MeasurementPh_", "Ph", NernstSlope, 7.0, 60.0, 2075));
+            boards.Add(new Board("MeasurementEc_", "Ec", 1.0, 0.0, 0.0, 1222));
+            boards.Add(new Board("MeasurementTe_", "Te", 1.0, 0.0, 0.0, 1052));
+            boards.Add(new Board("MEASUREMENTTC_", "Tc", 1.0, 0.0, 0.0, 1122));
+            Reads = 2;
+            SensorSlope = 97.5;
+            SensorOffset = 4.0;
+        }
+
+        /// <summary>Status reads a running measurement takes before its status changes (at least 1).</summary>
+        public int Reads { get; set; }
+
+        /// <summary>Slope (%) of the simulated pH sensor that the buffer calibrations measure.</summary>
+        public double SensorSlope { get; set; }
+
+        /// <summary>Offset (mV at pH 7) of the simulated pH sensor that the buffer calibrations measure.</summary>
+        public double SensorOffset { get; set; }
+
+        /// <summary>After every executed transaction: written calibration items start or finish a step; reads
+        /// of a running measurement's status advance it; a reset command restores the board's slopes and offsets.</summary>
+        internal void Transacted(int command, IDictionary<string, object> request, IDictionary<string, object> reply)
+        {
+            foreach (Board board in boards)
+            {
+                if (command == board.ResetCommand)
+                {
+                    foreach (string prefix in new[] { "MVMeasurement_pvSlope_", "MVMeasurement_pvOffset_", "MVMeasurement_tempSlope_", "MVMeasurement_tempOffset_" })
+                    {
+                        device.Put(prefix + board.Suffix, device.StartValue(prefix + board.Suffix));
+                    }
+                }
+
+                bool statusWritten = request != null && request.ContainsKey(board.Status);
+                if (statusWritten)
+                {
+                    StatusWritten(board);
+                }
+                else if (request != null && (request.ContainsKey(board.NewValue) || request.ContainsKey(board.NewValueAlias)))
+                {
+                    NewValueWritten(board, request.ContainsKey(board.NewValue) ? board.NewValue : board.NewValueAlias);
+                }
+
+                if (!statusWritten && board.Pending > 0 && reply != null
+                    && (reply.ContainsKey(board.Status) || reply.ContainsKey(board.ProgressTimer)))
+                {
+                    Advance(board);
+                }
+            }
+        }
+
+        private void StatusWritten(Board board)
+        {
+            int status = Integer(board.Status);
+            int mode = Integer(board.Mode);
+            board.Pending = 0;
+            switch (status)
+            {
+                case 1:
+                    board.StartMode = mode;
+                    break;
+                case 2:
+                    if (board.LastStatus == 1 && board.StartMode == 1)
+                    {
+                        board.Measuring = Measurement.Zero;
+                        Start(board);
+                    }
+                    else
+                    {
+                        board.Measuring = Measurement.None;
+                        board.Span = board.LastStatus == 1 && board.StartMode == 7;
+                        device.Put(board.NewValue, Reading(mode == 2));
+                        if (device.Peek(board.NewValueAlias) != null)
+                        {
+                            device.Put(board.NewValueAlias, Reading(mode == 2));
+                        }
+                    }
+
+                    break;
+                case 4:
+                case 0x10:
+                    board.Measuring = Measurement.Buffer1;
+                    Start(board);
+                    break;
+                case 6:
+                    board.Measuring = Measurement.Buffer2;
+                    Start(board);
+                    break;
+                default:
+                    board.Measuring = Measurement.None;
+                    break;
+            }
+
+            board.LastStatus = status;
+        }
+
+        private void Start(Board board)
+        {
+            board.Pending = Math.Max(1, Reads);
+            device.Put(board.ProgressTimer, 0.0);
+        }
+
+        /// <summary>One read of a running measurement: the progress timer grows; the last read finishes it.</summary>
+        private void Advance(Board board)
+        {
+            board.Pending--;
+            int total = Math.Max(1, Reads);
+            device.Put(board.ProgressTimer, 100.0 * (total - board.Pending) / total);
+            if (board.Pending > 0)
+            {
+                return;
+            }
+
+            switch (board.Measuring)
+            {
+                case Measurement.Zero:
+                    OnePoint(board, false, 0.0);
+                    break;
+                case Measurement.Buffer1:
+                    board.Buffer1 = Number(Integer(board.Mode) == 3 ? "MeasurementPh_bufferValue1Cal2Pt" : "MeasurementPh_bufferValue1");
+                    device.Put(board.NewValue, board.Buffer1);
+                    Finish(board, 5, 0);
+                    break;
+                case Measurement.Buffer2:
+                    TwoPoint(board, Number(Integer(board.Mode) == 3 ? "MeasurementPh_bufferValue2Cal2Pt" : "MeasurementPh_bufferValue2"));
+                    break;
+            }
+
+            board.Measuring = Measurement.None;
+        }
+
+        /// <summary>The new value of a one-point (or span) calibration started with status 2.</summary>
+        private void NewValueWritten(Board board, string item)
+        {
+            if (Integer(board.Status) != 2 || board.Measuring != Measurement.None)
+            {
+                return;
+            }
+
+            OnePoint(board, Integer(board.Mode) == 2, Number(item));
+        }
+
+        /// <summary>
+        /// Offset (span: slope) so that the reading shows the new value: offset += slope% * scale * (new - reading);
+        /// a span calibration scales the slope by new / reading. The reading then shows the new value.
+        /// </summary>
+        private void OnePoint(Board board, bool temperature, double newValue)
+        {
+            string slopeItem = (temperature ? "MVMeasurement_tempSlope_" : "MVMeasurement_pvSlope_") + board.Suffix;
+            string offsetItem = (temperature ? "MVMeasurement_tempOffset_" : "MVMeasurement_pvOffset_") + board.Suffix;
+            double scale = temperature ? 1.0 : board.Scale;
+            double reading = Reading(temperature);
+            double slope = Number(slopeItem);
+            double offset = Number(offsetItem);
+            if (board.Span && !temperature)
+            {
+                double newSlope = reading == 0.0 ? 0.0 : slope * newValue / reading;
+                if (newSlope > 200.0 || newSlope < 50.0)
+                {
+                    Finish(board, 8, newSlope > 200.0 ? 8 : 9);
+                    return;
+                }
+
+                device.Put(slopeItem, newSlope);
+            }
+            else
+            {
+                // pH and temperature limit the offset itself, the other boards the change (half the value).
+                double newOffset = offset + slope / 100.0 * scale * (newValue - reading);
+                bool absolute = temperature || board.OffsetLimit > 0.0;
+                double deviation = absolute ? newOffset : newOffset - offset;
+                double limit = temperature ? 10.0 : absolute ? board.OffsetLimit
+                    : 0.5 * Math.Max(1.0, Math.Max(Math.Abs(reading), Math.Abs(newValue)));
+                if (Math.Abs(deviation) > limit)
+                {
+                    Finish(board, 8, deviation > 0.0 ? 6 : 7);
+                    return;
+                }
+
+                device.Put(offsetItem, newOffset);
+            }
+
+            device.Put(temperature ? "Mapper_SV" : "Mapper_PV", newValue);
+            Finish(board, 7, 0);
+        }
+
+        /// <summary>
+        /// Slope and offset from the simulated sensor's signals in the two buffers:
+        /// signal = SensorOffset - SensorSlope% * scale * (buffer - neutral).
+        /// </summary>
+        private void TwoPoint(Board board, double buffer2)
+        {
+            double buffer1 = board.Buffer1;
+            if (Math.Abs(buffer2 - buffer1) < 0.5)
+            {
+                Finish(board, 8, 1);
+                return;
+            }
+
+            double signal1 = Signal(board, buffer1);
+            double signal2 = Signal(board, buffer2);
+            double slope = 100.0 * (signal1 - signal2) / (board.Scale * (buffer2 - buffer1));
+            double offset = signal1 + slope / 100.0 * board.Scale * (buffer1 - board.Neutral);
+            device.Put(board.NewValue, buffer2);
+            if (slope > 110.0 || slope < 80.0)
+            {
+                Finish(board, 8, slope > 110.0 ? 8 : 9);
+                return;
+            }
+
+            if (Math.Abs(offset) > board.OffsetLimit && board.OffsetLimit > 0.0)
+            {
+                Finish(board, 8, offset > 0.0 ? 6 : 7);
+                return;
+            }
+
+            device.Put("MVMeasurement_pvSlope_" + board.Suffix, slope);
+            device.Put("MVMeasurement_pvOffset_" + board.Suffix, offset);
+            device.Put("Mapper_PV", buffer2);
+            Finish(board, 7, 0);
+        }
+
+        private double Signal(Board board, double buffer)
+        {
+            return SensorOffset - SensorSlope / 100.0 * board.Scale * (buffer - board.Neutral);
+        }
+
+        private void Finish(Board board, int status, int error)
+        {
+            board.Pending = 0;
+            board.Span = false;
+            device.Put(board.Status, status);
+            device.Put(board.ErrorValue, error);
+            board.LastStatus = status;
+        }
+
+        private double Reading(bool temperature)
+        {
+            return Number(temperature ? "Mapper_SV" : "Mapper_PV");
+        }
+
+        private double Number(string item)
+        {
+            object value = SimulatedDevice.Convert(device.Peek(item), "Float");
+            return value is double ? (double)value : 0.0;
+        }
+
+        private int Integer(string item)
+        {
+            object value = SimulatedDevice.Convert(device.Peek(item), "Integer");
+            return value is long ? (int)(long)value : 0;
+        }
+
+        private enum Measurement
+        {
+            None,
+            Zero,
+            Buffer1,
+            Buffer2
+        }
+
+        private sealed class Board
+        {
+            internal Board(string prefix, string suffix, double scale, double neutral, double offsetLimit, int resetCommand)
+            {
+                ResetCommand = resetCommand;
+                Status = prefix + "calibrationStatus";
+                Mode = prefix + "calibrationMode";
+                NewValue = prefix + "calibrationNewValue";
+                NewValueAlias = "Measurement" + suffix + "_calibrationNewValue";
+                ErrorValue = prefix + "calibrationErrorValue";
+                ProgressTimer = prefix + "calibrationProgressTimer";
+                Suffix = suffix;
+                Scale = scale;
+                Neutral = neutral;
+                OffsetLimit = offsetLimit;
+            }
+
+            internal string Status { get; private set; }
+
+            internal string Mode { get; private set; }
+
+            internal string NewValue { get; private set; }
+
+            /// <summary>The TC board's new value is also spelled MeasurementTc_calibrationNewValue.</summary>
+            internal string NewValueAlias { get; private set; }
+
+            internal string ErrorValue { get; private set; }
+
+            internal string ProgressTimer { get; private set; }
+
+            internal string Suffix { get; private set; }
+
+            /// <summary>The command (record ResetPVTempCal_&lt;board&gt;) that restores the slopes and offsets.</summary>
+            internal int ResetCommand { get; private set; }
+
+            /// <summary>Signal units per PV unit (pH: mV per pH); the offset is in signal units.</summary>
+            internal double Scale { get; private set; }
+
+            /// <summary>The PV at which the signal is the offset (pH 7).</summary>
+            internal double Neutral { get; private set; }
+
+            /// <summary>Largest accepted offset; 0 = half the reading (relative).</summary>
+            internal double OffsetLimit { get; private set; }
+
+            internal int LastStatus { get; set; }
+
+            internal int StartMode { get; set; }
+
+            internal int Pending { get; set; }
+
+            internal bool Span { get; set; }
+
+            internal Measurement Measuring { get; set; }
+
+            internal double Buffer1 { get; set; }
         }
     }
 }

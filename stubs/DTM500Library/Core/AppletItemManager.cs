@@ -430,6 +430,77 @@ namespace DRAVEVIO.DTM500.Library
             return name != null && _sequences.Contains(name);
         }
 
+        /// <summary>Names of the items registered cyclically (with a count of registrations).</summary>
+        private readonly Dictionary<string, int> _cyclic = new Dictionary<string, int>();
+
+        /// <summary>True while a cycle runs (a dialog shown meanwhile must not start another one).</summary>
+        private bool _readingCyclic;
+
+        internal void AddCyclic(string name)
+        {
+            int count;
+            _cyclic.TryGetValue(name, out count);
+            _cyclic[name] = count + 1;
+        }
+
+        internal void RemoveCyclic(string name)
+        {
+            int count;
+            if (_cyclic.TryGetValue(name, out count))
+            {
+                if (count > 1)
+                {
+                    _cyclic[name] = count - 1;
+                }
+                else
+                {
+                    _cyclic.Remove(name);
+                }
+            }
+        }
+
+        /// <summary>
+        /// One cycle of the cyclic reads: for each cyclically registered item, the first read-only record of
+        /// Records.xml that reads it is sent once (records shared by several items once). Nothing happens
+        /// while disconnected or while a sequence runs. Returns the number of records sent.
+        /// </summary>
+        internal int ReadCyclicItems()
+        {
+            if (!IsConnected || RunningSequence != null || _readingCyclic)
+            {
+                return 0;
+            }
+            List<DTGRecord> due = new List<DTGRecord>();
+            foreach (string name in new List<string>(_cyclic.Keys))
+            {
+                DTGRecord record = Records.Find(r => r.WriteItems.Count == 0 && r.ReadItems.Contains(name));
+                if (record != null && !due.Contains(record))
+                {
+                    due.Add(record);
+                }
+            }
+            int sent = 0;
+            _readingCyclic = true;
+            try
+            {
+                foreach (DTGRecord record in due)
+                {
+                    // A notification of an earlier record may have ended the interest or started a sequence.
+                    if (RunningSequence != null || !record.ReadItems.Exists(name => _cyclic.ContainsKey(name)))
+                    {
+                        continue;
+                    }
+                    record.Send();
+                    sent++;
+                }
+            }
+            finally
+            {
+                _readingCyclic = false;
+            }
+            return sent;
+        }
+
         /// <summary>Runs a sequence without subscribers (every state continues by itself).</summary>
         internal GeneralCodes RunSequence(string name)
         {

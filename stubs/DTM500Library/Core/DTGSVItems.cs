@@ -31,6 +31,7 @@ namespace DRAVEVIO.DTM500.Library
         private readonly AppletItemManager _store;
         private readonly Dictionary<string, DTGSVItem> _byName = new Dictionary<string, DTGSVItem>();
         private readonly Dictionary<int, DTGSVItem> _byHandle = new Dictionary<int, DTGSVItem>();
+        private readonly HashSet<string> _cyclic = new HashSet<string>();
 
         public DTGSVItems(IAppletItemManager mgr, int viewHandle)
         {
@@ -82,10 +83,17 @@ namespace DRAVEVIO.DTM500.Library
             return item;
         }
 
-        /// <summary>Cyclic registration; values change only through sequences, so the cycle is not used.</summary>
+        /// <summary>Cyclic registration (a cycle time or an update interval): while registered, the item is read
+        /// from the device by every GenericDtm.ReadCyclicItems() (the frame calls it on a timer; the times
+        /// themselves are not used).</summary>
         public DTGSVItem Register(DataTypeId type, string name, bool shadow, int cycleTimeMs, short priority, DTGSVItemType itemType)
         {
-            return Register(type, name, shadow, itemType);
+            DTGSVItem item = Register(type, name, shadow, itemType);
+            if (item != null && (cycleTimeMs > 0 || priority > 0) && _cyclic.Add(name))
+            {
+                _store.AddCyclic(name);
+            }
+            return item;
         }
 
         public void UnRegister(DTGSVItem item)
@@ -98,6 +106,10 @@ namespace DRAVEVIO.DTM500.Library
             _byHandle.Remove(item.ItemHandle);
             if (_store != null)
             {
+                if (_cyclic.Remove(item.ItemName))
+                {
+                    _store.RemoveCyclic(item.ItemName);
+                }
                 _store.UnregisterItem(item.ItemHandle, ViewHandle);
             }
         }

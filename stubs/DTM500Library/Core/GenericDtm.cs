@@ -129,6 +129,13 @@ namespace DRAVEVIO.DTM500.Library
             return true;
         }
 
+        /// <summary>One cycle of the cyclic item reads (items registered with a cycle time): the frame calls
+        /// it on a timer. Returns the number of records sent (0 while disconnected or a sequence runs).</summary>
+        public int ReadCyclicItems()
+        {
+            return _store.ReadCyclicItems();
+        }
+
         public void Disconnect()
         {
             if (_device != null)
