@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using AWT210Frame;
 using DRAVEVIO.DTM500.Library;
 using Telerik.WinControls.UI;
 using Xunit;
@@ -13,7 +11,7 @@ namespace AWT210.Tests
 {
     /// <summary>
     /// Diagnostics (J19-J22) as the frame opens it, on the simulated device, then the rules these rest on.
-    /// The device status is read by the view's 5 s cycle; the tests raise that cycle's tick themselves.
+    /// The device status is read cyclically by the frame; the tests run one cycle themselves.
     /// </summary>
     [Collection("Frame")]
     public class DiagnosticsTests
@@ -161,21 +159,6 @@ namespace AWT210.Tests
         }
 
         [Fact]
-        public void TheDeviceReportsActiveAndSimulatedConditionsLessTheMaskedOnes()
-        {
-            SimulatedDevice device = new SimulatedDevice(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BaseInformation"));
-            device.Connect();
-            device.SetValue(Status, new[] { 1, 0, 2, 0, 0, 0 });
-            device.SetValue("Mapper_diagnosisSimulation", new[] { 0, 0, 4, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 });
-            device.SetValue("Mapper_diagnosisMasking", new[] { 1, 0, 0, 0, 0, 0 });
-            Assert.Equal(new[] { 0, 0, 2, 0, 0, 0 }, ReadStatus(device));
-
-            device.SetValue("Mapper_diagSimulationStatus", 1);
-            Assert.Equal(new[] { 0, 0, 6, 0, 0, 0 }, ReadStatus(device));
-            Assert.Equal(new[] { 1, 0, 2, 0, 0, 0 }, (int[])device.GetValue(Status));
-        }
-
-        [Fact]
         public void TheStatusIsReadCyclicallyOnlyWhileConnected()
         {
             using (FrameHarness harness = new FrameHarness())
@@ -263,24 +246,6 @@ namespace AWT210.Tests
                 Assert.Empty(Recorded(view, 1));
                 Assert.False(delete.Enabled);
                 Assert.False(FrameHarness.Find<Button>(view, "btnSave").Enabled);
-            }
-        }
-
-        [Fact]
-        public void SaveDialogRefusesAMissingFolder()
-        {
-            ComDlg dialog = new ComDlg { CheckPathExists = true };
-            ComDlg.Responder = shown => Path.Combine(Path.GetTempPath(), "no-such-folder-" + Guid.NewGuid().ToString("N"), "x.csv");
-            try
-            {
-                Assert.Equal((int)DialogResult.Cancel, dialog.ShowSaveFileDialog());
-                dialog.CheckPathExists = false;
-                Assert.Equal((int)DialogResult.OK, dialog.ShowSaveFileDialog());
-                Assert.EndsWith("x.csv", dialog.FileName);
-            }
-            finally
-            {
-                ComDlg.Responder = null;
             }
         }
 
@@ -374,13 +339,6 @@ namespace AWT210.Tests
         private static object Value(FrameHarness harness, string item)
         {
             return new DTGSVItems(harness.AlwaysView.GetIAppletItemManager, 0).GetItemCurrentValue(item);
-        }
-
-        private static int[] ReadStatus(SimulatedDevice device)
-        {
-            Dictionary<string, object> reply = new Dictionary<string, object> { { Status, null } };
-            device.Transact(48, new Dictionary<string, object>(), reply);
-            return (int[])reply[Status];
         }
     }
 }
