@@ -105,28 +105,7 @@ namespace AWT210DTM
         private void continueSequence()
         {
             uint iAIError = Convert.ToUInt16(DTGItems.GetItemCurrentValue("MEASUREMENTTC_calibrationErrorValue", true), objCurrentCultureInfo.NumberFormat);
-            string strBeginErrMsg = objAlwaysView.LoadResString("ENM_CAL_FAILURE_INDICATION");
-            switch (iAIError)
-            {
-                case 1:
-                    lblErrorMsg1.Text = strBeginErrMsg + "\n\n" + objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_UNSTABLE_INPUT");
-                    break;
-                case 6:
-                    lblErrorMsg1.Text = strBeginErrMsg + "\n\n" + objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_OFFSET_HIGH");
-                    break;
-                case 7:
-                    lblErrorMsg1.Text = strBeginErrMsg + "\n\n" + objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_OFFSET_LOW");
-                    break;
-                case 8:
-                    lblErrorMsg1.Text = strBeginErrMsg + "\n\n" + objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_SLOPE_HIGH");
-                    break;
-                case 9:
-                    lblErrorMsg1.Text = strBeginErrMsg + "\n\n" + objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_SLOPE_LOW");
-                    break;
-                default:
-                    lblErrorMsg1.Text = objAlwaysView.LoadResString("ENM_CAL_RESULT_FAILURE");
-                    break;
-            }
+            lblErrorMsg1.Text = CalHelper.FailureText(objAlwaysView, iAIError);
         }
 
         private void RegisterEvent()

@@ -258,11 +258,7 @@ namespace AWT210DTM
 
         private void CloseOnError(Exception ex)
         {
-            objDTGDebuggerHelper.DTGTraceMessage(STR_COMPONENT_NAME, Severity.FatalError, ex.Message + ex.StackTrace);
-            if (objDlg != null && objAlwaysView != null)
-                objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_CALIBRATION"), SeverityLevel.Error, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
-            if (objSvItems != null)
-                objSvItems.CloseActivex(strInvokeID);
+            DTMHelper.CloseOnError(objSvItems, ex, objDlg, objAlwaysView, strInvokeID, "DTM_FATAL_ERROR", "DTM_CALIBRATION", STR_COMPONENT_NAME);
         }
 
         /// <summary>
@@ -427,14 +423,7 @@ namespace AWT210DTM
                 if (dtm == null) return false;
                 objFDTManagerRef = dtm as IFDTManagerCallback;
                 objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
-                IView objIView = this;
-                if (!objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall))
-                {
-                    DebugTrace.LogError(STR_COMPONENT_NAME, "Returning since not registered");
-                    return false;
-                }
-                objAppletItemManager = objFDTManagerRef.FetchAppletItemmanager();
-                if (objAppletItemManager.fncStartFormbyRef(ref objIView, "AWT210DTM.Calibration") != GeneralCodes.OK) return false;
+                if (!DTMHelper.StartForm(this, objFDTManagerRef, invokeId, functionCall, "AWT210DTM.Calibration", STR_COMPONENT_NAME)) return false;
                 strInvokeID = invokeId;
                 DTMHelper.ObjAlwaysView = objAlwaysView;
                 if (this.InvokeRequired)

@@ -9,10 +9,10 @@ using Telerik.WinControls.UI;
 namespace AWT210DTM
 {
     /// <summary>
-    /// Shared code of the DTM views (Extras, Parameterize, Diagnostics): the objects the views hand
-    /// over at Init, the navigation tree read from NavigationTree.xml in the BaseInformation folder,
-    /// the header bar, data source and close handling of Parameterize, and the item access of the
-    /// diagnosis pages.
+    /// Shared code of the DTM views (Extras, Parameterize and the hosts Calibration, Diagnostics,
+    /// Simulation): the objects the views hand over at Init, the start of a view's form, the
+    /// navigation tree read from NavigationTree.xml in the BaseInformation folder, the header bar,
+    /// data source, apply and close handling, and the item access of the diagnosis pages.
     /// </summary>
     internal static class DTMHelper
     {
@@ -140,15 +140,49 @@ namespace AWT210DTM
 
         /// <summary>
         /// Reports the exception and closes the view, so a failure leaves no half-initialised
-        /// window open.
+        /// window open. The trace names the component, the message box is titled with the text
+        /// of titleId (both Parameterize unless given).
         /// </summary>
-        internal static void CloseOnError(DTGSVItems svItems, Exception exception, IDlg dlg, IAlwaysView alwaysView, string invokeId, string messageId = "DTM_FATAL_ERROR")
+        internal static void CloseOnError(DTGSVItems svItems, Exception exception, IDlg dlg, IAlwaysView alwaysView, string invokeId, string messageId = "DTM_FATAL_ERROR",
+            string titleId = "PARAMETERIZE", string componentName = "Parameterize")
         {
-            DTGDebuggerHelper.GetInstance.DTGTraceMessage("Parameterize", Severity.FatalError, exception.Message + exception.StackTrace);
+            DTGDebuggerHelper.GetInstance.DTGTraceMessage(componentName, Severity.FatalError, exception.Message + exception.StackTrace);
             if (dlg != null && alwaysView != null)
-                dlg.DTGErrorMsg(alwaysView.LoadResString("PARAMETERIZE"), SeverityLevel.Error, alwaysView.LoadResString(messageId));
+                dlg.DTGErrorMsg(alwaysView.LoadResString(titleId), SeverityLevel.Error, alwaysView.LoadResString(messageId));
             if (svItems != null)
                 svItems.CloseActivex(invokeId);
+        }
+
+        /// <summary>
+        /// Registers the view of a function with the start-always applet and starts its form; the
+        /// view's SetAppletItemManagRef runs meanwhile. False when either step fails (a refused
+        /// registration is logged under the component).
+        /// </summary>
+        internal static bool StartForm(IView view, IFDTManagerCallback fdtManager, string invokeId, string functionCall, string formName, string componentName)
+        {
+            if (!fdtManager.InvokeSVAppletRegisterView(ref view, invokeId, functionCall))
+            {
+                DebugTrace.LogError(componentName, "Returning since not registered");
+                return false;
+            }
+            return fdtManager.FetchAppletItemmanager().fncStartFormbyRef(ref view, formName) == GeneralCodes.OK;
+        }
+
+        /// <summary>
+        /// Commits the edits of the view's controls. Invalid edits are not committed: the user is
+        /// asked whether to discard them (SaveInValidDataModified) and false is returned.
+        /// </summary>
+        internal static bool CommitValidData(IDlg dlg, IAlwaysView alwaysView, DTGCtrlItemHandler itemHandler, DTGSVItems svItems,
+            string invokeId, EnumCaller caller)
+        {
+            if (itemHandler.ControlDataModifiedStatus() == DataState.DATASTATUS_INVALIDDATAMODIFIED)
+            {
+                bool dontSave = false;
+                SaveInValidDataModified(dlg, alwaysView, itemHandler, svItems, invokeId, caller, ref dontSave);
+                return false;
+            }
+            itemHandler.CommitDataChanges();
+            return true;
         }
 
         /// <summary>

@@ -34,7 +34,6 @@ namespace AWT210DTM
         private IAppletItemManager objAppletItemManager;
         private IAlwaysView objAlwaysView;
         private IDlg objDlg;
-        private IView objIView;
         private string strInvokeID;
         private bool blnDisposed;
         readonly DTGDebuggerHelper objDTGDebuggerHelper = DTGDebuggerHelper.GetInstance;
@@ -128,13 +127,8 @@ namespace AWT210DTM
         /// </summary>
         private bool ApplyChanges(EnumCaller caller)
         {
-            if (dtgCtrlItemHandler1.ControlDataModifiedStatus() == DataState.DATASTATUS_INVALIDDATAMODIFIED)
-            {
-                bool dontSave = false;
-                DTMHelper.SaveInValidDataModified(objDlg, objAlwaysView, dtgCtrlItemHandler1, objSvItems, strInvokeID, caller, ref dontSave);
+            if (!DTMHelper.CommitValidData(objDlg, objAlwaysView, dtgCtrlItemHandler1, objSvItems, strInvokeID, caller))
                 return false;
-            }
-            dtgCtrlItemHandler1.CommitDataChanges();
             if (diagnosisView1.BlnSimlnMode)
                 diagnosisView1.WriteSimulationValue();
             diagnosisMasking1.WriteConfiguration();
@@ -234,10 +228,7 @@ namespace AWT210DTM
                 objAppletItemManager = clsAppletItemManager;
                 objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 objDlg = Dlg.GetInstance;
-                DTMHelper.ObjAlwaysView = objAlwaysView;
                 DTMHelper.ObjSvItems = objSvItems;
-                DTMHelper.ObjDlg = objDlg;
-                DTMHelper.AppletItemManager = clsAppletItemManager;
                 RegisterPages(clsAppletItemManager);
                 dtgCtrlItemHandler1.Register(clsAppletItemManager, this);
                 objAlwaysView.OnCultureChanged += new EventHandler<CultureArgsEventArgs>(objAlwaysView_OnCultureChanged);
@@ -316,15 +307,8 @@ namespace AWT210DTM
                 if (dtm == null) return false;
                 objFDTManagerRef = dtm as IFDTManagerCallback;
                 objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
-                objIView = this;
-                if (!objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall))
-                {
-                    DebugTrace.LogError(STR_COMPONENT_NAME, "Returning since not registered");
-                    return false;
-                }
-                objAppletItemManager = objFDTManagerRef.FetchAppletItemmanager();
+                if (!DTMHelper.StartForm(this, objFDTManagerRef, invokeId, functionCall, "AWT210DTM.Diagnostics", STR_COMPONENT_NAME)) return false;
                 strInvokeID = invokeId;
-                if (objAppletItemManager.fncStartFormbyRef(ref objIView, "AWT210DTM.Diagnostics") != GeneralCodes.OK) return false;
                 return true;
             }
             catch (NullReferenceException ex)

@@ -19,7 +19,6 @@ namespace AWT210DTM
         private bool bReadActive;
         private bool bReadSequence;
         private bool bWriteSequence;
-        private uint nCalStatus;
         private readonly string strComponentName = "Calibration - OnePt Man Cal EC - 3";
         private AWT210SAV.IAlwaysView objAlwaysView;
         private IAppletItemManager objAppManager;
@@ -184,7 +183,7 @@ namespace AWT210DTM
                                 bReadSequence = false;
                                 seqCurrSequence.Adjust();
                                 sequenceManager.UnRegisterSequence(seqCurrSequence.Identifier);
-                                nCalStatus = Convert.ToUInt16(DTGItems.GetItemCurrentValue("MeasurementEc_calibrationStatus", true),
+                                uint nCalStatus = Convert.ToUInt16(DTGItems.GetItemCurrentValue("MeasurementEc_calibrationStatus", true),
                                     objCurrentCultureInfo.NumberFormat);
 
                                 if (nCalStatus != 8)

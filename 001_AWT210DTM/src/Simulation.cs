@@ -34,7 +34,6 @@ namespace AWT210DTM
         private IAppletItemManager objAppletItemManager;
         private IAlwaysView objAlwaysView;
         private IDlg objDlg;
-        private IView objIView;
         private string strInvokeID;
         private bool blnSimulationOn;
         private bool blnDisposed;
@@ -67,14 +66,8 @@ namespace AWT210DTM
         /// </summary>
         private void dtgButtonControl1_ApplyButtonClick(object sender, EventArgs e)
         {
-            if (dtgCtrlItemHandler1.ControlDataModifiedStatus() == DataState.DATASTATUS_INVALIDDATAMODIFIED)
-            {
-                bool dontSave = false;
-                DTMHelper.SaveInValidDataModified(objDlg, objAlwaysView, dtgCtrlItemHandler1, objSvItems, strInvokeID, EnumCaller.Apply, ref dontSave);
-                return;
-            }
-            dtgCtrlItemHandler1.CommitDataChanges();
-            DownloadFixedOutput();
+            if (DTMHelper.CommitValidData(objDlg, objAlwaysView, dtgCtrlItemHandler1, objSvItems, strInvokeID, EnumCaller.Apply))
+                DownloadFixedOutput();
         }
 
         private void dtgButtonControl1_CloseButtonClick(object sender, EventArgs e)
@@ -128,11 +121,8 @@ namespace AWT210DTM
             {
                 dtgCtrlItemHandler1.UnRegister();
                 objAppletItemManager.fncUnRegisterView(this);
-                if (objSvItems != null)
-                {
-                    objSvItems.Dispose();
-                    objSvItems = null;
-                }
+                objSvItems.Dispose();
+                objSvItems = null;
             }
         }
 
@@ -259,15 +249,8 @@ namespace AWT210DTM
                 if (dtm == null) return false;
                 objFDTManagerRef = dtm as IFDTManagerCallback;
                 objAlwaysView = (IAlwaysView)objFDTManagerRef.FetchStartAlwaysView();
-                objIView = this;
-                if (!objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall))
-                {
-                    DebugTrace.LogError(STR_COMPONENT_NAME, "Returning since not registered");
-                    return false;
-                }
-                objAppletItemManager = objFDTManagerRef.FetchAppletItemmanager();
+                if (!DTMHelper.StartForm(this, objFDTManagerRef, invokeId, functionCall, "AWT210DTM.Simulation", STR_COMPONENT_NAME)) return false;
                 strInvokeID = invokeId;
-                if (objAppletItemManager.fncStartFormbyRef(ref objIView, "AWT210DTM.Simulation") != GeneralCodes.OK) return false;
                 return true;
             }
             catch (NullReferenceException ex)

@@ -105,16 +105,16 @@ namespace AWT210DTM
             _objRegUnReg.UnRegister();
 
             // Staged on the items; the board's WriteCalModeStatus sequence sends them.
-            _objDtgItems.PutItemValue(GetStatusObject(), 2);
-            _objDtgItems.PutItemValue(GetModeObject(), TEMPERATURE_MODE);
+            _objDtgItems.PutItemValue(Board.Status, 2);
+            _objDtgItems.PutItemValue(Board.Mode, TEMPERATURE_MODE);
 
             if (InvokeRequired)
             {
-                MethodInvoker invoker = () => ExecuteSequence(GetWriteModeSequence());
+                MethodInvoker invoker = () => ExecuteSequence(Board.WriteCalModeStatus);
                 BeginInvoke(invoker);
             }
             else
-                ExecuteSequence(GetWriteModeSequence());
+                ExecuteSequence(Board.WriteCalModeStatus);
         }
 
         private GeneralCodes ExecuteSequence(string strSequenceName)
@@ -206,67 +206,15 @@ namespace AWT210DTM
 
         private void ContinueSequence()
         {
-            ExecuteSequence(GetReadNewValueSequence());
+            ExecuteSequence(Board.ReadNewCalValue);
         }
 
-        private string GetStatusObject()
+        /// <summary>
+        /// The calibration items and sequences of the board the device reports.
+        /// </summary>
+        private CalBoardItems Board
         {
-            switch (_alwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "MEASUREMENTTC_calibrationStatus";
-                case BoardTypes.TE:
-                    return "MeasurementTe_calibrationStatus";
-                case BoardTypes.EC:
-                    return "MeasurementEc_calibrationStatus";
-                default:
-                    return "MeasurementPh_calibrationStatus";
-            }
-        }
-
-        private string GetModeObject()
-        {
-            switch (_alwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "MEASUREMENTTC_calibrationMode";
-                case BoardTypes.TE:
-                    return "MeasurementTe_calibrationMode";
-                case BoardTypes.EC:
-                    return "MeasurementEc_calibrationMode";
-                default:
-                    return "MeasurementPh_calibrationMode";
-            }
-        }
-
-        private string GetWriteModeSequence()
-        {
-            switch (_alwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "WriteCalModeStatus_Tc";
-                case BoardTypes.TE:
-                    return "WriteCalModeStatus_Te";
-                case BoardTypes.EC:
-                    return "WriteCalModeStatus_Ec";
-                default:
-                    return "WriteCalModeStatus_Ph";
-            }
-        }
-
-        private string GetReadNewValueSequence()
-        {
-            switch (_alwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "ReadNewCalValue_Tc";
-                case BoardTypes.TE:
-                    return "ReadNewCalValue_Te";
-                case BoardTypes.EC:
-                    return "ReadNewCalValue_Ec";
-                default:
-                    return "ReadNewCalValue";
-            }
+            get { return CalBoardItems.Of(_alwaysView.GetBoardType); }
         }
 
         public ViewResult Destroy()

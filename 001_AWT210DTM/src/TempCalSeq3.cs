@@ -58,33 +58,33 @@ namespace AWT210DTM
                 grpTemperatureCal.Text = objAlwaysView.LoadResString(grpTemperatureCal.Text);
 
                 _objRegUnReg = dtgLblTxtTempSlope;
-                dtgLblTxtTempSlope.ObjectNameText = GetTempSlopeObject();
+                dtgLblTxtTempSlope.ObjectNameText = Board.TempSlope;
                 dtgLblTxtTempSlope.CaptionUnit = "%";
                 dtgLblTxtTempSlope.CycleTimeText = 5;
                 dtgLblTxtTempSlope.ShowIcon = true;
                 _objRegUnReg.Register(_objAppManager, ObjParentResource);
 
                 _objRegUnReg = dtgLblTxtTempOffset;
-                dtgLblTxtTempOffset.ObjectNameText = GetTempOffsetObject();
+                dtgLblTxtTempOffset.ObjectNameText = Board.TempOffset;
                 dtgLblTxtTempOffset.ObjectNameUnit = "Mapper_SV_Unit_0";
                 dtgLblTxtTempOffset.CycleTimeText = 5;
                 dtgLblTxtTempOffset.ShowIcon = true;
                 _objRegUnReg.Register(_objAppManager, ObjParentResource);
 
                 // The calibration is over: mode and status go back to 0 on the device.
-                _objDtgItems.PutItemValue(GetModeObject(), 0);
-                _objDtgItems.PutItemValue(GetStatusObject(), 0);
+                _objDtgItems.PutItemValue(Board.Mode, 0);
+                _objDtgItems.PutItemValue(Board.Status, 0);
                 if (InvokeRequired)
                 {
                     MethodInvoker methodInvokerDelegate = delegate()
                     {
-                        ExecuteWriteCalModeStatus(GetWriteModeSequence());
+                        ExecuteWriteCalModeStatus(Board.WriteCalModeStatus);
                     };
                     BeginInvoke(methodInvokerDelegate);
                 }
                 else
                 {
-                    ExecuteWriteCalModeStatus(GetWriteModeSequence());
+                    ExecuteWriteCalModeStatus(Board.WriteCalModeStatus);
                 }
             }
         }
@@ -157,79 +157,12 @@ namespace AWT210DTM
             }
         }
 
-        private string GetTempSlopeObject()
+        /// <summary>
+        /// The calibration items and sequences of the board the device reports.
+        /// </summary>
+        private CalBoardItems Board
         {
-            switch (_objAlwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "MVMeasurement_tempSlope_Tc";
-                case BoardTypes.TE:
-                    return "MVMeasurement_tempSlope_Te";
-                case BoardTypes.EC:
-                    return "MVMeasurement_tempSlope_Ec";
-                default:
-                    return "MVMeasurement_tempSlope_Ph";
-            }
-        }
-
-        private string GetTempOffsetObject()
-        {
-            switch (_objAlwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "MVMeasurement_tempOffset_Tc";
-                case BoardTypes.TE:
-                    return "MVMeasurement_tempOffset_Te";
-                case BoardTypes.EC:
-                    return "MVMeasurement_tempOffset_Ec";
-                default:
-                    return "MVMeasurement_tempOffset_Ph";
-            }
-        }
-
-        private string GetStatusObject()
-        {
-            switch (_objAlwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "MEASUREMENTTC_calibrationStatus";
-                case BoardTypes.TE:
-                    return "MeasurementTe_calibrationStatus";
-                case BoardTypes.EC:
-                    return "MeasurementEc_calibrationStatus";
-                default:
-                    return "MeasurementPh_calibrationStatus";
-            }
-        }
-
-        private string GetModeObject()
-        {
-            switch (_objAlwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "MEASUREMENTTC_calibrationMode";
-                case BoardTypes.TE:
-                    return "MeasurementTe_calibrationMode";
-                case BoardTypes.EC:
-                    return "MeasurementEc_calibrationMode";
-                default:
-                    return "MeasurementPh_calibrationMode";
-            }
-        }
-
-        private string GetWriteModeSequence()
-        {
-            switch (_objAlwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "WriteCalModeStatus_Tc";
-                case BoardTypes.TE:
-                    return "WriteCalModeStatus_Te";
-                case BoardTypes.EC:
-                    return "WriteCalModeStatus_Ec";
-                default:
-                    return "WriteCalModeStatus_Ph";
-            }
+            get { return CalBoardItems.Of(_objAlwaysView.GetBoardType); }
         }
 
         public ViewResult Destroy()

@@ -87,7 +87,7 @@ namespace AWT210DTM
         private void UploadFromDevice()
         {
             lblCalErrorMsg.Visible = false;
-            seqCurrSequence = sequenceManager.RegisterSequence(GetReadErrorSequence(), 0);
+            seqCurrSequence = sequenceManager.RegisterSequence(Board.ReadCalProgressAndError, 0);
             if (seqCurrSequence == null)
                 return;
             seqCurrSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrSequence_SequenceStateChanged);
@@ -145,36 +145,15 @@ namespace AWT210DTM
         /// </summary>
         private void continueSequence()
         {
-            uint uiCalErrorValue = Convert.ToUInt16(m_DTGItems.GetItemCurrentValue(GetErrorObject(), true),
+            uint uiCalErrorValue = Convert.ToUInt16(m_DTGItems.GetItemCurrentValue(Board.ErrorValue, true),
                 objAlwaysView.CurrentFrameCulture.NumberFormat);
 
-            string strMessage = objAlwaysView.LoadResString("ENM_CAL_FAILURE_INDICATION");
-            switch (uiCalErrorValue)
-            {
-                case 1:
-                    lblCalErrorMsg.Text = strMessage + "\n\n" + objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_UNSTABLE_INPUT");
-                    break;
-                case 6:
-                    lblCalErrorMsg.Text = strMessage + "\n\n" + objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_OFFSET_HIGH");
-                    break;
-                case 7:
-                    lblCalErrorMsg.Text = strMessage + "\n\n" + objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_OFFSET_LOW");
-                    break;
-                case 8:
-                    lblCalErrorMsg.Text = strMessage + "\n\n" + objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_SLOPE_HIGH");
-                    break;
-                case 9:
-                    lblCalErrorMsg.Text = strMessage + "\n\n" + objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_SLOPE_LOW");
-                    break;
-                default:
-                    lblCalErrorMsg.Text = objAlwaysView.LoadResString("ENM_CAL_RESULT_FAILURE");
-                    break;
-            }
+            lblCalErrorMsg.Text = CalHelper.FailureText(objAlwaysView, uiCalErrorValue);
             lblCalErrorMsg.Visible = true;
 
-            m_DTGItems.PutItemValue(GetModeObject(), 0);
-            m_DTGItems.PutItemValue(GetStatusObject(), 0);
-            ExecuteWriteCalModeStatus(GetWriteModeSequence());
+            m_DTGItems.PutItemValue(Board.Mode, 0);
+            m_DTGItems.PutItemValue(Board.Status, 0);
+            ExecuteWriteCalModeStatus(Board.WriteCalModeStatus);
         }
 
         private void ExecuteWriteCalModeStatus(string strSequenceName)
@@ -217,79 +196,12 @@ namespace AWT210DTM
             }
         }
 
-        private string GetErrorObject()
+        /// <summary>
+        /// The calibration items and sequences of the board the device reports.
+        /// </summary>
+        private CalBoardItems Board
         {
-            switch (objAlwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "MEASUREMENTTC_calibrationErrorValue";
-                case BoardTypes.TE:
-                    return "MeasurementTe_calibrationErrorValue";
-                case BoardTypes.EC:
-                    return "MeasurementEc_calibrationErrorValue";
-                default:
-                    return "MeasurementPh_calibrationErrorValue";
-            }
-        }
-
-        private string GetStatusObject()
-        {
-            switch (objAlwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "MEASUREMENTTC_calibrationStatus";
-                case BoardTypes.TE:
-                    return "MeasurementTe_calibrationStatus";
-                case BoardTypes.EC:
-                    return "MeasurementEc_calibrationStatus";
-                default:
-                    return "MeasurementPh_calibrationStatus";
-            }
-        }
-
-        private string GetModeObject()
-        {
-            switch (objAlwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "MEASUREMENTTC_calibrationMode";
-                case BoardTypes.TE:
-                    return "MeasurementTe_calibrationMode";
-                case BoardTypes.EC:
-                    return "MeasurementEc_calibrationMode";
-                default:
-                    return "MeasurementPh_calibrationMode";
-            }
-        }
-
-        private string GetReadErrorSequence()
-        {
-            switch (objAlwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "ReadCalProgressAndError_Tc";
-                case BoardTypes.TE:
-                    return "ReadCalProgressAndError_Te";
-                case BoardTypes.EC:
-                    return "ReadCalProgressAndError_Ec";
-                default:
-                    return "ReadCalProgressAndError_ph";
-            }
-        }
-
-        private string GetWriteModeSequence()
-        {
-            switch (objAlwaysView.GetBoardType)
-            {
-                case BoardTypes.TC:
-                    return "WriteCalModeStatus_Tc";
-                case BoardTypes.TE:
-                    return "WriteCalModeStatus_Te";
-                case BoardTypes.EC:
-                    return "WriteCalModeStatus_Ec";
-                default:
-                    return "WriteCalModeStatus_Ph";
-            }
+            get { return CalBoardItems.Of(objAlwaysView.GetBoardType); }
         }
 
         protected override void Dispose(bool disposing)

@@ -20,7 +20,6 @@ namespace AWT210DTM
         private const string STR_COMPONENT_NAME = "Calibration - TwoPt Man Cal - 5";
         private const int CAL_STATUS_MEASURE_BUFFER1 = 0x10;
         private const int CAL_STATUS_BUFFER1_DONE = 5;
-        private IAlwaysView _objAlwaysView;
         private IAppletItemManager _objAppManager;
         private CultureInfo _objCurrentCultureInfo = new CultureInfo(1033);
         private DTGSVItems _objDtgItems;
@@ -55,14 +54,13 @@ namespace AWT210DTM
         }
 
         /// <summary>
-        /// The loader sets no always view on this page, so the one passed here is kept (culture,
-        /// texts). Needs SetAppletItemManagRef first. Starts the first progress read.
+        /// The loader sets no always view on this page; the one passed here gives the culture and
+        /// the texts. Needs SetAppletItemManagRef first. Starts the first progress read.
         /// </summary>
         public void ApplyResources(IAlwaysView objAlwaysView)
         {
             if (objAlwaysView != null)
             {
-                _objAlwaysView = objAlwaysView;
                 _objCurrentCultureInfo = new CultureInfo(objAlwaysView.GetCountryCode);
                 grpTwoPtManualCal.Text = objAlwaysView.LoadResString(grpTwoPtManualCal.Text);
                 lblSettlingMsg.Text = objAlwaysView.LoadResString(lblSettlingMsg.Text);

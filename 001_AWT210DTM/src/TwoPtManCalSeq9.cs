@@ -137,34 +137,7 @@ namespace AWT210DTM
             _objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationErrorValue", true, DTGSVItemType.Parameter);
             uint u16CalErrVal = Convert.ToUInt16(_objDtgItems.GetItemCurrentValue("MeasurementPh_calibrationErrorValue", true), _objCurrentCultureInfo.NumberFormat);
             _objDtgItems.UnRegister(_objDtgItems.GetItemByName("MeasurementPh_calibrationErrorValue"));
-            string strTemp = _objAlwaysView.LoadResString("ENM_CAL_FAILURE_INDICATION");
-            string strReason;
-            switch (u16CalErrVal)
-            {
-                case 1:
-                    strReason = _objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_UNSTABLE_INPUT");
-                    lblCalErrorMsg.Text = strTemp + "\n\n" + strReason;
-                    break;
-                case 6:
-                    strReason = _objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_OFFSET_HIGH");
-                    lblCalErrorMsg.Text = strTemp + "\n\n" + strReason;
-                    break;
-                case 7:
-                    strReason = _objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_OFFSET_LOW");
-                    lblCalErrorMsg.Text = strTemp + "\n\n" + strReason;
-                    break;
-                case 8:
-                    strReason = _objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_SLOPE_HIGH");
-                    lblCalErrorMsg.Text = strTemp + "\n\n" + strReason;
-                    break;
-                case 9:
-                    strReason = _objAlwaysView.LoadResString("ENM_CAL_RES_FAIL_SLOPE_LOW");
-                    lblCalErrorMsg.Text = strTemp + "\n\n" + strReason;
-                    break;
-                default:
-                    lblCalErrorMsg.Text = _objAlwaysView.LoadResString("ENM_CAL_RESULT_FAILURE");
-                    break;
-            }
+            lblCalErrorMsg.Text = CalHelper.FailureText(_objAlwaysView, u16CalErrVal);
             Visible = true;
 
             _objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationMode", false, DTGSVItemType.Parameter);

@@ -150,10 +150,7 @@ namespace AWT210Frame
             };
             screen.Dock = DockStyle.Fill;
             window.Controls.Add(screen);
-            if (invokeId != null)
-            {
-                windows[invokeId] = window;
-            }
+            windows[invokeId] = window;
 
             window.FormClosing += (s, e) => OnWindowClosing(window, screen);
             window.FormClosed += (s, e) => OnWindowClosed(window, invokeId);
@@ -182,10 +179,7 @@ namespace AWT210Frame
         private void OnWindowClosed(Form window, string invokeId)
         {
             closedByDtm.Remove(window);
-            if (invokeId != null)
-            {
-                windows.Remove(invokeId);
-            }
+            windows.Remove(invokeId);
 
             if (!IsDisposed)
             {

@@ -58,12 +58,10 @@ namespace AWT210Frame
         /// <summary>The loop current before a fixed output value was set; null in normal operation.</summary>
         private object outputBeforeFixed;
 
-        private readonly SimulatedCalibration calibration;
-
         public SimulatedDevice(string dataFolder)
         {
             Password = "0000";
-            calibration = new SimulatedCalibration(this);
+            Calibration = new SimulatedCalibration(this);
             string file = Path.Combine(dataFolder ?? string.Empty, "Items.xml");
             if (File.Exists(file))
             {
@@ -96,10 +94,10 @@ namespace AWT210Frame
             {
                 lock (sync)
                 {
-                    Store(HardwareProtectionItem, value);
+                    Put(HardwareProtectionItem, value);
                     if (!value && values.ContainsKey(SoftwareProtectionItem))
                     {
-                        Store(SoftwareProtectionItem, false);
+                        Put(SoftwareProtectionItem, false);
                     }
                 }
             }
@@ -111,10 +109,7 @@ namespace AWT210Frame
 
         /// <summary>The simulated calibration: the sensor the buffer calibrations measure and how many
         /// status reads a measurement takes.</summary>
-        public SimulatedCalibration Calibration
-        {
-            get { return calibration; }
-        }
+        public SimulatedCalibration Calibration { get; }
 
         /// <summary>True between Connect() and Disconnect().</summary>
         public bool IsConnected { get; private set; }
@@ -135,8 +130,7 @@ namespace AWT210Frame
         {
             lock (sync)
             {
-                object value;
-                return item != null && values.TryGetValue(item, out value) ? CopyOf(value) : null;
+                return item == null ? null : CopyOf(Peek(item));
             }
         }
 
@@ -150,7 +144,7 @@ namespace AWT210Frame
 
             lock (sync)
             {
-                Store(item, value);
+                Put(item, value);
             }
         }
 
@@ -166,7 +160,7 @@ namespace AWT210Frame
                 int code = Execute(command, request);
                 if (code == CodeSuccess)
                 {
-                    calibration.Transacted(command, request, reply);
+                    Calibration.Transacted(command, request, reply);
                 }
 
                 FillReply(reply);
@@ -204,7 +198,7 @@ namespace AWT210Frame
 
             foreach (KeyValuePair<string, object> written in request)
             {
-                Store(written.Key, written.Value);
+                Put(written.Key, written.Value);
             }
 
             if (request.ContainsKey(FixedOutputItem))
@@ -221,24 +215,20 @@ namespace AWT210Frame
         /// </summary>
         private void ApplyFixedOutput()
         {
-            object fixedValue;
-            values.TryGetValue(FixedOutputItem, out fixedValue);
-            object number = Convert(fixedValue, "Float");
+            object number = Convert(Peek(FixedOutputItem), "Float");
             bool isFixed = number is double && (double)number != 0.0;
             if (isFixed)
             {
                 if (outputBeforeFixed == null)
                 {
-                    object actual;
-                    values.TryGetValue(ActualOutputItem, out actual);
-                    outputBeforeFixed = actual ?? 0.0;
+                    outputBeforeFixed = Peek(ActualOutputItem) ?? 0.0;
                 }
 
-                Store(ActualOutputItem, number);
+                Put(ActualOutputItem, number);
             }
             else if (outputBeforeFixed != null)
             {
-                Store(ActualOutputItem, outputBeforeFixed);
+                Put(ActualOutputItem, outputBeforeFixed);
                 outputBeforeFixed = null;
             }
         }
@@ -283,7 +273,7 @@ namespace AWT210Frame
 
             if (level != null)
             {
-                Store(AccessLevelItem, level);
+                Put(AccessLevelItem, level);
             }
 
             return CodeSuccess;
@@ -338,12 +328,6 @@ namespace AWT210Frame
             return startValues.TryGetValue(item, out value) ? CopyOf(value) : null;
         }
 
-        /// <summary>Stores an item value for the simulated calibration (converted to the item's type).</summary>
-        internal void Put(string item, object value)
-        {
-            Store(item, value);
-        }
-
         /// <summary>Hardware protection always counts; software protection does not block a write of itself.</summary>
         private bool IsWriteProtected(bool ignoreSoftwareProtection)
         {
@@ -352,17 +336,13 @@ namespace AWT210Frame
 
         private bool IsSet(string item)
         {
-            object value;
-            if (!values.TryGetValue(item, out value) || value == null)
-            {
-                return false;
-            }
-
-            object flag = Convert(value, "Boolean");
+            object flag = Convert(Peek(item), "Boolean");
             return flag is bool && (bool)flag;
         }
 
-        private void Store(string item, object value)
+        /// <summary>Stores an item value (a copy), converted to the item's type when Items.xml declares one;
+        /// also used by the simulated calibration.</summary>
+        internal void Put(string item, object value)
         {
             string type;
             types.TryGetValue(item, out type);

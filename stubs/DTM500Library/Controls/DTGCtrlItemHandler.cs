@@ -17,13 +17,6 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool RegisterStatus { get; set; }
 
-        /// <summary>Lets the controls bind the DTG combos and value labels of views that are
-        /// registered without a handler (see AutoBinding). Safe to call repeatedly.</summary>
-        internal static void AttachTo(IAppletItemManager mgr)
-        {
-            AutoBinding.Attach(mgr as AppletItemManager);
-        }
-
         public void Register(IAppletItemManager appletItemManager, IResource parentResource)
         {
             UnRegister();
@@ -33,7 +26,20 @@ namespace DRAVEVIO.DTM500.Library
                 System.Diagnostics.Trace.WriteLine(Name + ": no parent view to bind");
                 return;
             }
-            Walk(root, appletItemManager, parentResource);
+            foreach (Control child in ViewControls(root))
+            {
+                ILocalizable localizable = child as ILocalizable;
+                if (localizable != null)
+                {
+                    localizable.ApplyResources(parentResource);
+                }
+                IBoundControl control = child as IBoundControl;
+                if (control != null && control.HasObjectName)
+                {
+                    control.Register(appletItemManager, parentResource);
+                    _bound.Add(control);
+                }
+            }
             RegisterStatus = true;
         }
 
@@ -85,31 +91,23 @@ namespace DRAVEVIO.DTM500.Library
             return state;
         }
 
-        private void Walk(Control parent, IAppletItemManager mgr, IResource resource)
+        /// <summary>The controls of a view below <paramref name="parent"/>, nested pages included, in
+        /// tree order; handlers and the inner parts of a data-bound DTG control are left out.</summary>
+        internal static IEnumerable<Control> ViewControls(Control parent)
         {
             foreach (Control child in parent.Controls)
             {
-                if (child == this)
+                if (child is DTGCtrlItemHandler)
                 {
                     continue;
                 }
-                ILocalizable localizable = child as ILocalizable;
-                if (localizable != null)
+                yield return child;
+                if (!(child is IBoundControl))
                 {
-                    localizable.ApplyResources(resource);
-                }
-                IBoundControl control = child as IBoundControl;
-                if (control != null)
-                {
-                    if (control.HasObjectName)
+                    foreach (Control below in ViewControls(child))
                     {
-                        control.Register(mgr, resource);
-                        _bound.Add(control);
+                        yield return below;
                     }
-                }
-                else
-                {
-                    Walk(child, mgr, resource);
                 }
             }
         }

@@ -68,10 +68,7 @@ namespace DRAVEVIO.DTM500.Library
         private readonly Label _deviceCaption = new Label();
         private readonly Label _deviceValue = new Label();
         private IResource _resource;
-        private bool _showMenuAndIdent;
-        private bool _showMenuAndTool;
-        private bool _showOnlyMenuBar;
-        private bool _showOnlyToolBar;
+        private Parts _parts;
 
         public DTGHeaderBar()
         {
@@ -518,27 +515,42 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Menu bar and identification area, no tool bar.</summary>
         public bool ShowMenuAndIdent
         {
-            get { return _showMenuAndIdent; }
-            set { SetMode(ref _showMenuAndIdent, value); }
+            get { return _parts == Parts.MenuAndIdent; }
+            set { SetParts(Parts.MenuAndIdent, value); }
         }
 
         /// <summary>Menu bar and tool bar, no identification area.</summary>
         public bool ShowMenuAndTool
         {
-            get { return _showMenuAndTool; }
-            set { SetMode(ref _showMenuAndTool, value); }
+            get { return _parts == Parts.MenuAndTool; }
+            set { SetParts(Parts.MenuAndTool, value); }
         }
 
         public bool ShowOnlyMenuBar
         {
-            get { return _showOnlyMenuBar; }
-            set { SetMode(ref _showOnlyMenuBar, value); }
+            get { return _parts == Parts.OnlyMenuBar; }
+            set { SetParts(Parts.OnlyMenuBar, value); }
         }
 
         public bool ShowOnlyToolBar
         {
-            get { return _showOnlyToolBar; }
-            set { SetMode(ref _showOnlyToolBar, value); }
+            get { return _parts == Parts.OnlyToolBar; }
+            set { SetParts(Parts.OnlyToolBar, value); }
+        }
+
+        private bool MenuShown
+        {
+            get { return _parts != Parts.OnlyToolBar; }
+        }
+
+        private bool ToolBarShown
+        {
+            get { return _parts != Parts.MenuAndIdent && _parts != Parts.OnlyMenuBar; }
+        }
+
+        private bool IdentificationShown
+        {
+            get { return _parts == Parts.All || _parts == Parts.MenuAndIdent; }
         }
 
         public string ToolTipFromDevice
@@ -694,7 +706,7 @@ namespace DRAVEVIO.DTM500.Library
         void ILocalizable.ApplyResources(IResource resource)
         {
             _resource = resource;
-            foreach (KeyValuePair<object, string> entry in new List<KeyValuePair<object, string>>(_toolTipKeys))
+            foreach (KeyValuePair<object, string> entry in _toolTipKeys)
             {
                 ShowToolTip(entry.Key, entry.Value);
             }
@@ -703,11 +715,10 @@ namespace DRAVEVIO.DTM500.Library
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
-            int top = 0;
             int width = ClientSize.Width;
-            top = Place(_menu, !_showOnlyToolBar, top, width, MenuHeight);
-            top = Place(_tools, !_showMenuAndIdent && !_showOnlyMenuBar, top, width, ToolBarHeight);
-            Place(_identification, !_showMenuAndTool && !_showOnlyMenuBar && !_showOnlyToolBar, top, width, IdentificationHeight);
+            int top = Place(_menu, MenuShown, 0, width, MenuHeight);
+            top = Place(_tools, ToolBarShown, top, width, ToolBarHeight);
+            Place(_identification, IdentificationShown, top, width, IdentificationHeight);
         }
 
         private static int Place(Control part, bool shown, int top, int width, int height)
@@ -723,27 +734,10 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Setting a layout flag clears the others (so setting one false shows every part);
         /// the header's height follows the parts shown.</summary>
-        private void SetMode(ref bool flag, bool value)
+        private void SetParts(Parts parts, bool value)
         {
-            _showMenuAndIdent = false;
-            _showMenuAndTool = false;
-            _showOnlyMenuBar = false;
-            _showOnlyToolBar = false;
-            flag = value;
-            int height = 0;
-            if (!_showOnlyToolBar)
-            {
-                height += MenuHeight;
-            }
-            if (!_showMenuAndIdent && !_showOnlyMenuBar)
-            {
-                height += ToolBarHeight;
-            }
-            if (!_showMenuAndTool && !_showOnlyMenuBar && !_showOnlyToolBar)
-            {
-                height += IdentificationHeight;
-            }
-            Height = height;
+            _parts = value ? parts : Parts.All;
+            Height = (MenuShown ? MenuHeight : 0) + (ToolBarShown ? ToolBarHeight : 0) + (IdentificationShown ? IdentificationHeight : 0);
             PerformLayout();
         }
 
@@ -788,6 +782,16 @@ namespace DRAVEVIO.DTM500.Library
                 _labelTips.Dispose();
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>The parts shown, set by the ShowMenuAndIdent / ShowMenuAndTool / ShowOnlyMenuBar / ShowOnlyToolBar flags.</summary>
+        private enum Parts
+        {
+            All,
+            MenuAndIdent,
+            MenuAndTool,
+            OnlyMenuBar,
+            OnlyToolBar
         }
     }
 }

@@ -19,7 +19,7 @@ namespace DRAVEVIO.DTM500.Library
             ToolTipTextID = string.Empty;
             ObjectNameLabel = string.Empty;
             SetPrecision = -1;
-            DTGCtrlItemHandler.AttachTo(AppletItemManager.Current);
+            AutoBinding.Attach(AppletItemManager.Current);
         }
 
         /// <summary>Same as Text.</summary>

@@ -51,7 +51,7 @@ namespace DRAVEVIO.DTM500.Library
             UnitTextId = string.Empty;
             SetPrecision = -1;
             SetIcon = ParameterIcon.None;
-            DTGCtrlItemHandler.AttachTo(AppletItemManager.Current);
+            AutoBinding.Attach(AppletItemManager.Current);
         }
 
         #region texts

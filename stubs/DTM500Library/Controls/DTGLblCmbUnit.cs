@@ -52,7 +52,7 @@ namespace DRAVEVIO.DTM500.Library
             LabelTextId = string.Empty;
             UnitTextId = string.Empty;
             SetIcon = ComboParameterIcon.None;
-            DTGCtrlItemHandler.AttachTo(AppletItemManager.Current);
+            AutoBinding.Attach(AppletItemManager.Current);
         }
 
         #region texts
@@ -81,15 +81,11 @@ namespace DRAVEVIO.DTM500.Library
         {
             get
             {
-                object selected = _combo == null ? null : _combo.SelectedItem;
+                object selected = _combo.SelectedItem;
                 return selected == null ? string.Empty : selected.ToString();
             }
             set
             {
-                if (_combo == null)
-                {
-                    return;
-                }
                 for (int i = 0; i < _combo.Items.Count; i++)
                 {
                     if (string.Equals(_combo.Items[i].ToString(), value, StringComparison.CurrentCulture))

@@ -66,7 +66,7 @@ namespace DRAVEVIO.DTM500.Library
             Y_MinValue = double.MinValue;
             Y_MaxValue = double.MaxValue;
             BuildRows();
-            DTGCtrlItemHandler.AttachTo(AppletItemManager.Current);
+            AutoBinding.Attach(AppletItemManager.Current);
         }
 
         /// <summary>The Read button was clicked: the screen starts its read sequence.</summary>
@@ -223,10 +223,7 @@ namespace DRAVEVIO.DTM500.Library
             double[] xs = curve[(int)enumRowValue.X];
             double[] ys = curve[(int)enumRowValue.Y];
             ShowPoints(xs, ys, Math.Min(xs.Length, ys.Length));
-            if (_binder.IsBound)
-            {
-                CellChanged(this, EventArgs.Empty);
-            }
+            CellChanged(this, EventArgs.Empty);
         }
 
         protected override void OnLayout(LayoutEventArgs e)
@@ -454,13 +451,11 @@ namespace DRAVEVIO.DTM500.Library
 
         private void ApplyLook()
         {
-            foreach (TextBox box in _xBoxes)
+            Color color = _binder.Invalid ? InvalidColor : SystemColors.Window;
+            for (int i = 0; i < _xBoxes.Count; i++)
             {
-                box.BackColor = _binder.Invalid ? InvalidColor : SystemColors.Window;
-            }
-            foreach (TextBox box in _yBoxes)
-            {
-                box.BackColor = _binder.Invalid ? InvalidColor : SystemColors.Window;
+                _xBoxes[i].BackColor = color;
+                _yBoxes[i].BackColor = color;
             }
         }
 

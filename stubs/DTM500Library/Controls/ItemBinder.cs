@@ -69,14 +69,9 @@ namespace DRAVEVIO.DTM500.Library
                     return DataState.DATASTATUS_INVALIDDATAMODIFIED;
                 }
                 AppletItemManager store = Store;
-                foreach (string name in _names)
-                {
-                    if (store != null && store.IsEditPending(name))
-                    {
-                        return DataState.DATASTATUS_VALIDDATAMODIFIED;
-                    }
-                }
-                return DataState.DATASTATUS_NORMAL;
+                return store != null && _names.Exists(store.IsEditPending)
+                    ? DataState.DATASTATUS_VALIDDATAMODIFIED
+                    : DataState.DATASTATUS_NORMAL;
             }
         }
 
@@ -137,7 +132,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return;
             }
-            DTGCtrlItemHandler.AttachTo(mgr);
+            AutoBinding.Attach(mgr);
             _mgr = mgr;
             if (mgr.fncRegisterView(this) != GeneralCodes.OK)
             {
@@ -364,10 +359,9 @@ namespace DRAVEVIO.DTM500.Library
         {
             DisposeItems();
             _items = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            AppletItemManager store = clsAppletItemManager as AppletItemManager;
             foreach (string name in _names)
             {
-                ItemDefinition definition = store == null ? null : store.GetDefinition(name);
+                ItemDefinition definition = Definition(name);
                 // An unknown item is registered with the ByteArray hint, for which the store sets no
                 // default: the item keeps whatever value its owner puts, or null.
                 DataTypeId type = definition != null ? definition.DataType : DataTypeId.ByteArray;
@@ -444,9 +438,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return ItemValues.ToText(value);
             }
-            bool isFloat = value is double || value is float || value is decimal
-                || (definition != null && definition.DataType == DataTypeId.Float && IsIntegral(value));
-            if (isFloat)
+            if (IsFloating(value) || (definition != null && definition.DataType == DataTypeId.Float && IsIntegral(value)))
             {
                 double number = Convert.ToDouble(value, CultureInfo.InvariantCulture);
                 return precision >= 0
@@ -561,9 +553,14 @@ namespace DRAVEVIO.DTM500.Library
                 || value is ulong || value is uint || value is ushort;
         }
 
+        private static bool IsFloating(object value)
+        {
+            return value is double || value is float || value is decimal;
+        }
+
         private static DataTypeId Infer(object current)
         {
-            if (current is double || current is float || current is decimal)
+            if (IsFloating(current))
             {
                 return DataTypeId.Float;
             }
@@ -615,8 +612,11 @@ namespace DRAVEVIO.DTM500.Library
         private static readonly ConditionalWeakTable<IView, List<KeyValuePair<IBoundControl, int>>> BoundByView =
             new ConditionalWeakTable<IView, List<KeyValuePair<IBoundControl, int>>>();
 
-        internal static void Attach(AppletItemManager store)
+        /// <summary>Lets the controls bind the DTG combos and value labels of the views registered
+        /// with <paramref name="mgr"/> without a handler. Safe to call repeatedly.</summary>
+        internal static void Attach(IAppletItemManager mgr)
         {
+            AppletItemManager store = mgr as AppletItemManager;
             object marker;
             if (store == null || Attached.TryGetValue(store, out marker))
             {
@@ -635,7 +635,14 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             }
             List<IBoundControl> bound = new List<IBoundControl>();
-            Collect(root, bound);
+            foreach (Control child in DTGCtrlItemHandler.ViewControls(root))
+            {
+                IBoundControl control = child as IBoundControl;
+                if ((child is DTGLblCmbUnit || child is DTGLabel) && control.HasObjectName && !control.Binder.IsBound)
+                {
+                    bound.Add(control);
+                }
+            }
             if (bound.Count == 0)
             {
                 return;
@@ -664,26 +671,6 @@ namespace DRAVEVIO.DTM500.Library
                 if (registration.Key.Binder.Generation == registration.Value)
                 {
                     registration.Key.UnRegister();
-                }
-            }
-        }
-
-        private static void Collect(Control parent, List<IBoundControl> bound)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                if (child is DTGCtrlItemHandler)
-                {
-                    continue;
-                }
-                IBoundControl control = child as IBoundControl;
-                if ((child is DTGLblCmbUnit || child is DTGLabel) && control.HasObjectName && !control.Binder.IsBound)
-                {
-                    bound.Add(control);
-                }
-                else if (control == null)
-                {
-                    Collect(child, bound);
                 }
             }
         }

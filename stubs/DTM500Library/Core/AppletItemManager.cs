@@ -6,7 +6,7 @@ using System.Globalization;
 namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
-    /// The one item store of a DTM: item name -> handle, value, previous value and "edited" flag.
+    /// The one item store of a DTM: item name -> handle, value, previous value and device value.
     /// Items of Items.xml exist from the start; other names (private items) are created on first
     /// use. Registered views are notified of value changes. A control's edit (EditValue) is in the
     /// value at once and stays pending until CommitEdit; DiscardEdit restores the value from before
@@ -15,17 +15,21 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     public class AppletItemManager : IAppletItemManager
     {
+        /// <summary>Private item holding the ConnectState of the DTM.</summary>
+        internal const string ConnectItem = "&&private&&Connect";
+
         private const string ComponentName = "AppletItemManager";
-        private const string ConnectItem = "&&private&&Connect";
 
         private readonly Dictionary<string, ItemSlot> _itemsByName = new Dictionary<string, ItemSlot>(StringComparer.Ordinal);
         private readonly Dictionary<int, ItemSlot> _itemsByHandle = new Dictionary<int, ItemSlot>();
         private readonly Dictionary<int, IView> _views = new Dictionary<int, IView>();
         private readonly Dictionary<string, ItemDefinition> _definitions;
-        private readonly List<DTGRecord> _records = new List<DTGRecord>();
-        private readonly Dictionary<string, DTGRecord> _recordsByName = new Dictionary<string, DTGRecord>(StringComparer.Ordinal);
-        private readonly SequenceTable _sequences;
-        private readonly List<DTGMenu> _menus = new List<DTGMenu>();
+
+        /// <summary>Names of the items registered cyclically (with a count of registrations).</summary>
+        private readonly Dictionary<string, int> _cyclic = new Dictionary<string, int>();
+
+        /// <summary>True while a cycle runs (a dialog shown meanwhile must not start another one).</summary>
+        private bool _readingCyclic;
         private int _nextItemHandle = 1;
         private int _nextViewHandle = 1;
 
@@ -42,13 +46,14 @@ namespace DRAVEVIO.DTM500.Library
                 slot.Value = ItemValues.Copy(definition.StartValue);
                 slot.DeviceValue = ItemValues.Copy(definition.StartValue);
             }
+            Dictionary<string, DTGRecord> recordsByName = new Dictionary<string, DTGRecord>(StringComparer.Ordinal);
             foreach (RecordDefinition definition in DataFiles.LoadRecords(DataFolder).Values)
             {
                 DTGRecord record = new DTGRecord(this, definition);
-                _records.Add(record);
-                _recordsByName[definition.Name] = record;
+                Records.Add(record);
+                recordsByName[definition.Name] = record;
             }
-            _sequences = new SequenceTable(DataFiles.LoadSequences(DataFolder), _recordsByName);
+            Sequences = new SequenceTable(DataFiles.LoadSequences(DataFolder), recordsByName);
             Current = this;
         }
 
@@ -62,20 +67,11 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The generic DTM this store belongs to (null when used on its own).</summary>
         internal GenericDtm Owner { get; set; }
 
-        internal List<DTGRecord> Records
-        {
-            get { return _records; }
-        }
+        internal List<DTGRecord> Records { get; } = new List<DTGRecord>();
 
-        internal SequenceTable Sequences
-        {
-            get { return _sequences; }
-        }
+        internal SequenceTable Sequences { get; }
 
-        internal List<DTGMenu> Menus
-        {
-            get { return _menus; }
-        }
+        internal List<DTGMenu> Menus { get; } = new List<DTGMenu>();
 
         /// <summary>The sequence objects the views registered (DTGSequenceManager.RegisterSequence).</summary>
         internal List<DTGSequence> RegisteredSequences { get; } = new List<DTGSequence>();
@@ -120,7 +116,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public ISequence GetISequenceInstance
         {
-            get { return _sequences; }
+            get { return Sequences; }
         }
 
         public GeneralCodes GetItemHandle(string name, out int handle)
@@ -136,8 +132,8 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes fncGetAsString(int handle, ref string value, bool shadow = false)
         {
-            ItemSlot slot;
-            if (!_itemsByHandle.TryGetValue(handle, out slot))
+            ItemSlot slot = Find(handle);
+            if (slot == null)
             {
                 return GeneralCodes.Failed;
             }
@@ -147,8 +143,8 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes fncGetUIntValue(int handle, ref double value)
         {
-            ItemSlot slot;
-            if (!_itemsByHandle.TryGetValue(handle, out slot))
+            ItemSlot slot = Find(handle);
+            if (slot == null)
             {
                 return GeneralCodes.Failed;
             }
@@ -278,8 +274,8 @@ namespace DRAVEVIO.DTM500.Library
 
         internal void UnregisterItem(int itemHandle, int viewHandle)
         {
-            ItemSlot slot;
-            if (_itemsByHandle.TryGetValue(itemHandle, out slot))
+            ItemSlot slot = Find(itemHandle);
+            if (slot != null)
             {
                 slot.Views.Remove(viewHandle);
             }
@@ -292,52 +288,37 @@ namespace DRAVEVIO.DTM500.Library
 
         internal object GetValue(string name)
         {
-            ItemSlot slot;
-            return name != null && _itemsByName.TryGetValue(name, out slot) ? ItemValues.Copy(slot.Value) : null;
+            ItemSlot slot = Find(name);
+            return slot == null ? null : ItemValues.Copy(slot.Value);
         }
 
         /// <summary>The value last read from or written to the device (the shadow value).</summary>
         internal object GetDeviceValue(string name)
         {
-            ItemSlot slot;
-            return name != null && _itemsByName.TryGetValue(name, out slot) ? ItemValues.Copy(slot.DeviceValue) : null;
+            ItemSlot slot = Find(name);
+            return slot == null ? null : ItemValues.Copy(slot.DeviceValue);
         }
 
         internal object GetOldValue(string name)
         {
-            ItemSlot slot;
-            return name != null && _itemsByName.TryGetValue(name, out slot) ? ItemValues.Copy(slot.OldValue) : null;
-        }
-
-        /// <summary>True when the item was edited (put) since its last transfer to or from the device.</summary>
-        internal bool IsDirty(string name)
-        {
-            ItemSlot slot;
-            return name != null && _itemsByName.TryGetValue(name, out slot) && slot.Dirty;
+            ItemSlot slot = Find(name);
+            return slot == null ? null : ItemValues.Copy(slot.OldValue);
         }
 
         /// <summary>A put by a view: converted to the item's type, checked against limits and
-        /// enumeration; on a change the item is marked edited and the views get DataPut.</summary>
+        /// enumeration; on a change the views get DataPut.</summary>
         internal GeneralCodes PutValue(string name, object value)
         {
-            if (string.IsNullOrEmpty(name))
-            {
-                return GeneralCodes.Failed;
-            }
-            return Put(GetOrCreate(name, null), value, false);
+            return Put(name, value, false);
         }
 
         internal GeneralCodes PutValue(int handle, object value)
         {
-            ItemSlot slot;
-            if (!_itemsByHandle.TryGetValue(handle, out slot))
-            {
-                return GeneralCodes.Failed;
-            }
-            return Put(slot, value, false);
+            ItemSlot slot = Find(handle);
+            return slot == null ? GeneralCodes.Failed : Put(slot, value, false);
         }
 
-        /// <summary>A value from the device or the frame: no checks, clears the edited flag and
+        /// <summary>A value from the device or the frame: no checks, ends a pending edit and
         /// always notifies the views (state info 0).</summary>
         internal void SetValue(string name, object value)
         {
@@ -356,18 +337,16 @@ namespace DRAVEVIO.DTM500.Library
             slot.OldValue = slot.Value;
             slot.Value = ItemValues.Copy(stored);
             slot.DeviceValue = ItemValues.Copy(stored);
-            slot.Dirty = false;
             slot.EditPending = false;
             Notify(slot, 0);
         }
 
         /// <summary>After a write the device accepted: the value is the device's value now.</summary>
-        internal void ClearDirty(string name)
+        internal void WriteAccepted(string name)
         {
-            ItemSlot slot;
-            if (name != null && _itemsByName.TryGetValue(name, out slot))
+            ItemSlot slot = Find(name);
+            if (slot != null)
             {
-                slot.Dirty = false;
                 slot.EditPending = false;
                 slot.DeviceValue = ItemValues.Copy(slot.Value);
             }
@@ -377,33 +356,28 @@ namespace DRAVEVIO.DTM500.Library
         /// CommitEdit or DiscardEdit.</summary>
         internal GeneralCodes EditValue(string name, object value)
         {
-            if (string.IsNullOrEmpty(name))
-            {
-                return GeneralCodes.Failed;
-            }
-            return Put(GetOrCreate(name, null), value, true);
+            return Put(name, value, true);
         }
 
         /// <summary>The pending edit of the item becomes a normal (committed) change.</summary>
         internal void CommitEdit(string name)
         {
-            ItemSlot slot;
-            if (name != null && _itemsByName.TryGetValue(name, out slot))
+            ItemSlot slot = Find(name);
+            if (slot != null)
             {
                 slot.EditPending = false;
             }
         }
 
-        /// <summary>Drops the pending edit: the value and edited flag from before it come back.</summary>
+        /// <summary>Drops the pending edit: the value from before it comes back.</summary>
         internal void DiscardEdit(string name)
         {
-            ItemSlot slot;
-            if (name == null || !_itemsByName.TryGetValue(name, out slot) || !slot.EditPending)
+            ItemSlot slot = Find(name);
+            if (slot == null || !slot.EditPending)
             {
                 return;
             }
             slot.EditPending = false;
-            slot.Dirty = slot.DirtyBeforeEdit;
             if (!ItemValues.AreEqual(slot.Value, slot.ValueBeforeEdit))
             {
                 slot.OldValue = slot.Value;
@@ -414,27 +388,21 @@ namespace DRAVEVIO.DTM500.Library
 
         internal bool IsEditPending(string name)
         {
-            ItemSlot slot;
-            return name != null && _itemsByName.TryGetValue(name, out slot) && slot.EditPending;
+            ItemSlot slot = Find(name);
+            return slot != null && slot.EditPending;
         }
 
         /// <summary>The value from before the pending edit.</summary>
         internal object GetValueBeforeEdit(string name)
         {
-            ItemSlot slot;
-            return name != null && _itemsByName.TryGetValue(name, out slot) ? ItemValues.Copy(slot.ValueBeforeEdit) : null;
+            ItemSlot slot = Find(name);
+            return slot == null ? null : ItemValues.Copy(slot.ValueBeforeEdit);
         }
 
         internal bool IsSequenceName(string name)
         {
-            return name != null && _sequences.Contains(name);
+            return name != null && Sequences.Contains(name);
         }
-
-        /// <summary>Names of the items registered cyclically (with a count of registrations).</summary>
-        private readonly Dictionary<string, int> _cyclic = new Dictionary<string, int>();
-
-        /// <summary>True while a cycle runs (a dialog shown meanwhile must not start another one).</summary>
-        private bool _readingCyclic;
 
         internal void AddCyclic(string name)
         {
@@ -516,6 +484,15 @@ namespace DRAVEVIO.DTM500.Library
 
         #region private
 
+        private GeneralCodes Put(string name, object value, bool edit)
+        {
+            if (string.IsNullOrEmpty(name))
+            {
+                return GeneralCodes.Failed;
+            }
+            return Put(GetOrCreate(name, null), value, edit);
+        }
+
         private GeneralCodes Put(ItemSlot slot, object value, bool edit)
         {
             object stored = value;
@@ -536,11 +513,9 @@ namespace DRAVEVIO.DTM500.Library
             {
                 slot.EditPending = true;
                 slot.ValueBeforeEdit = slot.Value;
-                slot.DirtyBeforeEdit = slot.Dirty;
             }
             slot.OldValue = slot.Value;
             slot.Value = ItemValues.Copy(stored);
-            slot.Dirty = true;
             Notify(slot, StateInfo.DataPut);
             return GeneralCodes.OK;
         }
@@ -598,10 +573,22 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        private ItemSlot GetOrCreate(string name, DataTypeId? hint)
+        private ItemSlot Find(string name)
         {
             ItemSlot slot;
-            if (_itemsByName.TryGetValue(name, out slot))
+            return name != null && _itemsByName.TryGetValue(name, out slot) ? slot : null;
+        }
+
+        private ItemSlot Find(int handle)
+        {
+            ItemSlot slot;
+            return _itemsByHandle.TryGetValue(handle, out slot) ? slot : null;
+        }
+
+        private ItemSlot GetOrCreate(string name, DataTypeId? hint)
+        {
+            ItemSlot slot = Find(name);
+            if (slot != null)
             {
                 return slot;
             }
@@ -653,10 +640,8 @@ namespace DRAVEVIO.DTM500.Library
             public object Value;
             public object OldValue;
             public object DeviceValue;
-            public bool Dirty;
             public bool EditPending;
             public object ValueBeforeEdit;
-            public bool DirtyBeforeEdit;
             public readonly HashSet<int> Views = new HashSet<int>();
         }
 

@@ -171,27 +171,18 @@ namespace DRAVEVIO.DTM500.Library
 
         public void CloseActivex(string invokeId)
         {
-            GenericDtm dtm = Owner;
-            if (dtm != null)
-            {
-                dtm.CloseActivex(invokeId);
-            }
+            Owner?.CloseActivex(invokeId);
         }
 
         /// <summary>Connects the DTM (the argument is not used).</summary>
         public void Connect(string s)
         {
-            GenericDtm dtm = Owner;
-            if (dtm != null)
-            {
-                dtm.Connect();
-            }
+            Owner?.Connect();
         }
 
         public GeneralCodes LoadFromDevice(string s)
         {
-            GenericDtm dtm = Owner;
-            return dtm == null ? GeneralCodes.Failed : dtm.LoadFromDevice();
+            return Owner?.LoadFromDevice() ?? GeneralCodes.Failed;
         }
 
         /// <summary>There is no database; only logged.</summary>
@@ -222,13 +213,12 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Help file name relative to Dlg.GetInstallationRoot ("" when the DTM names none).</summary>
         public string FetchHelpFileName()
         {
-            GenericDtm dtm = Owner;
-            return dtm == null ? string.Empty : dtm.HelpFileName;
+            return Owner?.HelpFileName ?? string.Empty;
         }
 
         private GenericDtm Owner
         {
-            get { return _store == null ? null : _store.Owner; }
+            get { return _store?.Owner; }
         }
     }
 }

@@ -69,12 +69,7 @@ namespace DRAVEVIO.DTM500.Library
 
         internal static List<string> SplitNames(string text)
         {
-            List<string> names = new List<string>();
-            foreach (string part in text.Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                names.Add(part);
-            }
-            return names;
+            return new List<string>(text.Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
         }
 
         internal static Dictionary<string, ItemDefinition> LoadItems(string folder)

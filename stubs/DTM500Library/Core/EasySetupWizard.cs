@@ -191,15 +191,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private Control CreatePage(int index)
         {
-            string className = null;
-            foreach (KeyValuePair<int, string> entry in _pageClasses)
-            {
-                if (entry.Key == index)
-                {
-                    className = entry.Value;
-                    break;
-                }
-            }
+            string className = _pageClasses.Find(entry => entry.Key == index).Value;
             if (className == null)
             {
                 DebugTrace.LogError(ComponentName, Severity.Warning, "No page with index " + index);
@@ -230,11 +222,7 @@ namespace DRAVEVIO.DTM500.Library
             if (!initialised)
             {
                 DebugTrace.LogError(ComponentName, Severity.Error, "Page " + className + " could not be opened");
-                IDisposable disposable = instance as IDisposable;
-                if (disposable != null)
-                {
-                    disposable.Dispose();
-                }
+                (instance as IDisposable)?.Dispose();
                 return null;
             }
             return page;

@@ -18,11 +18,9 @@ namespace DRAVEVIO.DTM500.Library
     public class GenericDtm : IDtm, IFDTManagerCallback
     {
         private const string ComponentName = "GenericDtm";
-        private const string ConnectItem = "&&private&&Connect";
         private const string UserLevelItem = "&&private&&UserLevel";
 
         private readonly AppletItemManager _store;
-        private readonly IDeviceChannel _device;
         private readonly Dictionary<string, string> _functionClasses = new Dictionary<string, string>(StringComparer.Ordinal);
         private readonly Dictionary<string, XmlNode> _wizards = new Dictionary<string, XmlNode>(StringComparer.Ordinal);
         private readonly Dictionary<string, IDtmActiveXControl> _openFunctions = new Dictionary<string, IDtmActiveXControl>();
@@ -32,13 +30,12 @@ namespace DRAVEVIO.DTM500.Library
         public GenericDtm(string dataFolder, IDeviceChannel device)
         {
             DataFolder = Path.GetFullPath(string.IsNullOrEmpty(dataFolder) ? "." : dataFolder);
-            _device = device;
             HelpFileName = string.Empty;
             string startAlwaysView = ReadDescription();
 
             _store = new AppletItemManager(DataFolder, device);
             _store.Owner = this;
-            _store.SetValue(ConnectItem, (int)ConnectState.Disconnected);
+            _store.SetValue(AppletItemManager.ConnectItem, (int)ConnectState.Disconnected);
             _store.SetValue(UserLevelItem, (int)_userLevel);
             _store.SetValue("&&private_Fdt&&Locked", false);
             _store.SetValue("&&private&&CountryCode", 1033);
@@ -67,15 +64,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The menus the DTM added through DTGMenuManager.AddMenu, in order, each once.</summary>
         public IEnumerable<string> Functions
         {
-            get
-            {
-                List<string> ids = new List<string>();
-                foreach (DTGMenu menu in _store.Menus)
-                {
-                    ids.Add(menu.Identifier);
-                }
-                return ids;
-            }
+            get { return _store.Menus.ConvertAll(menu => menu.Identifier); }
         }
 
         /// <summary>The frame's user level, kept in &&private&&UserLevel (default Operator).</summary>
@@ -112,19 +101,17 @@ namespace DRAVEVIO.DTM500.Library
         /// "Connect" when Sequences.xml defines one.</summary>
         public bool Connect()
         {
-            if (_device == null || !_device.Connect())
+            IDeviceChannel device = _store.Device;
+            if (device == null || !device.Connect())
             {
                 DebugTrace.LogError(ComponentName, Severity.Warning, "Device connection failed");
                 return false;
             }
-            _store.SetValue(ConnectItem, (int)ConnectState.Connected);
-            if (_store.IsSequenceName("Connect"))
+            _store.SetValue(AppletItemManager.ConnectItem, (int)ConnectState.Connected);
+            GeneralCodes result = RunIfDefined("Connect");
+            if (result != GeneralCodes.OK)
             {
-                GeneralCodes result = _store.RunSequence("Connect");
-                if (result != GeneralCodes.OK)
-                {
-                    DebugTrace.LogError(ComponentName, Severity.Warning, "Sequence Connect: " + result);
-                }
+                DebugTrace.LogError(ComponentName, Severity.Warning, "Sequence Connect: " + result);
             }
             return true;
         }
@@ -138,11 +125,8 @@ namespace DRAVEVIO.DTM500.Library
 
         public void Disconnect()
         {
-            if (_device != null)
-            {
-                _device.Disconnect();
-            }
-            _store.SetValue(ConnectItem, (int)ConnectState.Disconnected);
+            _store.Device?.Disconnect();
+            _store.SetValue(AppletItemManager.ConnectItem, (int)ConnectState.Disconnected);
         }
 
         /// <summary>Creates the class that DtmDescription.xml maps to <paramref name="menuId"/> and
@@ -163,11 +147,7 @@ namespace DRAVEVIO.DTM500.Library
             if (control == null || activeX == null)
             {
                 DebugTrace.LogError(ComponentName, Severity.Error, className + " is not a control with IDtmActiveXControl");
-                IDisposable disposable = instance as IDisposable;
-                if (disposable != null)
-                {
-                    disposable.Dispose();
-                }
+                (instance as IDisposable)?.Dispose();
                 return null;
             }
             _openFunctions[invokeId] = activeX;
@@ -249,11 +229,13 @@ namespace DRAVEVIO.DTM500.Library
         /// Sequences.xml defines one, OK otherwise.</summary>
         internal GeneralCodes LoadFromDevice()
         {
-            if (!_store.IsConnected)
-            {
-                return GeneralCodes.Failed;
-            }
-            return _store.IsSequenceName("LoadFromDevice") ? _store.RunSequence("LoadFromDevice") : GeneralCodes.OK;
+            return _store.IsConnected ? RunIfDefined("LoadFromDevice") : GeneralCodes.Failed;
+        }
+
+        /// <summary>Runs the sequence when Sequences.xml defines it; OK when it does not.</summary>
+        private GeneralCodes RunIfDefined(string sequenceName)
+        {
+            return _store.IsSequenceName(sequenceName) ? _store.RunSequence(sequenceName) : GeneralCodes.OK;
         }
 
         /// <summary>Reads DtmDescription.xml; returns the start-always view's type name.</summary>

@@ -37,17 +37,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The menu added under <paramref name="id"/>, null if none.</summary>
         public DTGMenu GetMenu(string id)
         {
-            if (_store != null)
-            {
-                foreach (DTGMenu menu in _store.Menus)
-                {
-                    if (menu.Identifier == id)
-                    {
-                        return menu;
-                    }
-                }
-            }
-            return null;
+            return _store == null ? null : _store.Menus.Find(menu => menu.Identifier == id);
         }
 
         /// <summary>Records the connection state that decides which menus are enabled.</summary>

@@ -72,52 +72,16 @@ namespace DRAVEVIO.DTM500.Library
             while (true)
             {
                 _action = null;
-                if (!_store.IsConnected)
+                bool connected = _store.IsConnected;
+                int code = 0;
+                if (!connected)
                 {
                     _state = RecordState.HartSend;
                     _response = new[] { _command, 0, 0 };
-                    Raise();
-                    RecordState offline = _action ?? RecordState.Done;
-                    if (offline == RecordState.HartSend)
-                    {
-                        continue;
-                    }
-                    return offline != RecordState.HartFailure;
                 }
-
-                Dictionary<string, object> request = new Dictionary<string, object>();
-                foreach (string name in WriteItems)
+                else if (!Transfer(out code))
                 {
-                    request[name] = _store.GetValue(name);
-                }
-                Dictionary<string, object> reply = new Dictionary<string, object>();
-                foreach (string name in ReadItems)
-                {
-                    reply[name] = null;
-                }
-                int[] codes;
-                try
-                {
-                    codes = _store.Device.Transact(_command, request, reply) ?? new int[0];
-                }
-                catch (Exception ex)
-                {
-                    DebugTrace.LogError(ComponentName, Severity.Error, Identifier + ": device transaction failed: " + ex.Message);
                     return false;
-                }
-                int code = codes.Length > 0 ? codes[0] : 0;
-                int status = codes.Length > 1 ? codes[1] : 0;
-                _response = new[] { _command, code, status };
-                _state = code == 7 ? RecordState.HartWriteProtect : RecordState.HartSuccess;
-                if (code == 0)
-                {
-                    foreach (KeyValuePair<string, object> entry in reply)
-                    {
-                        if (entry.Value != null)
-                        {
-                            _store.SetValue(entry.Key, entry.Value);
-                        }
-                    }
                 }
                 Raise();
                 RecordState action = _action ?? (code == 0 ? RecordState.Done : RecordState.HartFailure);
@@ -129,12 +93,57 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     return false;
                 }
-                foreach (string name in WriteItems)
+                if (connected)
                 {
-                    _store.ClearDirty(name);
+                    foreach (string name in WriteItems)
+                    {
+                        _store.WriteAccepted(name);
+                    }
                 }
                 return true;
             }
+        }
+
+        /// <summary>One transaction with the device: the written items' current values go out, a reply
+        /// with code 0 lands in the read items. False when the device channel throws.</summary>
+        private bool Transfer(out int code)
+        {
+            code = 0;
+            Dictionary<string, object> request = new Dictionary<string, object>();
+            foreach (string name in WriteItems)
+            {
+                request[name] = _store.GetValue(name);
+            }
+            Dictionary<string, object> reply = new Dictionary<string, object>();
+            foreach (string name in ReadItems)
+            {
+                reply[name] = null;
+            }
+            int[] codes;
+            try
+            {
+                codes = _store.Device.Transact(_command, request, reply) ?? new int[0];
+            }
+            catch (Exception ex)
+            {
+                DebugTrace.LogError(ComponentName, Severity.Error, Identifier + ": device transaction failed: " + ex.Message);
+                return false;
+            }
+            code = codes.Length > 0 ? codes[0] : 0;
+            int status = codes.Length > 1 ? codes[1] : 0;
+            _response = new[] { _command, code, status };
+            _state = code == 7 ? RecordState.HartWriteProtect : RecordState.HartSuccess;
+            if (code == 0)
+            {
+                foreach (KeyValuePair<string, object> entry in reply)
+                {
+                    if (entry.Value != null)
+                    {
+                        _store.SetValue(entry.Key, entry.Value);
+                    }
+                }
+            }
+            return true;
         }
 
         private void Raise()

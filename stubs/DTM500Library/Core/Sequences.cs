@@ -226,8 +226,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             writeRecords = new List<DTGRecord>();
             readRecords = new List<DTGRecord>();
-            List<KeyValuePair<string, SequenceType>> entries;
-            if (name == null || !_sequences.TryGetValue(name, out entries))
+            List<KeyValuePair<string, SequenceType>> entries = Entries(name);
+            if (entries == null)
             {
                 return false;
             }
@@ -249,23 +249,20 @@ namespace DRAVEVIO.DTM500.Library
 
         public RecSeqStatus GetAllRecordsOfSequence(string name, out List<string> records)
         {
-            records = new List<string>();
-            List<KeyValuePair<string, SequenceType>> entries;
-            if (name == null || !_sequences.TryGetValue(name, out entries))
+            List<KeyValuePair<string, SequenceType>> entries = Entries(name);
+            if (entries == null)
             {
+                records = new List<string>();
                 return RecSeqStatus.Failed;
             }
-            foreach (KeyValuePair<string, SequenceType> entry in entries)
-            {
-                records.Add(entry.Key);
-            }
+            records = entries.ConvertAll(entry => entry.Key);
             return RecSeqStatus.Success;
         }
 
         public RecSeqStatus RemoveRecordsOfSequence(string name, List<string> records)
         {
-            List<KeyValuePair<string, SequenceType>> entries;
-            if (name == null || !_sequences.TryGetValue(name, out entries))
+            List<KeyValuePair<string, SequenceType>> entries = Entries(name);
+            if (entries == null)
             {
                 return RecSeqStatus.Failed;
             }
@@ -285,8 +282,8 @@ namespace DRAVEVIO.DTM500.Library
 
         public RecSeqStatus AddRecordsToSequence(string name, List<string> records, SequenceType type)
         {
-            List<KeyValuePair<string, SequenceType>> entries;
-            if (name == null || !_sequences.TryGetValue(name, out entries))
+            List<KeyValuePair<string, SequenceType>> entries = Entries(name);
+            if (entries == null)
             {
                 return RecSeqStatus.Failed;
             }
@@ -298,6 +295,13 @@ namespace DRAVEVIO.DTM500.Library
                 }
             }
             return RecSeqStatus.Success;
+        }
+
+        /// <summary>The record entries of the sequence, null if there is no such sequence.</summary>
+        private List<KeyValuePair<string, SequenceType>> Entries(string name)
+        {
+            List<KeyValuePair<string, SequenceType>> entries;
+            return name != null && _sequences.TryGetValue(name, out entries) ? entries : null;
         }
     }
 }

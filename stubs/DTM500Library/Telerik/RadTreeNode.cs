@@ -190,11 +190,7 @@ namespace Telerik.WinControls.UI
 
         public void ExpandAll()
         {
-            _expanded = true;
-            foreach (RadTreeNode child in _nodes)
-            {
-                child.ExpandAll();
-            }
+            ExpandSubtree();
             NotifyStructure();
         }
 
@@ -214,14 +210,19 @@ namespace Telerik.WinControls.UI
             return _text;
         }
 
+        /// <summary>Marks this node and all below it expanded; the caller has the tree shown again once.</summary>
+        internal void ExpandSubtree()
+        {
+            _expanded = true;
+            foreach (RadTreeNode child in _nodes)
+            {
+                child.ExpandSubtree();
+            }
+        }
+
         internal void SetExpandedFromView(bool expanded)
         {
             _expanded = expanded;
-        }
-
-        internal void SetCheckedFromView(bool isChecked)
-        {
-            ChangeCheckState(isChecked ? ToggleState.Checked : ToggleState.Unchecked, true);
         }
 
         private void ChangeCheckState(ToggleState value, bool propagate)

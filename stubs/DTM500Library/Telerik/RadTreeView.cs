@@ -96,10 +96,11 @@ namespace Telerik.WinControls.UI
 
         public TreeLineStyle LineStyle { get; set; }
 
+        /// <summary>Same setting as ShowPlusMinus.</summary>
         public bool ShowExpandCollapse
         {
-            get { return _view.ShowPlusMinus; }
-            set { _view.ShowPlusMinus = value; }
+            get { return ShowPlusMinus; }
+            set { ShowPlusMinus = value; }
         }
 
         public bool ShowPlusMinus
@@ -168,7 +169,7 @@ namespace Telerik.WinControls.UI
         {
             foreach (RadTreeNode node in _nodes)
             {
-                node.ExpandAll();
+                node.ExpandSubtree();
             }
             OnStructureChanged();
         }
@@ -340,7 +341,7 @@ namespace Telerik.WinControls.UI
             RadTreeNode node = e.Node.Tag as RadTreeNode;
             if (node != null)
             {
-                node.SetCheckedFromView(e.Node.Checked);
+                node.Checked = e.Node.Checked;
             }
         }
 
