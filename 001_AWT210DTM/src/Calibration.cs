@@ -431,6 +431,7 @@ namespace AWT210DTM
                 else
                     MakeTree();
                 dtglblWindowName.Text = objAlwaysView.LoadResString("DTM_CALIBRATION");
+                dtgButtonControl1.Button3Text = objAlwaysView.LoadResString(dtgButtonControl1.Button3Text);
                 return true;
             }
             catch (NullReferenceException ex)
