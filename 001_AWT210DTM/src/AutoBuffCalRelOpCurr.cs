@@ -227,6 +227,8 @@ namespace AWT210DTM
             }
             else
             {
+                // This compares the displayed text, so it only matches while the item text is
+                // exactly "Yes" in the current language.
                 bool blnRelease = dtgCboRelease.Text == "Yes";
                 //Release the Analog Output
                 DTGItems.Register(DataTypeId.Boolean, "HoldAnalogOp", false, DTGSVItemType.Parameter);
@@ -234,8 +236,6 @@ namespace AWT210DTM
                 // the fixed output write depends on the choice.
                 DTGItems.PutItemValue("HoldAnalogOp", false);
                 DTGItems.UnRegister(DTGItems.GetItemByName("HoldAnalogOp"));
-                // This compares the displayed text, so it only matches while the item text is
-                // exactly "Yes" in the current language.
                 if (blnRelease)
                 {
                     // Both the limit item and the value item are set to 0 before the write

@@ -922,7 +922,7 @@ namespace AWT210DTM
                                 // The float timer value is rounded to a whole number. For example,
                                 // 37.6 becomes 38. A value outside the bar's Minimum..Maximum
                                 // throws, and the general catch below turns that into
-                                // ViewResult.OK.
+                                // ViewResult.Ok.
                                 prbSettlingSampling.Value = Convert.ToInt16(DTGItems.GetItemCurrentValue("MeasurementPh_calibrationProgressTimer", true), objCurrentCultureInfo.NumberFormat);
 
                             }

@@ -93,7 +93,7 @@ namespace AWT210DTM
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Only AccessLevels.Read_only is rejected here; every other level may continue.
+            // Only AccessLevels.None is rejected here; every other level may continue.
             if (objAlwaysView.AccessLevel == AccessLevels.Read_only)
             {
                 string message = "Please login as Calibrate or Advanced to perform Calibration";

@@ -167,7 +167,7 @@ namespace AWT210DTM
 		{
 			if(_blnInNext)
 			{
-				_blnInNext = false; //back flow is in progress
+				_blnInNext = false; //a call made while Next is still in progress
 			}
 			else
 			{

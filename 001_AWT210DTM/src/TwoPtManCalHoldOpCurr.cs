@@ -460,7 +460,7 @@ namespace AWT210DTM
         /// Custom Information for View.
         /// </param>
         /// <returns>
-        /// Returns ViewResult.OK if successful else returns it as ViewResult.Error.
+        /// Returns ViewResult.Success if successful else returns it as ViewResult.Failed.
         /// </returns>
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
@@ -526,7 +526,7 @@ namespace AWT210DTM
         /// Reference of Applet Item manager.
         /// </param>
         /// <returns>
-        /// Returns ViewResult.OK if successful else returns it as ViewResult.Error.
+        /// Returns ViewResult.Success if successful else returns it as ViewResult.Failed.
         /// </returns>
         ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
         {

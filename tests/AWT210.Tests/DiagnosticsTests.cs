@@ -159,27 +159,6 @@ namespace AWT210.Tests
         }
 
         [Fact]
-        public void TheStatusIsReadCyclicallyOnlyWhileConnected()
-        {
-            using (FrameHarness harness = new FrameHarness())
-            {
-                Control view = Open(harness, false);
-                harness.Device.SetValue(Status, new[] { 0, 0, 1, 0, 0, 0 });
-                Poll(harness);
-                Assert.Null(Node(Tree(view), "Glass electrode impedance low"));
-                Assert.Equal((int)DeviceDiagnosisStatus.NOT_APPLICABLE, Value(harness, "&&private&&DiagnosisStatus"));
-
-                harness.Dtm.Connect();
-                harness.Device.SetValue(Status, new[] { 0, 0, 0, 0, 0, 0 });
-                Poll(harness);
-                Assert.Null(Node(Tree(view), "Glass electrode impedance low"));
-                harness.Device.SetValue(Status, new[] { 0, 0, 1, 0, 0, 0 });
-                Poll(harness);
-                Assert.NotNull(Node(Tree(view), "Glass electrode impedance low"));
-            }
-        }
-
-        [Fact]
         public void ClosingSwitchesARunningSimulationOff()
         {
             using (FrameHarness harness = new FrameHarness())

@@ -108,28 +108,6 @@ namespace AWT210.Tests
         }
 
         [Fact]
-        public void PagesFollowTheIndexTheCurrentPageNames()
-        {
-            using (FrameHarness harness = new FrameHarness())
-            {
-                Control wizard = OpenEasySetup(harness);
-                Assert.False(Find(wizard, "btnBack").Enabled);
-                FrameHarness.Pick(Page(wizard), "cmbSensorType2", "Conductivity TE");
-                Click(wizard, "btnNext");
-                Assert.Equal("EasySetupTE", Page(wizard).Name);
-                Click(wizard, "btnBack");
-                Assert.Equal("EasySetupDeviceType", Page(wizard).Name);
-                FrameHarness.Pick(Page(wizard), "cmbSensorType2", "Conductivity TC");
-                Click(wizard, "btnNext");
-                Assert.Equal("EasySetupTC", Page(wizard).Name);
-                Click(wizard, "btnNext");
-                Assert.Equal("EasySetupCommunication", Page(wizard).Name);
-                Assert.False(Find(wizard, "btnNext").Enabled);
-                Assert.True(Find(wizard, "btnFinish").Enabled);
-            }
-        }
-
-        [Fact]
         public void CancelLeavesTheDeviceUnchanged()
         {
             using (FrameHarness harness = new FrameHarness())

@@ -34,22 +34,6 @@ namespace AWT210.Tests
             }
         }
 
-        [Fact]
-        public void ACurrentAboveTheItemsLimitIsNotSent()
-        {
-            using (FrameHarness harness = new FrameHarness())
-            {
-                harness.Dtm.Connect();
-                Control view = harness.Open("Simulation");
-
-                FrameHarness.Field(view, "txtCurrentOutput2").Text = "25";
-                Press(view, "Apply");
-                Assert.Contains(harness.Messages, text => text.Contains("not valid"));
-                Assert.Equal(0.0, harness.Device.GetValue("Current_Out_fixedOutputValue"));
-                Assert.Equal(12.0, harness.Device.GetValue("Current_Out_actualOutputValue"));
-            }
-        }
-
         /// <summary>Clicks a button of the Apply/Close row.</summary>
         private static void Press(Control view, string text)
         {

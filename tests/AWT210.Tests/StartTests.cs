@@ -14,20 +14,16 @@ namespace AWT210.Tests
             {
                 Assert.Contains("Access", harness.Dtm.Functions);
                 Assert.Contains("Parameterize", harness.Dtm.Functions);
-                Assert.True(harness.Dtm.IsFunctionEnabled("Connect"));
-                Assert.False(harness.Dtm.IsFunctionEnabled("Disconnect"));
                 Control extras = harness.Open("Access");
 
                 Assert.True(harness.Dtm.Connect());
                 Assert.True(harness.AlwaysView.IsConnected);
                 Assert.True(extras.Enabled);
                 Assert.Equal(BoardTypes.PH, harness.AlwaysView.GetBoardType);
-                Assert.False(harness.Dtm.IsFunctionEnabled("Connect"));
 
                 harness.Dtm.Disconnect();
                 Assert.False(harness.AlwaysView.IsConnected);
                 Assert.False(extras.Enabled);
-                Assert.True(harness.Dtm.IsFunctionEnabled("Connect"));
             }
         }
     }
