@@ -103,6 +103,22 @@ namespace AWT210.Tests
         }
 
         [Fact]
+        public void PhTemperatureCompensationShowsItsFieldAndOneApplySendsIt()
+        {
+            using (FrameHarness harness = new FrameHarness())
+            {
+                Control view = Open(harness, true);
+                Tool(view, "Device");
+                Control page = ShowPage(view, "SENSOR_SETUP_PH", "ctrSensorSetuppH1");
+                FrameHarness.Pick(page, "cmdTempCompTypeAuto", "Automatic with solution coefficient");
+                Assert.True(FrameHarness.Find<Control>(page, "txtpHSolnCoeff1").Visible);
+
+                Press(view, "Apply");
+                Assert.Equal(2L, harness.Device.GetValue("MVMeasurement_tempCompType"));
+            }
+        }
+
+        [Fact]
         public void PvRangeAndFunctionGeneratorCurveReachTheDevice()
         {
             using (FrameHarness harness = new FrameHarness())

@@ -306,7 +306,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>A put by a view: converted to the item's type, checked against limits and
-        /// enumeration; on a change the views get DataPut.</summary>
+        /// enumeration; on a change the views are notified (state info 0).</summary>
         internal GeneralCodes PutValue(string name, object value)
         {
             return Put(name, value, false);
@@ -516,7 +516,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             slot.OldValue = slot.Value;
             slot.Value = ItemValues.Copy(stored);
-            Notify(slot, StateInfo.DataPut);
+            Notify(slot, 0);
             return GeneralCodes.OK;
         }
 
