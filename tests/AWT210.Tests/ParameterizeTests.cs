@@ -15,19 +15,21 @@ namespace AWT210.Tests
     public class ParameterizeTests
     {
         [Fact]
-        public void FromDeviceShowsDeviceValuesApplyDownloadsAndCancelDiscards()
+        public void DeviceAndFromDeviceShowDeviceValuesApplyDownloadsAndCancelDiscards()
         {
             using (FrameHarness harness = new FrameHarness())
             {
+                harness.Device.SetValue("Mapper_PV_DampingTime", 7.5);
                 Control view = Open(harness, true);
                 Assert.Equal("Parameterize - Offline", FrameHarness.Find<Label>(view, "lblCaption").Text);
                 Tool(view, "Device");
                 Assert.Equal("Parameterize - Online", FrameHarness.Find<Label>(view, "lblCaption").Text);
-
-                harness.Device.SetValue("Mapper_PV_DampingTime", 7.5);
                 ShowPage(view, "INPUTOUTPUT", "ctrInputOutput1");
-                Tool(view, "From device");
                 Assert.Equal(7.5, double.Parse(FrameHarness.Field(view, "txtDamping1").Text));
+
+                harness.Device.SetValue("Mapper_PV_DampingTime", 8.5);
+                Tool(view, "From device");
+                Assert.Equal(8.5, double.Parse(FrameHarness.Field(view, "txtDamping1").Text));
 
                 FrameHarness.Field(view, "txtDamping1").Text = "12";
                 Press(view, "Apply");
@@ -179,8 +181,8 @@ namespace AWT210.Tests
             using (FrameHarness harness = new FrameHarness())
             {
                 Control view = Open(harness, true);
-                ShowPage(view, "DEVICE_SETUP", "ctrDeviceSetup1");
                 Tool(view, "Device");
+                ShowPage(view, "DEVICE_SETUP", "ctrDeviceSetup1");
                 FrameHarness.Pick(view, "cmbSoftwareWriteProtection1", "On");
                 FrameHarness.Find<Button>(view, "button1").PerformClick();
                 Assert.Equal(1L, harness.Device.GetValue("ElettronicServices_swWriteProtection"));

@@ -24,6 +24,8 @@ namespace DRAVEVIO.DTM500.Library
         private readonly Dictionary<string, string> _functionClasses = new Dictionary<string, string>(StringComparer.Ordinal);
         private readonly Dictionary<string, XmlNode> _wizards = new Dictionary<string, XmlNode>(StringComparer.Ordinal);
         private readonly Dictionary<string, IDtmActiveXControl> _openFunctions = new Dictionary<string, IDtmActiveXControl>();
+        private readonly Dictionary<string, string> _uploads = new Dictionary<string, string>(StringComparer.Ordinal);
+        private string _uploadItem = string.Empty;
         private readonly IDTMStartAlwaysCallback _startAlwaysView;
         private SV4USER _userLevel = SV4USER.Operator;
 
@@ -225,11 +227,17 @@ namespace DRAVEVIO.DTM500.Library
 
         #endregion
 
-        /// <summary>Failed when not connected; else runs the sequence "LoadFromDevice" when
-        /// Sequences.xml defines one, OK otherwise.</summary>
+        /// <summary>Failed when not connected; else runs the upload sequence that DtmDescription.xml
+        /// (LoadFromDevice) names for the current value of its item, or else the sequence "LoadFromDevice"
+        /// when Sequences.xml defines one; OK when there is none.</summary>
         internal GeneralCodes LoadFromDevice()
         {
-            return _store.IsConnected ? RunIfDefined("LoadFromDevice") : GeneralCodes.Failed;
+            string sequence;
+            if (!_uploads.TryGetValue(ItemValues.ToText(_store.GetValue(_uploadItem)), out sequence))
+            {
+                sequence = "LoadFromDevice";
+            }
+            return _store.IsConnected ? RunIfDefined(sequence) : GeneralCodes.Failed;
         }
 
         /// <summary>Runs the sequence when Sequences.xml defines it; OK when it does not.</summary>
@@ -259,6 +267,11 @@ namespace DRAVEVIO.DTM500.Library
             foreach (XmlNode wizard in root.SelectNodes("Wizard"))
             {
                 _wizards[DataFiles.Attribute(wizard, "Menu")] = wizard;
+            }
+            foreach (XmlNode upload in root.SelectNodes("LoadFromDevice/Sequence"))
+            {
+                _uploadItem = DataFiles.Attribute(upload.ParentNode, "Item");
+                _uploads[DataFiles.Attribute(upload, "Value")] = DataFiles.Attribute(upload, "Identifier");
             }
             return DataFiles.Attribute(root, "StartAlwaysView");
         }
