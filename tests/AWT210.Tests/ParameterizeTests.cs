@@ -24,6 +24,7 @@ namespace AWT210.Tests
                 Assert.Equal("Parameterize - Offline", FrameHarness.Find<Label>(view, "lblCaption").Text);
                 Tool(view, "Device");
                 Assert.Equal("Parameterize - Online", FrameHarness.Find<Label>(view, "lblCaption").Text);
+                Assert.StartsWith("Connected | Data source: Device |", Texts(view, "dtgStatusBar1").Single());
                 ShowPage(view, "INPUTOUTPUT", "ctrInputOutput1");
                 Assert.Equal(7.5, double.Parse(FrameHarness.Field(view, "txtDamping1").Text));
 
@@ -270,6 +271,13 @@ namespace AWT210.Tests
         private static object Value(FrameHarness harness, string item)
         {
             return new DTGSVItems(harness.AlwaysView.GetIAppletItemManager, 0).GetItemCurrentValue(item);
+        }
+
+        /// <summary>The label texts of a header or status bar.</summary>
+        private static string[] Texts(Control view, string bar)
+        {
+            Control shown = FrameHarness.Find<Control>(view, bar);
+            return shown.Controls.OfType<Panel>().Concat(new[] { shown }).SelectMany(part => part.Controls.OfType<Label>()).Select(label => label.Text).ToArray();
         }
 
         private static RadTreeNode Node(Control view, string tag)

@@ -6,10 +6,14 @@ namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
     /// Status line: connection state, data source, data set state, device diagnosis, user role and
-    /// communication flags as text, plus a progress bar.
+    /// communication flags as text, plus a progress bar. Once shown it follows the DTM's connection
+    /// (&amp;&amp;private&amp;&amp;Connect) and data source (&amp;&amp;private&amp;&amp;CurrentSource: 1 database, 2 device) by itself.
     /// </summary>
     public class DTGStatusBar : UserControl
     {
+        private const string SourceItem = "&&private&&CurrentSource";
+
+        private readonly ItemBinder _binder;
         private readonly Label _state = new Label();
         private readonly ProgressBar _progress = new ProgressBar();
         private ConnectionState _connectionState;
@@ -23,6 +27,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGStatusBar()
         {
+            _binder = new ItemBinder(this, OnItemChanged);
             _state.AutoSize = false;
             _state.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             _state.BackColor = System.Drawing.Color.Transparent;
@@ -146,6 +151,45 @@ namespace DRAVEVIO.DTM500.Library
         {
             get { return _progress.Value; }
             set { _progress.Value = Math.Max(_progress.Minimum, Math.Min(value, _progress.Maximum)); }
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (!_binder.IsBound)
+            {
+                _binder.Bind(AppletItemManager.Current, null, AppletItemManager.ConnectItem, SourceItem);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _binder.Unbind();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void OnItemChanged(string name)
+        {
+            object number;
+            if (!ItemValues.TryCoerce(_binder.GetValue(name), DataTypeId.Float, out number) || number == null)
+            {
+                return;
+            }
+            double value = (double)number;
+            if (name == SourceItem)
+            {
+                if (value == 1 || value == 2)
+                {
+                    DataSetSource = value == 2 ? DataSource.Device : DataSource.DataBase;
+                }
+            }
+            else
+            {
+                ConnectionState = value == (int)ConnectState.Connected ? ConnectionState.Connected : ConnectionState.Disconnected;
+            }
         }
 
         protected override void OnLayout(LayoutEventArgs e)
