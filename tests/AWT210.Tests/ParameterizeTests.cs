@@ -173,6 +173,7 @@ namespace AWT210.Tests
                 Assert.Equal("TIC-101", harness.Device.GetValue("hart_tag"));
                 Assert.Equal("BOILER FEED", harness.Device.GetValue("Hart_descriptor"));
                 Assert.Equal("TIC-101", Value(harness, "&&private_PM&&TagName"));
+                Assert.Equal(new[] { "Tag:", "TIC-101", "Descriptor:", "BOILER FEED", "Device:", "AWT210 (HART)" }, Texts(view, "dtgHeaderBar1"));
             }
         }
 

@@ -11,9 +11,13 @@ namespace DRAVEVIO.DTM500.Library
     /// source, transfer, function and show/hide buttons, and an identification area (tag, descriptor,
     /// device). ShowMenuAndIdent / ShowMenuAndTool / ShowOnlyMenuBar / ShowOnlyToolBar pick the parts
     /// shown (none set: all). Tool tips are resource keys, resolved when a DTGCtrlItemHandler registers.
+    /// Once shown, the identification follows the DTM's tag and descriptor (&amp;&amp;private_PM&amp;&amp;TagName,
+    /// &amp;&amp;private_PM&amp;&amp;Descriptor) by itself and names the DTM's device type.
     /// </summary>
     public class DTGHeaderBar : UserControl, ILocalizable
     {
+        private const string TagItem = "&&private_PM&&TagName";
+        private const string DescriptorItem = "&&private_PM&&Descriptor";
         private const int MenuHeight = 24;
         private const int ToolBarHeight = 25;
         private const int IdentificationHeight = 68;
@@ -67,11 +71,13 @@ namespace DRAVEVIO.DTM500.Library
         private readonly Label _descValue = new Label();
         private readonly Label _deviceCaption = new Label();
         private readonly Label _deviceValue = new Label();
+        private readonly ItemBinder _binder;
         private IResource _resource;
         private Parts _parts;
 
         public DTGHeaderBar()
         {
+            _binder = new ItemBinder(this, name => (name == TagItem ? _tagValue : _descValue).Text = ItemValues.ToText(_binder.GetValue(name)));
             ToolStripMenuItem file = new ToolStripMenuItem("File");
             file.DropDownItems.AddRange(new ToolStripItem[]
             {
@@ -712,6 +718,17 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            AppletItemManager store = AppletItemManager.Current;
+            if (!_binder.IsBound && store != null)
+            {
+                _deviceValue.Text = store.Owner == null ? string.Empty : store.Owner.DeviceName;
+                _binder.Bind(store, null, TagItem, DescriptorItem);
+            }
+        }
+
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
@@ -779,6 +796,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (disposing)
             {
+                _binder.Unbind();
                 _labelTips.Dispose();
             }
             base.Dispose(disposing);

@@ -63,6 +63,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Help file of DtmDescription.xml (attribute HelpFile), relative to Dlg.GetInstallationRoot.</summary>
         public string HelpFileName { get; private set; }
 
+        /// <summary>The device type the DTM serves (DtmDescription.xml, DeviceType Name); empty when not given.</summary>
+        public string DeviceName { get; private set; }
+
         /// <summary>The menus the DTM added through DTGMenuManager.AddMenu, in order, each once.</summary>
         public IEnumerable<string> Functions
         {
@@ -256,6 +259,8 @@ namespace DRAVEVIO.DTM500.Library
             }
             XmlElement root = document.DocumentElement;
             HelpFileName = DataFiles.Attribute(root, "HelpFile");
+            XmlNode deviceType = root.SelectSingleNode("DeviceType");
+            DeviceName = deviceType == null ? string.Empty : DataFiles.Attribute(deviceType, "Name");
             foreach (XmlNode function in root.SelectNodes("Function"))
             {
                 string menu = DataFiles.Attribute(function, "Menu");
