@@ -15,6 +15,7 @@ namespace AWT210Frame
     /// A simulated transmitter. It keeps its own item table, started from the data folder's Items.xml start
     /// values, and answers every record's command from it: written items are stored, read items are returned.
     /// A written fixed output value drives the actual output; command 140 restores the factory settings.
+    /// The PV unit follows the sensor board the device is given (BoardPvUnits).
     /// A written calibration status starts a small simulated calibration (see SimulatedCalibration).
     /// The diagnosis status it reports holds its active conditions and, while diagnosis simulation is on, the
     /// simulated ones, without the masked ones (see ReportedDiagnosis).
@@ -49,6 +50,11 @@ namespace AWT210Frame
         internal const string DiagnosisMaskingItem = "Mapper_diagnosisMasking";
         internal const string DiagnosisSimulationItem = "Mapper_diagnosisSimulation";
         internal const string DiagnosisSimulationStatusItem = "Mapper_diagSimulationStatus";
+        internal const string BoardTypeItem = "FrontEndInterface_frontEndBoardType";
+        internal const string PvUnitItem = "Mapper_PV_Unit_0";
+
+        /// <summary>HART unit code of the PV each sensor board measures: pH (pH), uS/cm (EC, TE), mS/cm (TC).</summary>
+        private static readonly Dictionary<long, long> BoardPvUnits = new Dictionary<long, long> { { 1, 59 }, { 2, 67 }, { 4, 67 }, { 8, 66 } };
 
         private readonly object sync = new object();
         private readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.Ordinal);
@@ -347,6 +353,11 @@ namespace AWT210Frame
             string type;
             types.TryGetValue(item, out type);
             values[item] = Convert(CopyOf(value), type);
+            long unit;
+            if (item == BoardTypeItem && values[item] is long && BoardPvUnits.TryGetValue((long)values[item], out unit))
+            {
+                values[PvUnitItem] = unit;
+            }
         }
 
         /// <summary>The service code as text: character codes up to the first zero.</summary>

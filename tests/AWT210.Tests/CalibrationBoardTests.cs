@@ -203,6 +203,9 @@ namespace AWT210.Tests
                 Shown(wizard, "calPVZero1");
 
                 Click(wizard, "calPVZero1", "btnStartCal");
+                harness.Dtm.ReadCyclicItems();
+                Control pv = FrameHarness.Find<Control>(Shown(wizard, "autotBuffCalHoldOpCurrentPVZero1"), "dtgLblTxtPrimVal");
+                Assert.Equal(new[] { "PV value", "0.25", "mS/cm" }, pv.Controls.Cast<Control>().Select(part => part.Text));
                 Click(wizard, "autotBuffCalHoldOpCurrentPVZero1", "button1");
                 Shown(wizard, "autoBuffCalSeq3PVZero1");
                 Assert.Equal(2L, harness.Device.GetValue("MEASUREMENTTC_calibrationStatus"));

@@ -20,6 +20,8 @@ namespace AWT210.Tests
                 harness.Device.SetValue("Current_Out_actualOutputValue", 7.25);
                 harness.Dtm.Connect();
                 Control view = harness.Open("Simulation");
+                harness.Dtm.ReadCyclicItems();
+                Assert.Equal("7.250", FrameHarness.Field(view, "txtCurrentOutputFromDevice1").Text);
 
                 FrameHarness.Field(view, "txtCurrentOutput2").Text = "12";
                 Press(view, "Apply");

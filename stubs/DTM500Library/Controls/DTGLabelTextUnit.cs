@@ -34,6 +34,7 @@ namespace DRAVEVIO.DTM500.Library
         public DTGLabelTextUnit()
         {
             _binder = new ItemBinder(this, OnItemChanged);
+            _binder.CycleTime = name => name == ObjectNameText ? CycleTimeText : CycleTimeUnit;
             _label.AutoSize = false;
             _unit.AutoSize = false;
             _label.TextAlign = ContentAlignment.MiddleLeft;

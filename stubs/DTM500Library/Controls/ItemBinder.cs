@@ -58,6 +58,10 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The control shows a text of its own that is not in the store (does not parse or was refused).</summary>
         internal bool Invalid { get; set; }
 
+        /// <summary>The control's cycle time of a bound item (null or 0: none); an item with one is registered
+        /// cyclically, so the DTM reads it from the device while connected.</summary>
+        internal Func<string, short> CycleTime { get; set; }
+
         /// <summary>INVALIDDATAMODIFIED when Invalid, else VALIDDATAMODIFIED while a bound item has a
         /// pending edit, else NORMAL.</summary>
         internal DataState ModifiedState
@@ -365,7 +369,7 @@ namespace DRAVEVIO.DTM500.Library
                 // An unknown item is registered with the ByteArray hint, for which the store sets no
                 // default: the item keeps whatever value its owner puts, or null.
                 DataTypeId type = definition != null ? definition.DataType : DataTypeId.ByteArray;
-                if (_items.Register(type, name, false, DTGSVItemType.Parameter) == null)
+                if (_items.Register(type, name, false, CycleTime == null ? 0 : CycleTime(name), 0, DTGSVItemType.Parameter) == null)
                 {
                     System.Diagnostics.Trace.WriteLine(_owner.Name + ": cannot register item " + name);
                 }
