@@ -15,19 +15,22 @@ namespace AWT210.Tests
     public class ParameterizeTests
     {
         [Fact]
-        public void FromDeviceShowsDeviceValuesApplyDownloadsAndCancelDiscards()
+        public void DeviceAndFromDeviceShowDeviceValuesApplyDownloadsAndCancelDiscards()
         {
             using (FrameHarness harness = new FrameHarness())
             {
+                harness.Device.SetValue("Mapper_PV_DampingTime", 7.5);
                 Control view = Open(harness, true);
                 Assert.Equal("Parameterize - Offline", FrameHarness.Find<Label>(view, "lblCaption").Text);
                 Tool(view, "Device");
                 Assert.Equal("Parameterize - Online", FrameHarness.Find<Label>(view, "lblCaption").Text);
-
-                harness.Device.SetValue("Mapper_PV_DampingTime", 7.5);
+                Assert.StartsWith("Connected | Data source: Device |", Texts(view, "dtgStatusBar1").Single());
                 ShowPage(view, "INPUTOUTPUT", "ctrInputOutput1");
-                Tool(view, "From device");
                 Assert.Equal(7.5, double.Parse(FrameHarness.Field(view, "txtDamping1").Text));
+
+                harness.Device.SetValue("Mapper_PV_DampingTime", 8.5);
+                Tool(view, "From device");
+                Assert.Equal(8.5, double.Parse(FrameHarness.Field(view, "txtDamping1").Text));
 
                 FrameHarness.Field(view, "txtDamping1").Text = "12";
                 Press(view, "Apply");
@@ -103,6 +106,22 @@ namespace AWT210.Tests
         }
 
         [Fact]
+        public void PhTemperatureCompensationShowsItsFieldAndOneApplySendsIt()
+        {
+            using (FrameHarness harness = new FrameHarness())
+            {
+                Control view = Open(harness, true);
+                Tool(view, "Device");
+                Control page = ShowPage(view, "SENSOR_SETUP_PH", "ctrSensorSetuppH1");
+                FrameHarness.Pick(page, "cmdTempCompTypeAuto", "Automatic with solution coefficient");
+                Assert.True(FrameHarness.Find<Control>(page, "txtpHSolnCoeff1").Visible);
+
+                Press(view, "Apply");
+                Assert.Equal(2L, harness.Device.GetValue("MVMeasurement_tempCompType"));
+            }
+        }
+
+        [Fact]
         public void PvRangeAndFunctionGeneratorCurveReachTheDevice()
         {
             using (FrameHarness harness = new FrameHarness())
@@ -154,6 +173,7 @@ namespace AWT210.Tests
                 Assert.Equal("TIC-101", harness.Device.GetValue("hart_tag"));
                 Assert.Equal("BOILER FEED", harness.Device.GetValue("Hart_descriptor"));
                 Assert.Equal("TIC-101", Value(harness, "&&private_PM&&TagName"));
+                Assert.Equal(new[] { "Tag:", "TIC-101", "Descriptor:", "BOILER FEED", "Device:", "AWT210 (HART)" }, Texts(view, "dtgHeaderBar1"));
             }
         }
 
@@ -163,8 +183,8 @@ namespace AWT210.Tests
             using (FrameHarness harness = new FrameHarness())
             {
                 Control view = Open(harness, true);
-                ShowPage(view, "DEVICE_SETUP", "ctrDeviceSetup1");
                 Tool(view, "Device");
+                ShowPage(view, "DEVICE_SETUP", "ctrDeviceSetup1");
                 FrameHarness.Pick(view, "cmbSoftwareWriteProtection1", "On");
                 FrameHarness.Find<Button>(view, "button1").PerformClick();
                 Assert.Equal(1L, harness.Device.GetValue("ElettronicServices_swWriteProtection"));
@@ -252,6 +272,13 @@ namespace AWT210.Tests
         private static object Value(FrameHarness harness, string item)
         {
             return new DTGSVItems(harness.AlwaysView.GetIAppletItemManager, 0).GetItemCurrentValue(item);
+        }
+
+        /// <summary>The label texts of a header or status bar.</summary>
+        private static string[] Texts(Control view, string bar)
+        {
+            Control shown = FrameHarness.Find<Control>(view, bar);
+            return shown.Controls.OfType<Panel>().Concat(new[] { shown }).SelectMany(part => part.Controls.OfType<Label>()).Select(label => label.Text).ToArray();
         }
 
         private static RadTreeNode Node(Control view, string tag)
