@@ -210,6 +210,8 @@ namespace AWT210.Tests
 
                 Assert.False(ButtonShown(view, "Apply"));
                 Assert.True(ButtonShown(view, "Close"));
+                // The frame releases the view when its window closes.
+                Assert.True(((Jigfdt.Fdt100.IDtmActiveXControl)view).PrepareToRelease());
             }
         }
 

@@ -233,7 +233,11 @@ namespace DRAVEVIO.DTM500.Library
             {
                 unregistered(view);
             }
-            view.Destroy();
+            // A function's control is released by the frame (PrepareToRelease); only pages and steps are destroyed.
+            if (!(view is Jigfdt.Fdt100.IDtmActiveXControl))
+            {
+                view.Destroy();
+            }
             return GeneralCodes.OK;
         }
 
