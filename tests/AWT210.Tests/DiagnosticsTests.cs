@@ -58,6 +58,11 @@ namespace AWT210.Tests
                     ComDlg.Responder = null;
                     File.Delete(file);
                 }
+
+                // Opened again, it shows the conditions the DTM holds at once.
+                RadTreeNode glass = Node(Tree(Open(harness, false)), "Glass electrode impedance low");
+                Assert.Equal(6, glass.ImageIndex);
+                Assert.Equal("Suggested action: Replace the pH sensor.", glass.Nodes[0].Text);
             }
         }
 

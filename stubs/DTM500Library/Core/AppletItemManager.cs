@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -209,8 +210,9 @@ namespace DRAVEVIO.DTM500.Library
             {
                 registered(view, viewHandle);
             }
-            // Initial update: the new view gets the current value of every item it registered.
-            foreach (ItemSlot slot in new List<ItemSlot>(_itemsByName.Values))
+            // Initial update: the new view gets the current value of every item it registered, the cyclically
+            // read items last (as their first read follows the registration).
+            foreach (ItemSlot slot in _itemsByName.Values.OrderBy(entry => _cyclic.ContainsKey(entry.Name)).ToList())
             {
                 if (slot.Views.Contains(viewHandle) && _views.ContainsKey(viewHandle))
                 {
