@@ -739,7 +739,8 @@ namespace AWT210Frame
                     break;
                 case Measurement.Buffer1:
                     board.Buffer1 = Number(Integer(board.Mode) == 3 ? "MeasurementPh_bufferValue1Cal2Pt" : "MeasurementPh_bufferValue1");
-                    device.Put(board.NewValue, board.Buffer1);
+                    // The manual calibration shows the buffer measured, the auto buffer one the buffer to come.
+                    device.Put(board.NewValue, Integer(board.Mode) == 3 ? board.Buffer1 : Number("MeasurementPh_bufferValue2"));
                     Finish(board, 5, 0);
                     break;
                 case Measurement.Buffer2:

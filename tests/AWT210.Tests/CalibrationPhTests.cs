@@ -109,7 +109,8 @@ namespace AWT210.Tests
                 Assert.Equal(4L, harness.Device.GetValue("MeasurementPh_calibrationStatus"));
                 Cycle(harness);
                 Assert.True(Step(view, "autoBuffCalSeq41").Visible);
-                Assert.Equal(4.01, Number(FrameHarness.Field(Step(view, "autoBuffCalSeq41"), "dtgLblTxtNewCalVal").Text));
+                Assert.Equal(7.0, Number(FrameHarness.Field(Step(view, "autoBuffCalSeq41"), "dtgLblTxtNewCalVal").Text));
+                Assert.Equal("Tech", FrameHarness.Find<Control>(Step(view, "autoBuffCalSeq41"), "dtgLblBuffTyp").Text);
 
                 Click(view, "autoBuffCalSeq41", "btnContinue");
                 Assert.True(Step(view, "autoBuffCalSeq51").Visible);

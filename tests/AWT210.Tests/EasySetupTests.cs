@@ -68,10 +68,13 @@ namespace AWT210.Tests
                 Assert.Equal("EasySetupTC", Page(wizard).Name);
                 FrameHarness.Pick(Page(wizard), "MeasurementType", "Concentration");
                 FrameHarness.Pick(Page(wizard), "TemperatureUnit", "°F");
+                FrameHarness.Pick(Page(wizard), "ConcSolution", "User-defined");
+                FrameHarness.Find<Control>(Page(wizard), "userCurveUserDefTCCurve2").Controls.OfType<Panel>().Single().Controls.OfType<TextBox>().ElementAt(3).Text = "0.7";
                 Click(wizard, "btnNext");
                 FrameHarness.Field(Page(wizard), "txtMessage1").Text = "TC LOOP 4";
                 Click(wizard, "btnFinish");
 
+                Assert.Equal("0 0.7 2.5 5 25 50", harness.Device.GetValue("MEASUREMENTTC_concUsrDefTableY"));
                 Assert.Equal(117L, harness.Device.GetValue("MEASUREMENTTC_analyzerTypeTc"));
                 Assert.Equal(33L, harness.Device.GetValue("MVMeasurement_deviceVariable1_UnitCode"));
                 Assert.Equal("TC LOOP 4", harness.Device.GetValue("Hart_deviceMessage"));
