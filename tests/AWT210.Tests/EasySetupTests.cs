@@ -46,6 +46,8 @@ namespace AWT210.Tests
                 FrameHarness.Pick(Page(wizard), "cmbSensorType2", "Conductivity EC");
                 Click(wizard, "btnNext");
                 Assert.Equal("EasySetupEC", Page(wizard).Name);
+                Control unit = Find(Page(wizard), "TemperatureUnit");
+                Assert.True(Page(wizard).ClientRectangle.Contains(Page(wizard).RectangleToClient(unit.RectangleToScreen(unit.ClientRectangle))));
                 FrameHarness.Pick(Page(wizard), "SensorGroup", "Group B (low range)");
                 Click(wizard, "btnNext");
                 FrameHarness.Field(Page(wizard), "txtHARTDescriptor1").Text = "EC PROBE";
@@ -133,7 +135,7 @@ namespace AWT210.Tests
         }
 
         [Fact]
-        public void CancelLeavesTheDeviceUnchanged()
+        public void CancelLeavesTheDeviceAndTheDtmUnchanged()
         {
             using (FrameHarness harness = new FrameHarness())
             {
@@ -152,6 +154,8 @@ namespace AWT210.Tests
                 Assert.NotNull(closed);
                 Assert.Equal(sensorGroup, harness.Device.GetValue("MeasurementEc_sensorGroup"));
                 Assert.Equal(tag, harness.Device.GetValue("hart_tag"));
+                Assert.Equal(AWT210SAV.BoardTypes.PH, harness.AlwaysView.GetBoardType);
+                Assert.Equal(sensorGroup, new DTGSVItems(harness.AlwaysView.GetIAppletItemManager, 0).GetItemCurrentValue("MeasurementEc_sensorGroup"));
             }
         }
 

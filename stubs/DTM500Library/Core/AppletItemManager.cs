@@ -405,6 +405,33 @@ namespace DRAVEVIO.DTM500.Library
             return slot == null ? null : ItemValues.Copy(slot.ValueBeforeEdit);
         }
 
+        /// <summary>The current values of the items of Items.xml, for RestoreValues.</summary>
+        internal Dictionary<string, object> SnapshotValues()
+        {
+            Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.Ordinal);
+            foreach (string name in _definitions.Keys)
+            {
+                values[name] = GetValue(name);
+            }
+            return values;
+        }
+
+        /// <summary>Puts the values of a snapshot back (pending edits end); the views get each change.</summary>
+        internal void RestoreValues(Dictionary<string, object> values)
+        {
+            foreach (KeyValuePair<string, object> entry in values)
+            {
+                ItemSlot slot = Find(entry.Key);
+                slot.EditPending = false;
+                if (!ItemValues.AreEqual(slot.Value, entry.Value))
+                {
+                    slot.OldValue = slot.Value;
+                    slot.Value = ItemValues.Copy(entry.Value);
+                    Notify(slot, 0);
+                }
+            }
+        }
+
         internal bool IsSequenceName(string name)
         {
             return name != null && Sequences.Contains(name);

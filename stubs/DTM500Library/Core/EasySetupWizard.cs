@@ -17,7 +17,8 @@ namespace DRAVEVIO.DTM500.Library
     /// invoke id) and told IResource.IsLaunchedFromEasySetUp. Next asks the page
     /// (NextClickedinEasySetup, starting from its own index) which page follows; an error keeps
     /// the page. Finish on the last listed page asks the page too, then runs the download sequence
-    /// and closes the wizard; Cancel closes without it. Back returns to the page shown before.
+    /// and closes the wizard; Cancel (or closing it otherwise) puts the DTM's item values from before
+    /// the wizard back. Back returns to the page shown before.
     /// </summary>
     public class EasySetupWizard : UserControl, IDtmActiveXControl
     {
@@ -39,6 +40,7 @@ namespace DRAVEVIO.DTM500.Library
         private string _functionCall;
         private int _current;
         private bool _released;
+        private Dictionary<string, object> _valuesBefore;
 
         internal EasySetupWizard(XmlNode wizard)
         {
@@ -74,10 +76,11 @@ namespace DRAVEVIO.DTM500.Library
             _invokeId = invokeId;
             _functionCall = functionCall;
             _dtm = dtm as GenericDtm;
+            _valuesBefore = _dtm == null ? null : ((AppletItemManager)_dtm.FetchAppletItemmanager()).SnapshotValues();
             return _dtm != null && _pageClasses.Count > 0 && ShowPage(_pageClasses[0].Key);
         }
 
-        /// <summary>Releases every page that was opened (once).</summary>
+        /// <summary>Releases every page that was opened (once); unless finished, the values from before come back.</summary>
         public bool PrepareToRelease()
         {
             if (_released)
@@ -98,6 +101,10 @@ namespace DRAVEVIO.DTM500.Library
                 page.Dispose();
             }
             _pages.Clear();
+            if (_valuesBefore != null)
+            {
+                ((AppletItemManager)_dtm.FetchAppletItemmanager()).RestoreValues(_valuesBefore);
+            }
             return true;
         }
 
@@ -158,6 +165,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 DebugTrace.LogError(ComponentName, Severity.Error, "Sequence " + DownloadSequence + " failed");
             }
+            _valuesBefore = null;
             CloseWizard();
         }
 
@@ -224,6 +232,11 @@ namespace DRAVEVIO.DTM500.Library
                 DebugTrace.LogError(ComponentName, Severity.Error, "Page " + className + " could not be opened");
                 (instance as IDisposable)?.Dispose();
                 return null;
+            }
+            // The page grows to hold the controls that lie beyond its designer size; the panel scrolls.
+            foreach (Control child in page.Controls)
+            {
+                page.Size = new Size(Math.Max(page.Width, child.Right), Math.Max(page.Height, child.Bottom));
             }
             return page;
         }
