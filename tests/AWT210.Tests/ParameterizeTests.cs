@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -228,6 +229,26 @@ namespace AWT210.Tests
 
                 Assert.Contains(harness.AlwaysView.LoadResString("DTM_MBOX_INVALID_DATA"), harness.Messages);
                 Assert.Equal(0.0, harness.Device.GetValue("Mapper_PV_DampingTime"));
+            }
+        }
+
+        [Fact]
+        public void PrintShowsTheParametersAsThePagesShowThem()
+        {
+            using (FrameHarness harness = new FrameHarness())
+            using (Timer closer = new Timer { Interval = 200 })
+            {
+                Control view = Open(harness, true);
+                ShowPage(view, "INPUTOUTPUT", "ctrInputOutput1");
+                FrameHarness.Field(view, "txtDamping1").Text = "12.5";
+                // No printer here: the print dialog (and Mono's message about it) is closed once it shows.
+                closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList().ForEach(form => form.Close());
+                closer.Start();
+                Tool(view, "Print");
+
+                string[] lines = File.ReadAllLines((string)Value(harness, "&&private&&PRINT_FILE"));
+                Assert.Contains("Mapper_PV_DampingTime\t12.5\ts", lines);
+                Assert.Contains("Current_Out_alarmSelection\tLow\t", lines);
             }
         }
 

@@ -287,6 +287,13 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        /// <summary>True when the view registered the item.</summary>
+        internal bool IsRegistered(string name, int viewHandle)
+        {
+            ItemSlot slot = Find(name);
+            return slot != null && slot.Views.Contains(viewHandle);
+        }
+
         internal bool Exists(string name)
         {
             return name != null && _itemsByName.ContainsKey(name);

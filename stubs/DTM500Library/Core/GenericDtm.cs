@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Jigfdt.Fdt100;
@@ -19,12 +20,14 @@ namespace DRAVEVIO.DTM500.Library
     {
         private const string ComponentName = "GenericDtm";
         private const string UserLevelItem = "&&private&&UserLevel";
+        private const string PrintFileItem = "&&private&&PRINT_FILE";
 
         private readonly AppletItemManager _store;
         private readonly Dictionary<string, string> _functionClasses = new Dictionary<string, string>(StringComparer.Ordinal);
         private readonly Dictionary<string, XmlNode> _wizards = new Dictionary<string, XmlNode>(StringComparer.Ordinal);
         private readonly Dictionary<string, IDtmActiveXControl> _openFunctions = new Dictionary<string, IDtmActiveXControl>();
         private readonly IDTMStartAlwaysCallback _startAlwaysView;
+        private readonly string _printFile = Path.Combine(Path.GetTempPath(), "DtmPrint_" + Guid.NewGuid().ToString("N") + ".txt");
         private SV4USER _userLevel = SV4USER.Operator;
 
         public GenericDtm(string dataFolder, IDeviceChannel device)
@@ -51,6 +54,14 @@ namespace DRAVEVIO.DTM500.Library
             {
                 DebugTrace.LogError(ComponentName, Severity.Error, "No start-always view created from '" + startAlwaysView + "'");
             }
+            // The frame's print function: a view that registers the print file item gets the document to print.
+            _store.ViewRegistered += (registered, viewHandle) =>
+            {
+                if (_store.IsRegistered(PrintFileItem, viewHandle))
+                {
+                    WritePrintFile();
+                }
+            };
         }
 
         /// <summary>Raised with the invoke id when a function asks to be closed (CloseActivex).</summary>
@@ -230,6 +241,25 @@ namespace DRAVEVIO.DTM500.Library
         internal GeneralCodes LoadFromDevice()
         {
             return _store.IsConnected ? RunIfDefined("LoadFromDevice") : GeneralCodes.Failed;
+        }
+
+        /// <summary>Writes the device's parameters (the items of Items.xml that a record reads) with their value
+        /// and unit as the controls show them into a print file and names the file in &&private&&PRINT_FILE.</summary>
+        private void WritePrintFile()
+        {
+            ResourceServer texts = new ResourceServer();
+            StringBuilder document = new StringBuilder();
+            foreach (ItemDefinition definition in DataFiles.LoadItems(DataFolder).Values)
+            {
+                if (!_store.Records.Exists(record => record.ReadItems.Contains(definition.Name)))
+                {
+                    continue;
+                }
+                string value = ValueText.Format(_store.GetValue(definition.Name), definition, -1, texts.GetString);
+                document.AppendLine(definition.Name + "\t" + value + "\t" + texts.GetString(definition.Unit));
+            }
+            File.WriteAllText(_printFile, document.ToString());
+            _store.SetValue(PrintFileItem, _printFile);
         }
 
         /// <summary>Runs the sequence when Sequences.xml defines it; OK when it does not.</summary>
