@@ -49,6 +49,7 @@ namespace AWT210Frame
             if (dtm != null)
             {
                 dtm.CloseRequested += OnCloseRequested;
+                dtm.OpenRequested += OnOpenRequested;
 
                 // The framework reads the cyclically registered items (live values, calibration status)
                 // once a second, as a frame's cyclic communication does.
@@ -200,6 +201,12 @@ namespace AWT210Frame
             }
         }
 
+        /// <summary>The DTM asks to open a function's control (an open-control request of a view).</summary>
+        private void OnOpenRequested(object sender, string menuId)
+        {
+            BeginInvoke(new Action(() => OpenFunction(menuId)));
+        }
+
         private void CloseWindow(string invokeId)
         {
             Form window;
@@ -227,6 +234,7 @@ namespace AWT210Frame
             if (dtm != null)
             {
                 dtm.CloseRequested -= OnCloseRequested;
+                dtm.OpenRequested -= OnOpenRequested;
             }
 
             base.OnFormClosed(e);

@@ -44,6 +44,24 @@ namespace AWT210.Tests
         }
 
         [Fact]
+        public void AboutOpensTheFramesAboutWithTheDtmsNameAndVersion()
+        {
+            using (FrameHarness harness = new FrameHarness())
+            {
+                string requested = null;
+                harness.Dtm.OpenRequested += (sender, menuId) => requested = menuId;
+                harness.Dtm.Connect();
+                Control extras = harness.Open("Access");
+                FrameHarness.Find<DTGHeaderBar>(extras, "dtgHeaderBar1").AboutToolStripMenuItem.PerformClick();
+
+                Assert.Equal("About", requested);
+                string about = FrameHarness.Find<Label>(harness.Open(requested), "lblAbout").Text;
+                Assert.StartsWith("AWT210 DTM", about);
+                Assert.EndsWith("Version 1.0", about);
+            }
+        }
+
+        [Fact]
         public void OfflineTheViewIsDisabledAndRecordsCompleteWithoutTheDevice()
         {
             using (FrameHarness harness = new FrameHarness())

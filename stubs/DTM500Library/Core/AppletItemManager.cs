@@ -113,6 +113,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Raised before a view is destroyed by fncUnRegisterView (for the controls).</summary>
         internal event Action<IView> ViewUnregistered;
 
+        /// <summary>Raised with the item's name after the views were notified of a change.</summary>
+        internal event Action<string> ItemChanged;
+
         #region IAppletItemManager
 
         public ISequence GetISequenceInstance
@@ -599,6 +602,7 @@ namespace DRAVEVIO.DTM500.Library
                     NotifyView(view, slot, stateInfo);
                 }
             }
+            ItemChanged?.Invoke(slot.Name);
         }
 
         private static void NotifyView(IView view, ItemSlot slot, int stateInfo)

@@ -21,6 +21,8 @@ namespace DRAVEVIO.DTM500.Library
         private const string ComponentName = "GenericDtm";
         private const string UserLevelItem = "&&private&&UserLevel";
         private const string PrintFileItem = "&&private&&PRINT_FILE";
+        private const string FdtOperationItem = "&&private_FDT&&FDT_Operation";
+        private const string FdtViewNameItem = "&&private_FDT&&ActiveX_Viewname";
 
         private readonly AppletItemManager _store;
         private readonly Dictionary<string, string> _functionClasses = new Dictionary<string, string>(StringComparer.Ordinal);
@@ -62,12 +64,22 @@ namespace DRAVEVIO.DTM500.Library
                     WritePrintFile();
                 }
             };
+            _store.ItemChanged += OnItemChanged;
         }
 
         /// <summary>Raised with the invoke id when a function asks to be closed (CloseActivex).</summary>
         public event EventHandler<string> CloseRequested;
 
+        /// <summary>Raised with the function (menu id) whose control a view asked the frame to open
+        /// (IFdtActiveX::OpenActiveXControlRequest in the private FDT items).</summary>
+        public event EventHandler<string> OpenRequested;
+
         public string DataFolder { get; private set; }
+
+        /// <summary>The DTM's name and version (attributes Name and Version of DtmDescription.xml).</summary>
+        public string Name { get; private set; }
+
+        public string Version { get; private set; }
 
         /// <summary>Help file of DtmDescription.xml (attribute HelpFile), relative to Dlg.GetInstallationRoot.</summary>
         public string HelpFileName { get; private set; }
@@ -243,6 +255,27 @@ namespace DRAVEVIO.DTM500.Library
             return _store.IsConnected ? RunIfDefined("LoadFromDevice") : GeneralCodes.Failed;
         }
 
+        /// <summary>An open-control request names a control class; the frame gets the function that opens it.
+        /// The request is consumed (the operation item is emptied), so the same request can follow.</summary>
+        private void OnItemChanged(string name)
+        {
+            if (name != FdtOperationItem || Convert.ToString(_store.GetValue(name)) != "IFdtActiveX::OpenActiveXControlRequest")
+            {
+                return;
+            }
+            _store.SetValue(FdtOperationItem, string.Empty);
+            string viewName = Convert.ToString(_store.GetValue(FdtViewNameItem)) + ",";
+            foreach (KeyValuePair<string, string> function in _functionClasses)
+            {
+                if (function.Value.StartsWith(viewName, StringComparison.Ordinal))
+                {
+                    OpenRequested?.Invoke(this, function.Key);
+                    return;
+                }
+            }
+            DebugTrace.LogError(ComponentName, Severity.Warning, "No function opens " + viewName.TrimEnd(','));
+        }
+
         /// <summary>Writes the device's parameters (the items of Items.xml that a record reads) with their value
         /// and unit as the controls show them into a print file and names the file in &&private&&PRINT_FILE.</summary>
         private void WritePrintFile()
@@ -278,6 +311,8 @@ namespace DRAVEVIO.DTM500.Library
             }
             XmlElement root = document.DocumentElement;
             HelpFileName = DataFiles.Attribute(root, "HelpFile");
+            Name = DataFiles.Attribute(root, "Name");
+            Version = DataFiles.Attribute(root, "Version");
             foreach (XmlNode function in root.SelectNodes("Function"))
             {
                 string menu = DataFiles.Attribute(function, "Menu");
