@@ -46,6 +46,8 @@ namespace AWT210.Tests
                 FrameHarness.Pick(Page(wizard), "cmbSensorType2", "Conductivity EC");
                 Click(wizard, "btnNext");
                 Assert.Equal("EasySetupEC", Page(wizard).Name);
+                Control unit = Find(Page(wizard), "TemperatureUnit");
+                Assert.True(Page(wizard).ClientRectangle.Contains(Page(wizard).RectangleToClient(unit.RectangleToScreen(unit.ClientRectangle))));
                 FrameHarness.Pick(Page(wizard), "SensorGroup", "Group B (low range)");
                 Click(wizard, "btnNext");
                 FrameHarness.Field(Page(wizard), "txtHARTDescriptor1").Text = "EC PROBE";
@@ -68,10 +70,13 @@ namespace AWT210.Tests
                 Assert.Equal("EasySetupTC", Page(wizard).Name);
                 FrameHarness.Pick(Page(wizard), "MeasurementType", "Concentration");
                 FrameHarness.Pick(Page(wizard), "TemperatureUnit", "°F");
+                FrameHarness.Pick(Page(wizard), "ConcSolution", "User-defined");
+                FrameHarness.Find<Control>(Page(wizard), "userCurveUserDefTCCurve2").Controls.OfType<Panel>().Single().Controls.OfType<TextBox>().ElementAt(3).Text = "0.7";
                 Click(wizard, "btnNext");
                 FrameHarness.Field(Page(wizard), "txtMessage1").Text = "TC LOOP 4";
                 Click(wizard, "btnFinish");
 
+                Assert.Equal("0 0.7 2.5 5 25 50", harness.Device.GetValue("MEASUREMENTTC_concUsrDefTableY"));
                 Assert.Equal(117L, harness.Device.GetValue("MEASUREMENTTC_analyzerTypeTc"));
                 Assert.Equal(33L, harness.Device.GetValue("MVMeasurement_deviceVariable1_UnitCode"));
                 Assert.Equal("TC LOOP 4", harness.Device.GetValue("Hart_deviceMessage"));
@@ -108,7 +113,7 @@ namespace AWT210.Tests
         }
 
         [Fact]
-        public void CancelLeavesTheDeviceUnchanged()
+        public void CancelLeavesTheDeviceAndTheDtmUnchanged()
         {
             using (FrameHarness harness = new FrameHarness())
             {
@@ -127,6 +132,8 @@ namespace AWT210.Tests
                 Assert.NotNull(closed);
                 Assert.Equal(sensorGroup, harness.Device.GetValue("MeasurementEc_sensorGroup"));
                 Assert.Equal(tag, harness.Device.GetValue("hart_tag"));
+                Assert.Equal(AWT210SAV.BoardTypes.PH, harness.AlwaysView.GetBoardType);
+                Assert.Equal(sensorGroup, new DTGSVItems(harness.AlwaysView.GetIAppletItemManager, 0).GetItemCurrentValue("MeasurementEc_sensorGroup"));
             }
         }
 

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -112,6 +113,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Raised before a view is destroyed by fncUnRegisterView (for the controls).</summary>
         internal event Action<IView> ViewUnregistered;
 
+        /// <summary>Raised with the item's name after the views were notified of a change.</summary>
+        internal event Action<string> ItemChanged;
+
         #region IAppletItemManager
 
         public ISequence GetISequenceInstance
@@ -209,8 +213,9 @@ namespace DRAVEVIO.DTM500.Library
             {
                 registered(view, viewHandle);
             }
-            // Initial update: the new view gets the current value of every item it registered.
-            foreach (ItemSlot slot in new List<ItemSlot>(_itemsByName.Values))
+            // Initial update: the new view gets the current value of every item it registered, the cyclically
+            // read items last (as their first read follows the registration).
+            foreach (ItemSlot slot in _itemsByName.Values.OrderBy(entry => _cyclic.ContainsKey(entry.Name)).ToList())
             {
                 if (slot.Views.Contains(viewHandle) && _views.ContainsKey(viewHandle))
                 {
@@ -233,7 +238,11 @@ namespace DRAVEVIO.DTM500.Library
             {
                 unregistered(view);
             }
-            view.Destroy();
+            // A function's control is released by the frame (PrepareToRelease); only pages and steps are destroyed.
+            if (!(view is Jigfdt.Fdt100.IDtmActiveXControl))
+            {
+                view.Destroy();
+            }
             return GeneralCodes.OK;
         }
 
@@ -279,6 +288,13 @@ namespace DRAVEVIO.DTM500.Library
             {
                 slot.Views.Remove(viewHandle);
             }
+        }
+
+        /// <summary>True when the view registered the item.</summary>
+        internal bool IsRegistered(string name, int viewHandle)
+        {
+            ItemSlot slot = Find(name);
+            return slot != null && slot.Views.Contains(viewHandle);
         }
 
         internal bool Exists(string name)
@@ -397,6 +413,33 @@ namespace DRAVEVIO.DTM500.Library
         {
             ItemSlot slot = Find(name);
             return slot == null ? null : ItemValues.Copy(slot.ValueBeforeEdit);
+        }
+
+        /// <summary>The current values of the items of Items.xml, for RestoreValues.</summary>
+        internal Dictionary<string, object> SnapshotValues()
+        {
+            Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.Ordinal);
+            foreach (string name in _definitions.Keys)
+            {
+                values[name] = GetValue(name);
+            }
+            return values;
+        }
+
+        /// <summary>Puts the values of a snapshot back (pending edits end); the views get each change.</summary>
+        internal void RestoreValues(Dictionary<string, object> values)
+        {
+            foreach (KeyValuePair<string, object> entry in values)
+            {
+                ItemSlot slot = Find(entry.Key);
+                slot.EditPending = false;
+                if (!ItemValues.AreEqual(slot.Value, entry.Value))
+                {
+                    slot.OldValue = slot.Value;
+                    slot.Value = ItemValues.Copy(entry.Value);
+                    Notify(slot, 0);
+                }
+            }
         }
 
         internal bool IsSequenceName(string name)
@@ -559,6 +602,7 @@ namespace DRAVEVIO.DTM500.Library
                     NotifyView(view, slot, stateInfo);
                 }
             }
+            ItemChanged?.Invoke(slot.Name);
         }
 
         private static void NotifyView(IView view, ItemSlot slot, int stateInfo)

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using Jigfdt.Fdt100;
@@ -19,6 +20,9 @@ namespace DRAVEVIO.DTM500.Library
     {
         private const string ComponentName = "GenericDtm";
         private const string UserLevelItem = "&&private&&UserLevel";
+        private const string PrintFileItem = "&&private&&PRINT_FILE";
+        private const string FdtOperationItem = "&&private_FDT&&FDT_Operation";
+        private const string FdtViewNameItem = "&&private_FDT&&ActiveX_Viewname";
 
         private readonly AppletItemManager _store;
         private readonly Dictionary<string, string> _functionClasses = new Dictionary<string, string>(StringComparer.Ordinal);
@@ -27,6 +31,7 @@ namespace DRAVEVIO.DTM500.Library
         private readonly Dictionary<string, string> _uploads = new Dictionary<string, string>(StringComparer.Ordinal);
         private string _uploadItem = string.Empty;
         private readonly IDTMStartAlwaysCallback _startAlwaysView;
+        private readonly string _printFile = Path.Combine(Path.GetTempPath(), "DtmPrint_" + Guid.NewGuid().ToString("N") + ".txt");
         private SV4USER _userLevel = SV4USER.Operator;
 
         public GenericDtm(string dataFolder, IDeviceChannel device)
@@ -53,12 +58,30 @@ namespace DRAVEVIO.DTM500.Library
             {
                 DebugTrace.LogError(ComponentName, Severity.Error, "No start-always view created from '" + startAlwaysView + "'");
             }
+            // The frame's print function: a view that registers the print file item gets the document to print.
+            _store.ViewRegistered += (registered, viewHandle) =>
+            {
+                if (_store.IsRegistered(PrintFileItem, viewHandle))
+                {
+                    WritePrintFile();
+                }
+            };
+            _store.ItemChanged += OnItemChanged;
         }
 
         /// <summary>Raised with the invoke id when a function asks to be closed (CloseActivex).</summary>
         public event EventHandler<string> CloseRequested;
 
+        /// <summary>Raised with the function (menu id) whose control a view asked the frame to open
+        /// (IFdtActiveX::OpenActiveXControlRequest in the private FDT items).</summary>
+        public event EventHandler<string> OpenRequested;
+
         public string DataFolder { get; private set; }
+
+        /// <summary>The DTM's name and version (attributes Name and Version of DtmDescription.xml).</summary>
+        public string Name { get; private set; }
+
+        public string Version { get; private set; }
 
         /// <summary>Help file of DtmDescription.xml (attribute HelpFile), relative to Dlg.GetInstallationRoot.</summary>
         public string HelpFileName { get; private set; }
@@ -243,6 +266,46 @@ namespace DRAVEVIO.DTM500.Library
             return _store.IsConnected ? RunIfDefined(sequence) : GeneralCodes.Failed;
         }
 
+        /// <summary>An open-control request names a control class; the frame gets the function that opens it.
+        /// The request is consumed (the operation item is emptied), so the same request can follow.</summary>
+        private void OnItemChanged(string name)
+        {
+            if (name != FdtOperationItem || Convert.ToString(_store.GetValue(name)) != "IFdtActiveX::OpenActiveXControlRequest")
+            {
+                return;
+            }
+            _store.SetValue(FdtOperationItem, string.Empty);
+            string viewName = Convert.ToString(_store.GetValue(FdtViewNameItem)) + ",";
+            foreach (KeyValuePair<string, string> function in _functionClasses)
+            {
+                if (function.Value.StartsWith(viewName, StringComparison.Ordinal))
+                {
+                    OpenRequested?.Invoke(this, function.Key);
+                    return;
+                }
+            }
+            DebugTrace.LogError(ComponentName, Severity.Warning, "No function opens " + viewName.TrimEnd(','));
+        }
+
+        /// <summary>Writes the device's parameters (the items of Items.xml that a record reads) with their value
+        /// and unit as the controls show them into a print file and names the file in &&private&&PRINT_FILE.</summary>
+        private void WritePrintFile()
+        {
+            ResourceServer texts = new ResourceServer();
+            StringBuilder document = new StringBuilder();
+            foreach (ItemDefinition definition in DataFiles.LoadItems(DataFolder).Values)
+            {
+                if (!_store.Records.Exists(record => record.ReadItems.Contains(definition.Name)))
+                {
+                    continue;
+                }
+                string value = ValueText.Format(_store.GetValue(definition.Name), definition, -1, texts.GetString);
+                document.AppendLine(definition.Name + "\t" + value + "\t" + texts.GetString(definition.Unit));
+            }
+            File.WriteAllText(_printFile, document.ToString());
+            _store.SetValue(PrintFileItem, _printFile);
+        }
+
         /// <summary>Runs the sequence when Sequences.xml defines it; OK when it does not.</summary>
         private GeneralCodes RunIfDefined(string sequenceName)
         {
@@ -259,6 +322,8 @@ namespace DRAVEVIO.DTM500.Library
             }
             XmlElement root = document.DocumentElement;
             HelpFileName = DataFiles.Attribute(root, "HelpFile");
+            Name = DataFiles.Attribute(root, "Name");
+            Version = DataFiles.Attribute(root, "Version");
             XmlNode deviceType = root.SelectSingleNode("DeviceType");
             DeviceName = deviceType == null ? string.Empty : DataFiles.Attribute(deviceType, "Name");
             foreach (XmlNode function in root.SelectNodes("Function"))
