@@ -53,6 +53,9 @@ namespace AWT210DTM
         // Referance to the custom sequence of a write method
         private DTGSequence seqCurrWriteSequence;
 
+        // Referance to the sequence that writes the buffer 2 value
+        private DTGSequence seqBufferWrite;
+
         // Referance to the custom sequence of a method
         private DTGSequence seqReadTempSlopeOffst;
 
@@ -181,6 +184,25 @@ namespace AWT210DTM
             }           
             else
             {
+                // The typed buffer 2 value is committed and "WriteBufCal2Pt" runs first; its Idle
+                // then writes the status, as TwoPtManCalSeq4 does for buffer 1.
+                objRegUnReg = this.dtgLabelTextUnit3;
+                objRegUnReg.CommitParameterChange();
+                seqBufferWrite = sequenceManager.RegisterSequence("WriteBufCal2Pt", 0);
+                seqBufferWrite.SequenceStateChanged += seqBufferWrite_SequenceStateChanged;
+                seqBufferWrite.Force();
+            }
+       }
+
+        private void seqBufferWrite_SequenceStateChanged(object sender, SequenceStateEventArgs e)
+        {
+            if (e.SeqState != Sequence.Idle)
+            {
+                seqBufferWrite.DOAction(Sequence.Adjust);
+            }
+            else
+            {
+                sequenceManager.UnRegisterSequence(seqBufferWrite.Identifier);
                 // Status 6 is written before the sequence starts. NotifyChanged later ignores 6
                 // for the same reason.
                 objDtgItems.Register(DataTypeId.Integer, "MeasurementPh_calibrationStatus", false, DTGSVItemType.Parameter);
