@@ -229,8 +229,11 @@ namespace AWT210DTM
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void button2_Click(object sender, EventArgs e)
         {
-            // Abort returns to the manual calibration menu (DTM_PV_MANUAL_CAL) without writing
-            // anything; with no subscriber the click does nothing.
+            // Abort resets mode and status to 0 and writes them, as TwoPtManCalSeq4 does, then
+            // returns to the manual calibration menu (DTM_PV_MANUAL_CAL).
+            _objDtgItems.PutItemValue("MeasurementPh_calibrationMode", 0);
+            _objDtgItems.PutItemValue("MeasurementPh_calibrationStatus", 0);
+            _alwaysView.StartSequence("WriteCalModeStatus_Ph", true);
             if (_showGuiHandlers != null)
             {
                 if (this.InvokeRequired)

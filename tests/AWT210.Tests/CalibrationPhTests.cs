@@ -72,6 +72,7 @@ namespace AWT210.Tests
                 Assert.Equal(4.01, Number(FrameHarness.Field(Step(view, "twoPtManCalSeq61"), "dtgLblTxtNewCalVal").Text));
 
                 Click(view, "twoPtManCalSeq61", "btnContinue");
+                FrameHarness.Field(Step(view, "twoPtManCalSeq71"), "dtgLabelTextUnit3").Text = "9.18";
                 Click(view, "twoPtManCalSeq71", "button1");
                 Assert.True(Step(view, "twoPtManCalSeq71").Visible);
                 Cycle(harness);
@@ -80,6 +81,7 @@ namespace AWT210.Tests
                 Assert.True(Step(view, "twoPtManCalSeq81").Visible);
                 Assert.Equal(97.5, (double)harness.Device.GetValue("MVMeasurement_pvSlope_Ph"), 6);
                 Assert.Equal(4.0, (double)harness.Device.GetValue("MVMeasurement_pvOffset_Ph"), 6);
+                Assert.Equal(9.18, (double)harness.Device.GetValue("Mapper_PV"), 6);
                 Assert.Equal(97.5, Number(FrameHarness.Field(Step(view, "twoPtManCalSeq81"), "dtgLblTxtPrimValSlp").Text), 3);
                 Assert.Equal(0L, harness.Device.GetValue("MeasurementPh_calibrationStatus"));
                 Click(view, "twoPtManCalSeq81", "btnOk");
@@ -183,6 +185,7 @@ namespace AWT210.Tests
                 Assert.True(Step(view, "twoPtManCalSeq31").Visible);
                 Click(view, "twoPtManCalSeq31", "button2");
 
+                Assert.Equal(0L, harness.Device.GetValue("MeasurementPh_calibrationStatus"));
                 Assert.True(Step(view, "twoPtManCalRelOpCurr1").Visible);
                 FrameHarness.Pick(Step(view, "twoPtManCalRelOpCurr1"), "dtgCboRelease", "Yes");
                 Click(view, "twoPtManCalRelOpCurr1", "btnContinue");
