@@ -32,8 +32,7 @@ namespace AWT210SAV
         private string _strCommunicationErr;
         /// <summary>
         /// Shared across all records and commands; reset to zero whenever a response ends in
-        /// failure, so busy retries count up across records until one of those paths or the fourth
-        /// busy reply clears it.
+        /// success or failure, so busy retries count the replies of one record only.
         /// </summary>
         private int _intRetryCount = 0;    
         
@@ -320,10 +319,9 @@ namespace AWT210SAV
                     //Communication Error Codes are from 128 to 255 as defined by the Protocol.
                     String recordName = GetRecordName(currentRecord);
                     errorMessage = _strCommand + intCommand + "(" + recordName + ")\n" + _strCommunicationErr + "," + _strResponseMessage + " (" + intRespCode + ")";
-                    // Only bit 0x40 of the code is switched on, so the result is either 0x00 or
-                    // 0x40; the cases for 0x01 through 0x20 and the default are never reached, and
-                    // every code from 128 to 255 either reports parity or is treated as done.
-                    switch (intRespCode & 0x40)
+                    // The bits below 0x80 are switched on, so each single error bit reaches its
+                    // own case and text.
+                    switch (intRespCode & 0x7F)
                     {
                         case 0x00:                    // Error not identified
                             errorMessage += _strErrorNotIdentified;
@@ -452,6 +450,7 @@ namespace AWT210SAV
             switch (intRespCode)
             {
                 case 0:  //No command specific errors.
+                    _intRetryCount = 0;
                     rState = RecordState.Done;
                     currentRecord.DoAction(rState);
                     errorMessage = string.Empty;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using AWT210SAV;
 using Xunit;
@@ -28,6 +29,9 @@ namespace AWT210.Tests
             {
                 Assert.Contains("Login Successfull", harness.Messages);
                 Assert.Equal(AccessLevels.Advanced, harness.AlwaysView.AccessLevel);
+                harness.Device.ForcedResponses.Enqueue(32);
+                harness.Login(harness.Open("Access"), "Advanced", harness.Device.Password);
+                Assert.Equal(2, harness.Messages.Count(message => message == "Login Successfull"));
             }
             using (FrameHarness harness = LoginWithReplies(32, 32, 32, 32))
             {
@@ -76,7 +80,7 @@ namespace AWT210.Tests
         }
 
         [Fact]
-        public void CommunicationErrorReportsParityOnlyForItsBit()
+        public void CommunicationErrorReportsTheTextOfItsBit()
         {
             using (FrameHarness harness = LoginWithReplies(0xC0))
             {
@@ -86,7 +90,9 @@ namespace AWT210.Tests
             }
             using (FrameHarness harness = LoginWithReplies(0x81))
             {
-                Assert.Empty(harness.Messages);
+                string undefined = harness.AlwaysView.LoadResString("RECMGR_RESPONSE_UNDEFINED");
+                Assert.Contains(harness.Messages, message => message.Contains(undefined));
+                Assert.Equal(AccessLevels.Read_only, harness.AlwaysView.AccessLevel);
             }
         }
     }
