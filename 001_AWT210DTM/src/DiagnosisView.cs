@@ -1872,6 +1872,7 @@ namespace AWT210DTM
             this.printableListView1.TabIndex = 5;
             this.printableListView1.UseCompatibleStateImageBehavior = false;
             this.printableListView1.View = System.Windows.Forms.View.Details;
+            this.printableListView1.ColumnClick += (sender, e) => this.PrntlstviewDiagnosisRecColumnClick(e);
             // 
             // clmSeverity
             // 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Telerik.WinControls.UI;
@@ -58,6 +59,10 @@ namespace AWT210.Tests
                     ComDlg.Responder = null;
                     File.Delete(file);
                 }
+
+                typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(FrameHarness.Find<ListView>(view, "printableListView1"), new object[] { new ColumnClickEventArgs(1) });
+                Assert.Equal(new[] { "Glass electrode impedance low", "Primary value above range", "Reference impedance above limit" }, Recorded(view, 1));
             }
         }
 
