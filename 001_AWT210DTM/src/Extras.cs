@@ -116,9 +116,6 @@ namespace AWT210DTM
             this.dtgHeaderBar1.EnableButtonOptions = false;
             this.dtgHeaderBar1.VisibleButtonOptions = false;
             dtgHeaderBar1.PrintButtonClick += new EventHandler(this.dtgHeaderBar1_PrintButtonClick);
-            // The same print handler is attached twice to the print menu item, so one click opens
-            // two print views.
-            dtgHeaderBar1.PrintToolStripMenuItem.Click += new EventHandler(this.dtgHeaderBar1_PrintButtonClick);
             dtgHeaderBar1.PrintToolStripMenuItem.Click += new EventHandler(this.dtgHeaderBar1_PrintButtonClick);
             dtgHeaderBar1.CloseToolStripMenuItem.Click += new EventHandler(this.CloseToolStripMenuItem_Click);
 
