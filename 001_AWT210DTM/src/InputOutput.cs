@@ -113,9 +113,9 @@ namespace AWT210DTM
           this.cmbOutputType1.Visible = (_measurementPhanalyzerTypePh != 117);
           this.txtPVRangeHigh1.Enabled = (_measurementPhanalyzerTypePh != 117);
           this.txtPVRangeLow1.Enabled = (_measurementPhanalyzerTypePh != 117);
-          // The curve is shown only when linearity is non-zero and the output type combo is
-          // visible. An analyser type of 117 therefore hides it too.
-          this.userCurveUserDefTCCurve2.Visible = (_measurementPhlinearity != 0) && this.cmbOutputType1.Visible;
+          // The curve is shown only when linearity is non-zero and the analyser type is not 117,
+          // the condition that shows the output type combo.
+          this.userCurveUserDefTCCurve2.Visible = (_measurementPhlinearity != 0) && (_measurementPhanalyzerTypePh != 117);
           break;
         case 2:
           this.cmbOutputType1.Visible = false;

@@ -119,6 +119,10 @@ namespace AWT210.Tests
                 FrameHarness.FillCurve(page, "userCurveUserDefTCCurve2", "0 0", "50 40", "100 100");
                 Press(view, "Apply");
                 Assert.Equal("0 50 100", harness.Device.GetValue("MeasurementPh_funcGenTableX"));
+
+                ShowPage(view, "DEVICE_SETUP", "ctrDeviceSetup1");
+                Tool(view, "From device");
+                Assert.True(FrameHarness.Find<Control>(ShowPage(view, "INPUTOUTPUT", "ctrInputOutput1"), "userCurveUserDefTCCurve2").Visible);
             }
         }
 
