@@ -1114,24 +1114,24 @@ namespace AWT210DTM
             {
                 case BoardTypes.PH:
                     ShowTreeNode("SENSOR_SETUP_PH");
-                    // The sensor page itself is switched to only when connected. Offline, just the
-                    // tree node is shown and selected.
-                    if (_blnConnected)
+                    // The sensor page itself is switched to only when the page shown lost its node
+                    // (Device Type once connected, or the old board's); else the node is only shown and selected.
+                    if (!_lastSelectedNode.Visible)
                         ShowControl("SENSOR_SETUP_PH");
                     break;
                 case BoardTypes.TC:
                     ShowTreeNode("SENSOR_SETUP_TC");
-                    if (_blnConnected)
+                    if (!_lastSelectedNode.Visible)
                         ShowControl("SENSOR_SETUP_TC");
                     break;
                 case BoardTypes.TE:
                     ShowTreeNode("SENSOR_SETUP_TE");
-                    if (_blnConnected)
+                    if (!_lastSelectedNode.Visible)
                         ShowControl("SENSOR_SETUP_TE");
                     break;
                 case BoardTypes.EC:
                     ShowTreeNode("SENSOR_SETUP_EC");
-                    if (_blnConnected)
+                    if (!_lastSelectedNode.Visible)
                         ShowControl("SENSOR_SETUP_EC");
                     break;
                 case BoardTypes.UNKNOWN:

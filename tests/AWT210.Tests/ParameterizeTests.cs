@@ -188,8 +188,8 @@ namespace AWT210.Tests
             using (FrameHarness harness = new FrameHarness())
             {
                 Control view = Open(harness, true);
-                Tool(view, "Device");
                 ShowPage(view, "DEVICE_SETUP", "ctrDeviceSetup1");
+                Tool(view, "Device");
                 FrameHarness.Pick(view, "cmbSoftwareWriteProtection1", "On");
                 FrameHarness.Find<Button>(view, "button1").PerformClick();
                 Assert.Equal(1L, harness.Device.GetValue("ElettronicServices_swWriteProtection"));
