@@ -416,7 +416,7 @@ namespace  AWT210DTM
         {
 
             //Register for the Sequence
-            seqCurrSequence = sequenceManager.RegisterSequence("ReadTempSequence", (short)Sequence.Idle);
+            seqCurrSequence = sequenceManager.RegisterSequence("ReadTempSequence_Tc", (short)Sequence.Idle);
             //Register for the Sequence State Changed Event
             seqCurrSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqCurrSequence_SequenceStateChanged);
 

@@ -11,10 +11,10 @@ namespace AWT210DTM
     /// Result check of a TC PV calibration (AutoBuffCalSeq3PVZero for the zero,
     /// AutoBuffCalSeq5PVSpan for the span): reads the calibration status (and error) until the
     /// device has finished: 7 or 11 reads the new slope/offset and shows the success step, 8
-    /// shows the unstable-input step when the input was unstable (error 1), else the failure
-    /// step. While the device still calibrates, the status is read again every two seconds (as
-    /// the auto-buffer steps poll the status) or at once with Continue. Abort resets mode and
-    /// status and returns to the start step.
+    /// reads them too when the input was unstable (error 1) and shows the unstable-input step,
+    /// else the failure step. While the device still calibrates, the status is read again every
+    /// two seconds (as the auto-buffer steps poll the status) or at once with Continue. Abort
+    /// resets mode and status and returns to the start step.
     /// </summary>
     public abstract class TcCalStatusCheck : UserControl, IView
     {
@@ -23,6 +23,7 @@ namespace AWT210DTM
         private readonly string strSuccessStep;
         private readonly string strUnstableStep;
         private readonly string strErrorStep;
+        private string strResultStep;
         private const string STATUS_ITEM = "MEASUREMENTTC_calibrationStatus";
         private const string MODE_ITEM = "MEASUREMENTTC_calibrationMode";
         private const string ERROR_ITEM = "MEASUREMENTTC_calibrationErrorValue";
@@ -204,13 +205,16 @@ namespace AWT210DTM
             if (uiStatus == 7 || uiStatus == 11)
             {
                 EndMeasuring();
-                UploadFromDevice();
+                UploadFromDevice(strSuccessStep);
             }
             else if (uiStatus == 8)
             {
                 EndMeasuring();
                 uint uiError = Convert.ToUInt16(DTGItems.GetItemCurrentValue(ERROR_ITEM, true), objCurrentCultureInfo.NumberFormat);
-                ShowNextGUI(uiError == 1 ? strUnstableStep : strErrorStep);
+                if (uiError == 1)
+                    UploadFromDevice(strUnstableStep);
+                else
+                    ShowNextGUI(strErrorStep);
             }
             else
             {
@@ -227,14 +231,15 @@ namespace AWT210DTM
         }
 
         /// <summary>
-        /// Reads the new slope and offset, which the result steps show.
+        /// Reads the new slope and offset, which the result steps show, then shows the given step.
         /// </summary>
-        private void UploadFromDevice()
+        private void UploadFromDevice(string strStep)
         {
+            strResultStep = strStep;
             seqReadResult = sequenceManager.RegisterSequence("ReadTempSequence_Tc", 0);
             if (seqReadResult == null)
             {
-                ShowNextGUI(strSuccessStep);
+                ShowNextGUI(strResultStep);
                 return;
             }
             seqReadResult.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seqReadResult_SequenceStateChanged);
@@ -259,7 +264,7 @@ namespace AWT210DTM
                             bReadActive = false;
                             seqReadResult.Adjust();
                             sequenceManager.UnRegisterSequence(seqReadResult.Identifier);
-                            ShowNextGUI(strSuccessStep);
+                            ShowNextGUI(strResultStep);
                         }
                         break;
                 }

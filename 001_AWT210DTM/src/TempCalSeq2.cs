@@ -578,7 +578,7 @@ namespace AWT210DTM
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 if (DTGItems.Register(DataTypeId.Float, "MeasurementPh_calibrationNewValue", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
-                if (DTGItems.Register(DataTypeId.Float, "MEASUREMENTTC_calibrationNewValue", false, DTGSVItemType.Parameter) == null)
+                if (DTGItems.Register(DataTypeId.Float, "MeasurementEc_calibrationNewValue", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");
                 if (DTGItems.Register(DataTypeId.Float, "MeasurementTe_calibrationNewValue", false, DTGSVItemType.Parameter) == null)
                     DebugTrace.LogError(strComponentName, "Failed to register the private Applet Item FDT Locked");

@@ -668,9 +668,9 @@ namespace AWT210Frame
                 {
                     StatusWritten(board);
                 }
-                else if (request != null && (request.ContainsKey(board.NewValue) || request.ContainsKey(board.NewValueAlias)))
+                else if (request != null && request.ContainsKey(board.NewValue))
                 {
-                    NewValueWritten(board, request.ContainsKey(board.NewValue) ? board.NewValue : board.NewValueAlias);
+                    NewValueWritten(board);
                 }
 
                 if (!statusWritten && board.Pending > 0 && reply != null
@@ -702,10 +702,6 @@ namespace AWT210Frame
                         board.Measuring = Measurement.None;
                         board.Span = board.LastStatus == 1 && board.StartMode == 7;
                         device.Put(board.NewValue, Reading(mode == 2));
-                        if (device.Peek(board.NewValueAlias) != null)
-                        {
-                            device.Put(board.NewValueAlias, Reading(mode == 2));
-                        }
                     }
 
                     break;
@@ -763,14 +759,14 @@ namespace AWT210Frame
         }
 
         /// <summary>The new value of a one-point (or span) calibration started with status 2.</summary>
-        private void NewValueWritten(Board board, string item)
+        private void NewValueWritten(Board board)
         {
             if (Integer(board.Status) != 2 || board.Measuring != Measurement.None)
             {
                 return;
             }
 
-            OnePoint(board, Integer(board.Mode) == 2, Number(item));
+            OnePoint(board, Integer(board.Mode) == 2, Number(board.NewValue));
         }
 
         /// <summary>
@@ -900,7 +896,6 @@ namespace AWT210Frame
                 Status = prefix + "calibrationStatus";
                 Mode = prefix + "calibrationMode";
                 NewValue = prefix + "calibrationNewValue";
-                NewValueAlias = "Measurement" + suffix + "_calibrationNewValue";
                 ErrorValue = prefix + "calibrationErrorValue";
                 ProgressTimer = prefix + "calibrationProgressTimer";
                 Suffix = suffix;
@@ -914,9 +909,6 @@ namespace AWT210Frame
             internal string Mode { get; private set; }
 
             internal string NewValue { get; private set; }
-
-            /// <summary>The TC board's new value is also spelled MeasurementTc_calibrationNewValue.</summary>
-            internal string NewValueAlias { get; private set; }
 
             internal string ErrorValue { get; private set; }
 

@@ -222,7 +222,7 @@ namespace AWT210.Tests
         }
 
         [Fact]
-        public void AZeroPointTooFarFromZeroShowsTheFailureStep()
+        public void AZeroPointTooFarFromZeroOrAnUnstableInputShowsItsStep()
         {
             using (FrameHarness harness = new FrameHarness())
             {
@@ -239,6 +239,15 @@ namespace AWT210.Tests
                 Click(wizard, "autoBuffCalSeq7PVZero1", "btnOk");
                 Shown(wizard, "calPVZero1");
                 Assert.Equal(0L, harness.Device.GetValue("MEASUREMENTTC_calibrationStatus"));
+
+                harness.Device.Calibration.Reads = 3;
+                Click(wizard, "calPVZero1", "btnStartCal");
+                Click(wizard, "autotBuffCalHoldOpCurrentPVZero1", "button1");
+                harness.Device.SetValue("MEASUREMENTTC_calibrationStatus", 8);
+                harness.Device.SetValue("MEASUREMENTTC_calibrationErrorValue", 1);
+                harness.Device.SetValue("MVMeasurement_pvOffset_Tc", -0.35);
+                Click(wizard, "autoBuffCalSeq3PVZero1", "btnContinue");
+                Assert.Equal("-0.35", FrameHarness.Field(Shown(wizard, "autoBuffCalSeq2PVZero1"), "dtgLblPrimValOffset").Text);
             }
         }
 
