@@ -36,9 +36,6 @@ namespace AWT210DTM
         public EditPVTempCal()
         {
             InitializeComponent();
-            // The starting unit code is 32, so a first report of code 32 does not trigger a
-            // rescale.
-            nOldTempVal = 32;
           
         }
 
@@ -677,8 +674,8 @@ namespace AWT210DTM
 
                                 #region Temp unit code start
                                 // A change between codes 32 and 33 starts the rescale. nOldTempVal
-                                // starts at 32, so a first notification of 32 does nothing, while
-                                // a first notification of 33 rescales.
+                                // starts at 0 (no unit seen yet), so the first notification only
+                                // records the code.
                                 case "MVMeasurement_deviceVariable1_UnitCode"://SVD_TEMPPHASE
                                     // Check if is different, apply Bussines Logic
                                     tempUnitCode = Convert.ToInt32(DTGItems.GetItemCurrentValue("MVMeasurement_deviceVariable1_UnitCode", true), objCurrentCultureInfo.NumberFormat);

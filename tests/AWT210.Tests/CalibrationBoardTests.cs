@@ -270,6 +270,25 @@ namespace AWT210.Tests
         }
 
         [Fact]
+        public void EditOnAFahrenheitDeviceRescalesTheTemperatureOffsetOnlyWhenTheUnitChanges()
+        {
+            using (FrameHarness harness = new FrameHarness())
+            {
+                harness.Device.SetValue("MVMeasurement_deviceVariable1_UnitCode", 33);
+                harness.Device.SetValue("MVMeasurement_tempOffset_Ph", 1.5);
+                Control page = ShowPage(Open(harness, PH), "DTM_EDIT_PV_TEMP_CAL");
+                harness.AlwaysView.StartSequence("DetectTcType_ph", true);
+                Application.DoEvents();
+                Assert.Equal("1.50", FrameHarness.Field(page, "txtTempOffset").Text);
+
+                harness.Device.SetValue("MVMeasurement_deviceVariable1_UnitCode", 32);
+                harness.AlwaysView.StartSequence("DetectTcType_ph", true);
+                Application.DoEvents();
+                Assert.Equal("0.83", FrameHarness.Field(page, "txtTempOffset").Text);
+            }
+        }
+
+        [Fact]
         public void ResetRestoresTheBoardsDefaultCalibrationValues()
         {
             using (FrameHarness harness = new FrameHarness())

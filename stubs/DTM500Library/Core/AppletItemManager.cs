@@ -46,6 +46,7 @@ namespace DRAVEVIO.DTM500.Library
                 ItemSlot slot = CreateSlot(definition.Name);
                 slot.Value = ItemValues.Copy(definition.StartValue);
                 slot.DeviceValue = ItemValues.Copy(definition.StartValue);
+                slot.StartValue = true;
             }
             Dictionary<string, DTGRecord> recordsByName = new Dictionary<string, DTGRecord>(StringComparer.Ordinal);
             foreach (RecordDefinition definition in DataFiles.LoadRecords(DataFolder).Values)
@@ -214,12 +215,13 @@ namespace DRAVEVIO.DTM500.Library
                 registered(view, viewHandle);
             }
             // Initial update: the new view gets the current value of every item it registered, the cyclically
-            // read items last (as their first read follows the registration).
+            // read items last (as their first read follows the registration). While connected, a value that is
+            // still the data file's start value is not the device's: it goes with DataPut (not current).
             foreach (ItemSlot slot in _itemsByName.Values.OrderBy(entry => _cyclic.ContainsKey(entry.Name)).ToList())
             {
                 if (slot.Views.Contains(viewHandle) && _views.ContainsKey(viewHandle))
                 {
-                    NotifyView(view, slot, 0);
+                    NotifyView(view, slot, IsConnected && slot.StartValue ? StateInfo.DataPut : 0);
                 }
             }
             return GeneralCodes.OK;
@@ -353,6 +355,7 @@ namespace DRAVEVIO.DTM500.Library
             slot.OldValue = slot.Value;
             slot.Value = ItemValues.Copy(stored);
             slot.DeviceValue = ItemValues.Copy(stored);
+            slot.StartValue = false;
             slot.EditPending = false;
             Notify(slot, 0);
         }
@@ -559,6 +562,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             slot.OldValue = slot.Value;
             slot.Value = ItemValues.Copy(stored);
+            slot.StartValue = false;
             Notify(slot, 0);
             return GeneralCodes.OK;
         }
@@ -685,6 +689,7 @@ namespace DRAVEVIO.DTM500.Library
             public object OldValue;
             public object DeviceValue;
             public bool EditPending;
+            public bool StartValue;
             public object ValueBeforeEdit;
             public readonly HashSet<int> Views = new HashSet<int>();
         }

@@ -116,8 +116,8 @@ namespace DRAVEVIO.DTM500.Library
 
     public static class StateInfo
     {
-        /// <summary>Data being uploaded, the value not current yet. The stand-in's values are current when
-        /// it notifies (its transfers are synchronous), so it never sets this bit.</summary>
+        /// <summary>Data being uploaded, the value not current yet. The stand-in's transfers are synchronous, so
+        /// it sets this bit only on a registration's initial update, for a data-file start value while connected.</summary>
         public const int DataPut = 0x08;
         public const int Ignore = 0x10;
     }
