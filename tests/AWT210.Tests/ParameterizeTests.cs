@@ -119,6 +119,12 @@ namespace AWT210.Tests
 
                 Press(view, "Apply");
                 Assert.Equal(2L, harness.Device.GetValue("MVMeasurement_tempCompType"));
+
+                // Cancel drops the choice with what the page derived from it.
+                FrameHarness.Pick(page, "cmdTempCompTypeAuto", "Manual");
+                Press(view, "Cancel");
+                page = ShowPage(harness.Open("Parameterize"), "SENSOR_SETUP_PH", "ctrSensorSetuppH1");
+                Assert.True(FrameHarness.Find<Control>(page, "txtpHSolnCoeff1").Visible);
             }
         }
 

@@ -11,7 +11,7 @@ namespace DRAVEVIO.DTM500.Library
     /// Items of Items.xml exist from the start; other names (private items) are created on first
     /// use. Registered views are notified of value changes. A control's edit (EditValue) is in the
     /// value at once and stays pending until CommitEdit; DiscardEdit restores the value from before
-    /// it. Also holds the records, sequences and menus of the DTM. Not thread-safe: call it from the
+    /// it, and of the items that views put while they were notified of that edit. Also holds the records, sequences and menus of the DTM. Not thread-safe: call it from the
     /// thread that owns the views.
     /// </summary>
     public class AppletItemManager : IAppletItemManager
@@ -22,6 +22,7 @@ namespace DRAVEVIO.DTM500.Library
         private const string ComponentName = "AppletItemManager";
 
         private readonly Dictionary<string, ItemSlot> _itemsByName = new Dictionary<string, ItemSlot>(StringComparer.Ordinal);
+        private ItemSlot _editing;
         private readonly Dictionary<int, ItemSlot> _itemsByHandle = new Dictionary<int, ItemSlot>();
         private readonly Dictionary<int, IView> _views = new Dictionary<int, IView>();
         private readonly Dictionary<string, ItemDefinition> _definitions;
@@ -385,6 +386,8 @@ namespace DRAVEVIO.DTM500.Library
             if (slot != null)
             {
                 slot.EditPending = false;
+                slot.Derived.ForEach(derived => CommitEdit(derived.Name));
+                slot.Derived.Clear();
             }
         }
 
@@ -403,6 +406,8 @@ namespace DRAVEVIO.DTM500.Library
                 slot.Value = slot.ValueBeforeEdit;
                 Notify(slot, 0);
             }
+            slot.Derived.ForEach(derived => DiscardEdit(derived.Name));
+            slot.Derived.Clear();
         }
 
         internal bool IsEditPending(string name)
@@ -555,15 +560,24 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.OK;
             }
-            if (edit && !slot.EditPending)
+            // A put by a view while it is notified of an edit belongs to that edit.
+            bool derived = !edit && _editing != null && _editing != slot;
+            if ((edit || derived) && !slot.EditPending)
             {
                 slot.EditPending = true;
                 slot.ValueBeforeEdit = slot.Value;
+                if (derived)
+                {
+                    _editing.Derived.Add(slot);
+                }
             }
             slot.OldValue = slot.Value;
             slot.Value = ItemValues.Copy(stored);
             slot.StartValue = false;
+            ItemSlot editing = _editing;
+            _editing = edit ? slot : _editing;
             Notify(slot, 0);
+            _editing = editing;
             return GeneralCodes.OK;
         }
 
@@ -690,6 +704,7 @@ namespace DRAVEVIO.DTM500.Library
             public object DeviceValue;
             public bool EditPending;
             public bool StartValue;
+            public readonly List<ItemSlot> Derived = new List<ItemSlot>();
             public object ValueBeforeEdit;
             public readonly HashSet<int> Views = new HashSet<int>();
         }
