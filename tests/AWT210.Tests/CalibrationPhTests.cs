@@ -73,6 +73,7 @@ namespace AWT210.Tests
 
                 Click(view, "twoPtManCalSeq61", "btnContinue");
                 FrameHarness.Field(Step(view, "twoPtManCalSeq71"), "dtgLabelTextUnit3").Text = "9.18";
+                Cycle(harness);
                 Click(view, "twoPtManCalSeq71", "button1");
                 Assert.True(Step(view, "twoPtManCalSeq71").Visible);
                 Cycle(harness);

@@ -338,7 +338,8 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>A value from the device or the frame: no checks, ends a pending edit and
-        /// always notifies the views (state info 0).</summary>
+        /// notifies the views (state info 0). In a cyclic read only the device value of an item
+        /// with a pending edit or an unchanged value is set.</summary>
         internal void SetValue(string name, object value)
         {
             if (string.IsNullOrEmpty(name))
@@ -352,6 +353,12 @@ namespace DRAVEVIO.DTM500.Library
             {
                 DebugTrace.LogError(ComponentName, Severity.Warning, "Value for " + name + " does not fit its type, stored as given");
                 stored = value;
+            }
+            // A cyclic read leaves an edit not sent, and a control showing an unchanged value, as they are.
+            if (_readingCyclic && (slot.EditPending || (!slot.StartValue && ItemValues.AreEqual(slot.Value, stored))))
+            {
+                slot.DeviceValue = ItemValues.Copy(stored);
+                return;
             }
             slot.OldValue = slot.Value;
             slot.Value = ItemValues.Copy(stored);
@@ -423,28 +430,37 @@ namespace DRAVEVIO.DTM500.Library
             return slot == null ? null : ItemValues.Copy(slot.ValueBeforeEdit);
         }
 
-        /// <summary>The current values of the items of Items.xml, for RestoreValues.</summary>
-        internal Dictionary<string, object> SnapshotValues()
+        /// <summary>The values and pending edits of the items of Items.xml, for RestoreValues.</summary>
+        internal Dictionary<string, ItemSlot> SnapshotValues()
         {
-            Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.Ordinal);
+            Dictionary<string, ItemSlot> values = new Dictionary<string, ItemSlot>(StringComparer.Ordinal);
             foreach (string name in _definitions.Keys)
             {
-                values[name] = GetValue(name);
+                ItemSlot slot = Find(name);
+                ItemSlot copy = new ItemSlot();
+                copy.Value = ItemValues.Copy(slot.Value);
+                copy.EditPending = slot.EditPending;
+                copy.ValueBeforeEdit = ItemValues.Copy(slot.ValueBeforeEdit);
+                copy.Derived.AddRange(slot.Derived);
+                values[name] = copy;
             }
             return values;
         }
 
-        /// <summary>Puts the values of a snapshot back (pending edits end); the views get each change.</summary>
-        internal void RestoreValues(Dictionary<string, object> values)
+        /// <summary>Puts the values and pending edits of a snapshot back; the views get each change.</summary>
+        internal void RestoreValues(Dictionary<string, ItemSlot> values)
         {
-            foreach (KeyValuePair<string, object> entry in values)
+            foreach (KeyValuePair<string, ItemSlot> entry in values)
             {
                 ItemSlot slot = Find(entry.Key);
-                slot.EditPending = false;
-                if (!ItemValues.AreEqual(slot.Value, entry.Value))
+                slot.EditPending = entry.Value.EditPending;
+                slot.ValueBeforeEdit = entry.Value.ValueBeforeEdit;
+                slot.Derived.Clear();
+                slot.Derived.AddRange(entry.Value.Derived);
+                if (!ItemValues.AreEqual(slot.Value, entry.Value.Value))
                 {
                     slot.OldValue = slot.Value;
-                    slot.Value = ItemValues.Copy(entry.Value);
+                    slot.Value = ItemValues.Copy(entry.Value.Value);
                     Notify(slot, 0);
                 }
             }
@@ -695,7 +711,7 @@ namespace DRAVEVIO.DTM500.Library
             RegisteredSequences.RemoveAll(sequence => sequence.ViewHandle == viewHandle);
         }
 
-        private sealed class ItemSlot
+        internal sealed class ItemSlot
         {
             public string Name;
             public int Handle;

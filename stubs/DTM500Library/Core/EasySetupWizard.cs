@@ -40,7 +40,7 @@ namespace DRAVEVIO.DTM500.Library
         private string _functionCall;
         private int _current;
         private bool _released;
-        private Dictionary<string, object> _valuesBefore;
+        private Dictionary<string, AppletItemManager.ItemSlot> _valuesBefore;
 
         internal EasySetupWizard(XmlNode wizard)
         {
