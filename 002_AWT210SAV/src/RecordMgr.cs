@@ -309,6 +309,9 @@ namespace AWT210SAV
                     rState = RecordState.Done;
 
                 responseCode = intRespCode;
+                // Any reply but busy ends the busy retries of the record.
+                if (intRespCode != 32)
+                    _intRetryCount = 0;
                 if (intRespCode < 128)
                 {
                     //Device Specific Error Codes are from 0 to 127 as defined by the Protocol.(ResponseCode.xml) is read by the ResponseCodesReader class.
@@ -450,7 +453,6 @@ namespace AWT210SAV
             switch (intRespCode)
             {
                 case 0:  //No command specific errors.
-                    _intRetryCount = 0;
                     rState = RecordState.Done;
                     currentRecord.DoAction(rState);
                     errorMessage = string.Empty;

@@ -33,6 +33,12 @@ namespace AWT210.Tests
                 harness.Login(harness.Open("Access"), "Advanced", harness.Device.Password);
                 Assert.Equal(2, harness.Messages.Count(message => message == "Login Successfull"));
             }
+            using (FrameHarness harness = LoginWithReplies(32, 32, 32, 9))
+            {
+                harness.Device.ForcedResponses.Enqueue(32);
+                harness.Login(harness.Open("Access"), "Advanced", harness.Device.Password);
+                Assert.Contains("Login Successfull", harness.Messages);
+            }
             using (FrameHarness harness = LoginWithReplies(32, 32, 32, 32))
             {
                 Assert.DoesNotContain("Login Successfull", harness.Messages);
