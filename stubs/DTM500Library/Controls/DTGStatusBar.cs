@@ -7,11 +7,13 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// Status line: connection state, data source, data set state, device diagnosis, user role and
     /// communication flags as text, plus a progress bar. Once shown it follows the DTM's connection
-    /// (&amp;&amp;private&amp;&amp;Connect) and data source (&amp;&amp;private&amp;&amp;CurrentSource: 1 database, 2 device) by itself.
+    /// (&amp;&amp;private&amp;&amp;Connect), data source (&amp;&amp;private&amp;&amp;CurrentSource: 1 database, 2 device) and
+    /// published diagnosis status (&amp;&amp;private&amp;&amp;DiagnosisStatus) by itself.
     /// </summary>
     public class DTGStatusBar : UserControl
     {
         private const string SourceItem = "&&private&&CurrentSource";
+        private const string DiagnosisItem = "&&private&&DiagnosisStatus";
 
         private readonly ItemBinder _binder;
         private readonly Label _state = new Label();
@@ -158,7 +160,7 @@ namespace DRAVEVIO.DTM500.Library
             base.OnHandleCreated(e);
             if (!_binder.IsBound)
             {
-                _binder.Bind(AppletItemManager.Current, null, AppletItemManager.ConnectItem, SourceItem);
+                _binder.Bind(AppletItemManager.Current, null, AppletItemManager.ConnectItem, SourceItem, DiagnosisItem);
             }
         }
 
@@ -185,6 +187,10 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     DataSetSource = value == 2 ? DataSource.Device : DataSource.DataBase;
                 }
+            }
+            else if (name == DiagnosisItem)
+            {
+                DeviceDiagnosisStatus = (DeviceDiagnosisStatus)(int)value;
             }
             else
             {

@@ -253,17 +253,26 @@ namespace DRAVEVIO.DTM500.Library
 
         #endregion
 
-        /// <summary>Failed when not connected; else runs the upload sequence that DtmDescription.xml
-        /// (LoadFromDevice) names for the current value of its item, or else the sequence "LoadFromDevice"
+        /// <summary>Failed when not connected; else reads the item of DtmDescription.xml (LoadFromDevice) from
+        /// the device and runs the upload sequence named for its value, or else the sequence "LoadFromDevice"
         /// when Sequences.xml defines one; OK when there is none.</summary>
         internal GeneralCodes LoadFromDevice()
         {
+            if (!_store.IsConnected)
+            {
+                return GeneralCodes.Failed;
+            }
+            DTGRecord board = _store.Records.Find(record => record.WriteItems.Count == 0 && record.ReadItems.Contains(_uploadItem));
+            if (board != null && !board.Send())
+            {
+                return GeneralCodes.Failed;
+            }
             string sequence;
             if (!_uploads.TryGetValue(ItemValues.ToText(_store.GetValue(_uploadItem)), out sequence))
             {
                 sequence = "LoadFromDevice";
             }
-            return _store.IsConnected ? RunIfDefined(sequence) : GeneralCodes.Failed;
+            return RunIfDefined(sequence);
         }
 
         /// <summary>An open-control request names a control class; the frame gets the function that opens it.
