@@ -288,6 +288,7 @@ namespace AWT210DTM
             dtgLblTxtPrimValSlp.Location = new Point(8, 48);
             dtgLblTxtPrimValSlp.Name = "dtgLblTxtPrimValSlp";
             dtgLblTxtPrimValSlp.ReadOnly = true;
+            dtgLblTxtPrimValSlp.SetPrecision = 2;
             dtgLblTxtPrimValSlp.Size = new Size(240, 20);
             dtgLblTxtPrimValSlp.TabIndex = 1;
             dtgLblTxtPrimValSlp.TextWidth = 85;
@@ -303,6 +304,7 @@ namespace AWT210DTM
             dtgLblTxtPrimValOffSet.Location = new Point(8, 76);
             dtgLblTxtPrimValOffSet.Name = "dtgLblTxtPrimValOffSet";
             dtgLblTxtPrimValOffSet.ReadOnly = true;
+            dtgLblTxtPrimValOffSet.SetPrecision = 2;
             dtgLblTxtPrimValOffSet.Size = new Size(240, 20);
             dtgLblTxtPrimValOffSet.TabIndex = 2;
             dtgLblTxtPrimValOffSet.TextWidth = 85;

@@ -368,6 +368,7 @@ namespace AWT210DTM
             dtgLblPrimaryValue.Location = new Point(8, 24);
             dtgLblPrimaryValue.Name = "dtgLblPrimaryValue";
             dtgLblPrimaryValue.ReadOnly = true;
+            dtgLblPrimaryValue.SetPrecision = 2;
             dtgLblPrimaryValue.Size = new Size(380, 20);
             dtgLblPrimaryValue.TabIndex = 0;
             dtgLblPrimaryValue.TextWidth = 95;
@@ -383,6 +384,7 @@ namespace AWT210DTM
             dtgLblBufferTemp.Location = new Point(8, 52);
             dtgLblBufferTemp.Name = "dtgLblBufferTemp";
             dtgLblBufferTemp.ReadOnly = true;
+            dtgLblBufferTemp.SetPrecision = 2;
             dtgLblBufferTemp.Size = new Size(380, 20);
             dtgLblBufferTemp.TabIndex = 1;
             dtgLblBufferTemp.TextWidth = 95;

@@ -288,6 +288,7 @@ namespace AWT210DTM
             dtgLblTxtNewCalVal.Location = new Point(8, 24);
             dtgLblTxtNewCalVal.Name = "dtgLblTxtNewCalVal";
             dtgLblTxtNewCalVal.ReadOnly = true;
+            dtgLblTxtNewCalVal.SetPrecision = 2;
             dtgLblTxtNewCalVal.Size = new Size(260, 20);
             dtgLblTxtNewCalVal.TabIndex = 0;
             dtgLblTxtNewCalVal.TextWidth = 85;
