@@ -152,8 +152,19 @@ namespace AWT210DTM
                                 sequenceManager.UnRegisterSequence(seqCurrSequence.Identifier);
                                 // This reuses ExecuteSequence, so the read sequence reports back
                                 // through this same handler and lands in the bReadSequence branch.
-                                ExecuteSequence("ReadNewCalValue_Tc");
-                                this.btnContinue.Enabled = true;
+                                if (this.InvokeRequired)
+                                {
+                                    this.BeginInvoke((MethodInvoker)(() =>
+                                    {
+                                        ExecuteSequence("ReadNewCalValue_Tc");
+                                        this.btnContinue.Enabled = true;
+                                    }));
+                                }
+                                else
+                                {
+                                    ExecuteSequence("ReadNewCalValue_Tc");
+                                    this.btnContinue.Enabled = true;
+                                }
                             }
                             else if (bReadSequence)
                             {
@@ -179,7 +190,17 @@ namespace AWT210DTM
                                     }
                                 }
                             }
-                            this.btnContinue.Enabled = true;
+                            if (this.InvokeRequired)
+                            {
+                                this.BeginInvoke((MethodInvoker)(() =>
+                                {
+                                    this.btnContinue.Enabled = true;
+                                }));
+                            }
+                            else
+                            {
+                                this.btnContinue.Enabled = true;
+                            }
                         }
                         break;
                 }
