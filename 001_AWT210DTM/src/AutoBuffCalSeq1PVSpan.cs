@@ -114,11 +114,20 @@ namespace AWT210DTM
             {
                 try
                 {
-                    // Commits the value the operator entered and then unregisters the field. A
-                    // failure in either call is swallowed, and the write sequence still starts
-                    // afterwards.
+                    // Commits the value the operator entered and then unregisters the field. If the
+                    // commit fails, the write sequence is not started. A failure to unregister is
+                    // swallowed.
                     objRegUnReg = this.dtgLblTxtNewCalVal;
                     objRegUnReg.CommitParameterChange();
+                }
+                catch (Exception exp)
+                {
+                    DebugTrace.LogError(strComponentName, "Failed to commit the new calibration value " + exp.Message);
+                    return;
+                }
+
+                try
+                {
                     objRegUnReg.UnRegister();
                 }
                 catch (Exception) { }
