@@ -711,6 +711,10 @@ namespace AWT210DTM
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
 
                     }
+                    // The failed sequence is released and the control hidden by
+                    // PerformLoadOperation is shown again, so Abort can reset the calibration.
+                    sequenceManager.UnRegisterSequence(seqCurrSequence.Identifier);
+                    this.Visible = true;
                     return objRet;
                 }
 
