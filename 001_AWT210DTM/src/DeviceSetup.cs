@@ -315,11 +315,12 @@ namespace AWT210DTM
 
             if (!_blnConnected)
             {
-                _objSvItems.Connect("");
                 // Tells NotifyChanged that the next connected notification ends this reconnect.
                 // That notification clears the communication indicator and stops the 10 s timer.
                 _blnStopTimer = true;
                 _alwaysView.CommunicationActive = true;
+                _tmrElapTimer.Start();
+                _objSvItems.Connect("");
             }
         }
 
@@ -429,6 +430,11 @@ namespace AWT210DTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                // The reconnect timer must not fire for a closed page.
+                _tmrElapTimer.Dispose();
             }
             base.Dispose(disposing);
         }

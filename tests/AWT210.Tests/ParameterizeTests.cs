@@ -222,8 +222,16 @@ namespace AWT210.Tests
                 harness.Device.SetValue("Mapper_PV_DampingTime", 30.0);
                 Control view = Open(harness, true);
                 ShowPage(view, "DEVICE_SETUP", "ctrDeviceSetup1");
-                FrameHarness.Find<Button>(view, "btnResetToDefaults1").PerformClick();
+                // The device restarts after the reset: the connection drops while the progress dialog shows.
+                using (Timer restart = new Timer { Interval = 500 })
+                {
+                    restart.Tick += (sender, e) => { restart.Stop(); harness.Dtm.Disconnect(); };
+                    restart.Start();
+                    FrameHarness.Find<Button>(view, "btnResetToDefaults1").PerformClick();
+                }
                 Assert.Equal(0.0, harness.Device.GetValue("Mapper_PV_DampingTime"));
+                Assert.Equal(1L, System.Convert.ToInt64(Value(harness, "&&private&&Connect")));
+                Assert.False(harness.AlwaysView.CommunicationActive);
             }
         }
 
