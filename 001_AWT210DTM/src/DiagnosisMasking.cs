@@ -33,8 +33,6 @@ namespace AWT210DTM
         private RadTreeNode _radCategory4;
         private RadTreeNode _radCategory5;
         private RadTreeNode _radRootNode;
-
-        private ulong _ulErrorCalcn = 1;
        
         #endregion Private Declarations
 
@@ -113,21 +111,16 @@ namespace AWT210DTM
             // set.
             ulong device = BitConverter.ToUInt64(_bytarrDiagConfigbytes, 0);
             
-            // The running mask is reset here because it is a field and keeps its last value
-            // between reads.
-            _ulErrorCalcn = 1;
             // The loop runs to BIT_COUNT inclusive, so it visits BIT_COUNT + 1 positions; the key
-            // i into HtActiveDiagData is taken as the bit number.
+            // i is the status bit, the entry's configuration bit is the mask bit, as written.
             for (var i = 0; i <= DiagConstants.BIT_COUNT; i++)
             {
-                if ((device & _ulErrorCalcn) != 0)
+                if (DiagHelper.HtActiveDiagData.ContainsKey(i))
                 {
-                    // The hashtable from a previous bit stays in place when this key is missing,
-                    // so the ContainsKey test is repeated in the condition below.
-                    if (DiagHelper.HtActiveDiagData.ContainsKey(i))
-                        htSensorConfigData = (Hashtable)DiagHelper.HtActiveDiagData[i];
-                    if (DiagHelper.HtActiveDiagData.ContainsKey(i) && htSensorConfigData.Count != 0 
-                        && htSensorConfigData.ContainsKey("ConfigurationBit"))
+                    htSensorConfigData = (Hashtable)DiagHelper.HtActiveDiagData[i];
+                    if (htSensorConfigData.Count != 0 
+                        && htSensorConfigData.ContainsKey("ConfigurationBit")
+                        && (device & (1UL << (int)htSensorConfigData["ConfigurationBit"])) != 0)
                     {
                         var strCategory = _objAlwaysView.LoadResString(htSensorConfigData["Category"].ToString());
                  
@@ -158,10 +151,6 @@ namespace AWT210DTM
                         }
                     }
                 }
-
-                // Doubling moves the single set bit one place left; after bit 63 it overflows to
-                // zero, so any further positions never match.
-                _ulErrorCalcn = _ulErrorCalcn * 2;
             }
         }
 
@@ -275,9 +264,6 @@ namespace AWT210DTM
                 radConfigDiagnosisTree.ExpandAll();
                 _radRootNode.ExpandAll();
 
-                // When one of the caught exceptions is thrown, EndUpdate is skipped and the tree
-                // stays in update mode.
-                radConfigDiagnosisTree.EndUpdate();
             }
 
             catch (IndexOutOfRangeException indexOutOfRangeExp)
@@ -292,6 +278,12 @@ namespace AWT210DTM
             {
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage(
                     Name, Severity.Warning, nullReferenceExp.Message + nullReferenceExp.StackTrace);
+            }
+
+            finally
+            {
+                // EndUpdate runs even when an exception is thrown, so the tree leaves update mode.
+                radConfigDiagnosisTree.EndUpdate();
             }
         }
         /// <summary>
