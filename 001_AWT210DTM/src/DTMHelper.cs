@@ -104,14 +104,6 @@ namespace AWT210DTM
             SetDataSource(svItems, dlg, headerBar, ref dataSet, 1d);
         }
 
-        /// <summary>
-        /// Switches the data source to the device (2).
-        /// </summary>
-        internal static void OnDvcClicked(DTGSVItems svItems, IDlg dlg, DTGHeaderBar headerBar, IAlwaysView alwaysView, ref double dataSet, string invokeId)
-        {
-            SetDataSource(svItems, dlg, headerBar, ref dataSet, 2d);
-        }
-
         private static void SetDataSource(DTGSVItems svItems, IDlg dlg, DTGHeaderBar headerBar, ref double dataSet, double source)
         {
             if (dataSet == source)

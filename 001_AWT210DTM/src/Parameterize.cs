@@ -81,8 +81,6 @@ namespace AWT210DTM
             // The item handler finds the controls to bind through its parent, so the parent must
             // be set before registration.
             dtgCtrlItemHandler1.Parent = this; //Need to set Parent so that the control can be located
-            dtgHeaderBar1.DataBaseButtonClick += (OnDbClicked);
-            dtgHeaderBar1.DeviceButtonClick += (OnDvcClicked);
             dtgHeaderBar1.IdentficationToolStripMenuItem.Click +=
                 IdentficationToolStripMenuItemClick;
             dtgHeaderBar1.IdentficationToolStripMenuItem.Checked = true;
@@ -555,12 +553,6 @@ namespace AWT210DTM
             DTMHelper.OnDBClicked(_svItems,_objDlg,dtgHeaderBar1,_objAlwaysView, ref _dblDataSet, _strInvokeID);
             
 
-        }
-
-        private void OnDvcClicked(object sender, EventArgs e)
-        {
-           DTMHelper.OnDvcClicked(_svItems,_objDlg,dtgHeaderBar1,_objAlwaysView, ref _dblDataSet, _strInvokeID);
-           
         }
 
         private void dtgHeaderBar1_PrintButtonClick(object sender, EventArgs e)

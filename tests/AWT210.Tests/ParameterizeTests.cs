@@ -23,6 +23,9 @@ namespace AWT210.Tests
                 harness.Device.SetValue("Mapper_PV_DampingTime", 7.5);
                 Control view = Open(harness, true);
                 Assert.Equal("Parameterize - Offline", FrameHarness.Find<Label>(view, "lblCaption").Text);
+                harness.Device.ForcedResponses.Enqueue(16);
+                Tool(view, "Device");
+                Assert.StartsWith("Connected | Data source: DataBase |", Texts(view, "dtgStatusBar1").Single());
                 Tool(view, "Device");
                 Assert.Equal("Parameterize - Online", FrameHarness.Find<Label>(view, "lblCaption").Text);
                 Assert.StartsWith("Connected | Data source: Device |", Texts(view, "dtgStatusBar1").Single());
