@@ -45,6 +45,7 @@ namespace AWT210DTM
         private DTGLabelTextUnit txtConcCurveName1;
         private DTGUserCurveNew usrCurveAutoTc;
         IAppletItemManager _appletItemManager = null;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
         private DTGLblCmbUnit cmbConductivityUnit;
 
         /// <summary>
@@ -337,24 +338,21 @@ namespace AWT210DTM
 
 
         /// <summary>
-        /// Each hover creates a new ToolTip and attaches the text to the curve control.
+        /// Each hover attaches the text to the curve control through the shared ToolTip.
         /// </summary>
         private void userCurveUserDefTCCurve2_MouseHover(object sender, EventArgs e)
         {
-            System.Windows.Forms.ToolTip t = new ToolTip();
-            t.SetToolTip(this.userCurveUserDefTCCurve2, "Enables entry of 6-point conductivity / concentration curve for user-defined concentration calculation.");
+            _hoverToolTip.SetToolTip(this.userCurveUserDefTCCurve2, "Enables entry of 6-point conductivity / concentration curve for user-defined concentration calculation.");
         }
 
         private void usrCurveAutoTc_MouseHover(object sender, EventArgs e)
         {
-            System.Windows.Forms.ToolTip t = new ToolTip();
-            t.SetToolTip(this.usrCurveAutoTc, "Enables entry of user-defined temperature compensation curve.X-axis = Conductivity in µS/cm and Y-axis = Concentration in Conc. Unit.");
+            _hoverToolTip.SetToolTip(this.usrCurveAutoTc, "Enables entry of user-defined temperature compensation curve.X-axis = Conductivity in µS/cm and Y-axis = Concentration in Conc. Unit.");
         }
 
         private void btnDetectTCType3_MouseHover(object sender, EventArgs e)
         {
-            System.Windows.Forms.ToolTip t = new ToolTip();
-            t.SetToolTip(this.btnDetectTCType3, "Starts the auto-recognition process for the temperature sensor.");
+            _hoverToolTip.SetToolTip(this.btnDetectTCType3, "Starts the auto-recognition process for the temperature sensor.");
         }
 
         /// <summary>
@@ -405,11 +403,15 @@ namespace AWT210DTM
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
-            // Only designer-owned components are disposed here. The curve handlers attached in the
-            // constructor are detached in the finalizer instead.
+            // Designer-owned components and the hover tooltip are disposed here. The curve handlers
+            // attached in the constructor are detached in the finalizer instead.
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }
