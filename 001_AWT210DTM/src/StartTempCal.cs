@@ -21,8 +21,8 @@ namespace AWT210DTM
 
         /// <summary>
         /// These three flags follow one sequence run: set on a RUNNING_WRITE or RUNNING_READ state
-        /// and checked when the sequence reports IDLE. bWriteSequence is never cleared here, so
-        /// once a write has been seen, later IDLE states take the write branch.
+        /// and checked when the sequence reports IDLE. bWriteSequence is cleared when that IDLE
+        /// is handled, so only a run that saw a write takes the write branch.
         /// </summary>
         private bool bCurrStateActive = false;
         private bool bReadSequence = false;
@@ -277,6 +277,7 @@ namespace AWT210DTM
                             bCurrStateActive = false;
                             if (bWriteSequence)
                             {
+                                bWriteSequence = false;
                                 // Unregister the Existing Sequence
                                 sequenceManager.UnRegisterSequence(seqCurrSequence.Identifier);
                             }
