@@ -42,13 +42,14 @@ namespace AWT210SAV
                 {
                     if (xmlNode == null) continue;
                     string command = xmlNode.Attributes["command"].Value;
-                    // A ResponseCode element with no children reuses the previous element's table,
-                    // or null if it is the first.
+                    // A ResponseCode element with no children maps to null.
+                    htResCodValDesc = null;
                     if (xmlNode.ChildNodes.Count > 0)
                     {
                         htResCodValDesc = new Hashtable();
                         foreach (XmlNode xmlChildNode in xmlNode.ChildNodes)
                         {
+                            if (xmlChildNode.Attributes == null || xmlChildNode.Attributes["value"] == null || xmlChildNode.Attributes["Description"] == null) continue;
                             // A duplicate value, or a duplicate command on line 707, throws
                             // ArgumentException. It is not caught here and ends the load.
                             htResCodValDesc.Add(xmlChildNode.Attributes["value"].Value, xmlChildNode.Attributes["Description"].Value);

@@ -13,8 +13,8 @@ namespace AWT210.Tests
             string folder = Path.Combine(Path.GetTempPath(), "awt210-rc");
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "ResponseCode.xml"),
-                "<ResponseCodes><ResponseCode command=\"1000\"><Code value=\"5\" Description=\"GENERIC_5\"/><Code value=\"6\" Description=\"GENERIC_6\"/></ResponseCode>" +
-                "<ResponseCode command=\"168\"><Code value=\"5\" Description=\"LOGIN_5\"/></ResponseCode></ResponseCodes>");
+                "<ResponseCodes><ResponseCode command=\"1000\"><!-- generic --><Code value=\"5\" Description=\"GENERIC_5\"/><Code value=\"6\" Description=\"GENERIC_6\"/></ResponseCode>" +
+                "<ResponseCode command=\"168\"><Code value=\"5\" Description=\"LOGIN_5\"/></ResponseCode><ResponseCode command=\"3\"/></ResponseCodes>");
             using (FrameHarness harness = new FrameHarness())
             {
                 ResponseCodesReader reader = new ResponseCodesReader(folder + "\\any.xml", harness.AlwaysView);
