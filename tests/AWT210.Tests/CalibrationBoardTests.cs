@@ -10,7 +10,7 @@ namespace AWT210.Tests
 {
     /// <summary>
     /// The temperature, EC, TC span and TC zero calibrations and the edit/reset of the PV and
-    /// temperature calibration values (J13-J18), run from the Calibration function and its tree
+    /// temperature calibration values, run from the Calibration function and its tree
     /// on the simulated device.
     /// </summary>
     [Collection("Frame")]

@@ -11,7 +11,7 @@ using Xunit;
 namespace AWT210.Tests
 {
     /// <summary>
-    /// The Calibration function of the pH board (J10 one-point, J11 two-point, J12 auto buffer) as the
+    /// The Calibration function of the pH board (one-point, two-point, auto buffer) as the
     /// frame opens it, on the simulated device, and the rules these flows rest on.
     /// </summary>
     [Collection("Frame")]

@@ -11,7 +11,7 @@ using Xunit;
 namespace AWT210.Tests
 {
     /// <summary>
-    /// Diagnostics (J19-J22) as the frame opens it, on the simulated device, then the rules these rest on.
+    /// Diagnostics as the frame opens it, on the simulated device, then the rules these rest on.
     /// The device status is read cyclically by the frame; the tests run one cycle themselves.
     /// </summary>
     [Collection("Frame")]

@@ -7,7 +7,7 @@ using Xunit;
 namespace AWT210.Tests
 {
     /// <summary>
-    /// Easy Setup (J8) as the frame runs it: the "EasySetUp" function opens the wizard with the
+    /// Easy Setup as the frame runs it: the "EasySetUp" function opens the wizard with the
     /// device type page; the board page and the communication page follow, Finish downloads.
     /// </summary>
     [Collection("Frame")]

@@ -10,7 +10,7 @@ using Xunit;
 namespace AWT210.Tests
 {
     /// <summary>
-    /// Parameterize (J1-J7) as the frame opens it, on the simulated device.
+    /// Parameterize as the frame opens it, on the simulated device.
     /// </summary>
     [Collection("Frame")]
     public class ParameterizeTests

@@ -5,7 +5,7 @@ using Xunit;
 namespace AWT210.Tests
 {
     /// <summary>
-    /// Simulation (J23) as the frame opens it, on the simulated device.
+    /// Simulation as the frame opens it, on the simulated device.
     /// </summary>
     [Collection("Frame")]
     public class SimulationTests
