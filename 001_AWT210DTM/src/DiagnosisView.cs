@@ -357,7 +357,6 @@ namespace AWT210DTM
                 _radRootNode.Nodes.Add(_radCategory5);
                 _radRootNode.ExpandAll();
                 radDiagnosisTree.CheckBoxes = false;
-                radDiagnosisTree.EndUpdate();
                 chkRingAlarm.Visible = true;
                 DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.NIM_OK, DataTypeId.Integer, false);
             }
@@ -368,6 +367,10 @@ namespace AWT210DTM
             catch (NullReferenceException e)
             {
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, e.Message + e.StackTrace);
+            }
+            finally
+            {
+                radDiagnosisTree.EndUpdate();
             }
         }
 
@@ -454,7 +457,6 @@ namespace AWT210DTM
                 radDiagnosisTree.CheckBoxes = true;
                 radDiagnosisTree.ExpandAll();
                 _radRootNode.ExpandAll();
-                radDiagnosisTree.EndUpdate();
                 chkRingAlarm.Visible = false;
                 DTMHelper.PutObjectValue("&&private&&DiagnosisStatus", DeviceDiagnosisStatus.FUNCTION_CHECK, DataTypeId.Integer, false);
             }
@@ -465,6 +467,10 @@ namespace AWT210DTM
             catch (NullReferenceException e)
             {
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, e.Message + e.StackTrace);
+            }
+            finally
+            {
+                radDiagnosisTree.EndUpdate();
             }
         }
 
@@ -920,11 +926,14 @@ namespace AWT210DTM
                 UpdateHealthTextAndStatusBar();
                 _radRootNode.ExpandAll();
                 ((Control) radDiagnosisTree).Refresh();
-                radDiagnosisTree.EndUpdate();
             }
             catch (NullReferenceException e)
             {
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, e.Message + e.StackTrace);
+            }
+            finally
+            {
+                radDiagnosisTree.EndUpdate();
             }
         }
 
@@ -1519,7 +1528,6 @@ namespace AWT210DTM
                 }
                 _radRootNode.ExpandAll();
                 ((Control) radDiagnosisTree).Refresh();
-                radDiagnosisTree.EndUpdate();
             }
             catch (IndexOutOfRangeException ex)
             {
@@ -1528,6 +1536,10 @@ namespace AWT210DTM
             catch (NullReferenceException e)
             {
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage(Name, Severity.Error, e.Message + e.StackTrace);
+            }
+            finally
+            {
+                radDiagnosisTree.EndUpdate();
             }
         }
        
