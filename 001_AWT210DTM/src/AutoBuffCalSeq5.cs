@@ -584,8 +584,8 @@ namespace AWT210DTM
         }
         public void PerformLoadOperation()
         {
-            // The control stays hidden until the progress read sequence has ended and made it
-            // visible again.
+            // The control stays hidden until the progress read sequence has ended, or a start in
+            // the chain has failed, and made it visible again.
             this.Visible = false;
             // The status item is registered only around the put and unregistered right after.
             // While blnReadCalProgress is false, NotifyChanged ignores status changes anyway.
@@ -644,6 +644,10 @@ namespace AWT210DTM
                    {
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Error, "Error in Starting Sequence");
                     }
+                    // The failed sequence is released and the hidden control shown again, so
+                    // Abort can reset the calibration.
+                    sequenceManager.UnRegisterSequence(seqCurrSequence.Identifier);
+                    this.Visible = true;
                 }
             }
             return enumReturn;
