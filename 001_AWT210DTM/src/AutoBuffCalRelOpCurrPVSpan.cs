@@ -88,7 +88,7 @@ namespace AWT210DTM
         private DRAVEVIO.DTM500.Library.GeneralCodes ExecuteSequence(string strSequenceName)
         {
             DRAVEVIO.DTM500.Library.GeneralCodes functionReturnValue;
-            functionReturnValue = (DRAVEVIO.DTM500.Library.GeneralCodes)1;
+            functionReturnValue = DRAVEVIO.DTM500.Library.GeneralCodes.Failed;
 
             if (!(string.IsNullOrEmpty(strSequenceName)))
             {
@@ -98,15 +98,15 @@ namespace AWT210DTM
                 seqCurrSequence.SequenceStateChanged += seqCurrSequence_SequenceStateChanged;
                 functionReturnValue = seqCurrSequence.Force();
 
-                if ((functionReturnValue != (DRAVEVIO.DTM500.Library.GeneralCodes)0))
+                if (functionReturnValue != DRAVEVIO.DTM500.Library.GeneralCodes.OK)
                 {
                     // These two codes are reported as warnings, not errors: nothing needed
                     // writing, or a sequence is still running in the background.
-                    if ((functionReturnValue == (DRAVEVIO.DTM500.Library.GeneralCodes)(-2142633982)))
+                    if (functionReturnValue == DRAVEVIO.DTM500.Library.GeneralCodes.NoValueChanged)
                     {
                         objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
                     }
-                    else if ((functionReturnValue == (DRAVEVIO.DTM500.Library.GeneralCodes)(-2142633983)))
+                    else if (functionReturnValue == DRAVEVIO.DTM500.Library.GeneralCodes.SequenceRunning)
                     {
                         objDlg.DTGErrorMsg(strComponentName, DRAVEVIO.DTM500.Library.SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     }
@@ -210,7 +210,7 @@ namespace AWT210DTM
                 // advance; Done is left alone because by then the sequence may already be
                 // unregistered.
                 if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqCurrSequence != null))
-                    seqCurrSequence.DOAction((DRAVEVIO.DTM500.Library.Sequence)1);
+                    seqCurrSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
             catch (Exception ex)
             {
@@ -219,7 +219,7 @@ namespace AWT210DTM
                 // The same acknowledgement is repeated after a failure so an exception in a step
                 // does not stall the sequence mid-run.
                 if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqCurrSequence != null))
-                    seqCurrSequence.DOAction((DRAVEVIO.DTM500.Library.Sequence)1);
+                    seqCurrSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
         }
         #endregion
@@ -324,7 +324,7 @@ namespace AWT210DTM
         private DRAVEVIO.DTM500.Library.GeneralCodes ExecuteWriteSequence(string strSequenceName)
         {
             DRAVEVIO.DTM500.Library.GeneralCodes functionReturnValue;
-            functionReturnValue = (DRAVEVIO.DTM500.Library.GeneralCodes)1;
+            functionReturnValue = DRAVEVIO.DTM500.Library.GeneralCodes.Failed;
 
             if (!(string.IsNullOrEmpty(strSequenceName)))
             {
@@ -334,7 +334,7 @@ namespace AWT210DTM
                 seqCurrWriteSequence.SequenceStateChanged += seqCurrWriteSequence_SequenceStateChanged;
                 functionReturnValue = seqCurrWriteSequence.Force();
 
-                if ((functionReturnValue != (DRAVEVIO.DTM500.Library.GeneralCodes)0))
+                if (functionReturnValue != DRAVEVIO.DTM500.Library.GeneralCodes.OK)
                 {
                     DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Error in Starting the sequence-" + seqCurrWriteSequence.Identifier);
                 }
@@ -380,14 +380,14 @@ namespace AWT210DTM
 
 
                 if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqCurrWriteSequence != null))
-                    seqCurrWriteSequence.DOAction((DRAVEVIO.DTM500.Library.Sequence)1);
+                    seqCurrWriteSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
             catch (Exception ex)
             {
                 DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Exception Raised from PVSapnCal1 " + ex.Message);
                 DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGDebugMessage("SequenceManager:SequenceStateChanged:", DRAVEVIO.DTM500.Library.Severity.Error, ex.Message);
                 if ((e.SeqState != DRAVEVIO.DTM500.Library.Sequence.Idle) && (seqCurrWriteSequence != null))
-                    seqCurrWriteSequence.DOAction((DRAVEVIO.DTM500.Library.Sequence)1);
+                    seqCurrWriteSequence.DOAction(DRAVEVIO.DTM500.Library.Sequence.Adjust);
             }
         }
         #endregion

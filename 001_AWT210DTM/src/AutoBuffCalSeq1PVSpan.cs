@@ -309,10 +309,10 @@ namespace AWT210DTM
                 {
                     // These two codes are reported to the operator as information rather than as
                     // problems. Any other non-OK result is shown as an error.
-                    if ((int)eResult == -2142633982) // No changes - Sequence is not needed
+                    if (eResult == GeneralCodes.NoValueChanged)
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information,
                             "There is no change in the values, Sequence is no needed!");
-                    else if ((int)eResult == -2142633983) // Sequence Running in background
+                    else if (eResult == GeneralCodes.SequenceRunning)
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information,
                             "Sequence is running in background, Please Wait!");
                     else

@@ -698,11 +698,11 @@ namespace AWT210DTM
                 objRet = seqCurrSequence.Force();
                 if (objRet != GeneralCodes.OK)
                 {
-                    if ((int)objRet == -2142633982)
+                    if (objRet == GeneralCodes.NoValueChanged)
                     {
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
                     }
-                    else if ((int)objRet == -2142633983)
+                    else if (objRet == GeneralCodes.SequenceRunning)
                     {
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
                     }

@@ -628,13 +628,13 @@ namespace AWT210DTM
                 {
                     // Two return codes are only hints and show an information message. Every other
                     // failure is shown as a failure.
-                    if ((int)enumReturn == ((int)GeneralCodes.NoValueChanged))
+                    if (enumReturn == GeneralCodes.NoValueChanged)
                         // Show a hint that the current value is the same as the new one,
                         // the sequence is no longer needed
                    {
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "There is no change in the values, Sequence is no needed!");
                    }
-                    else if ((int)enumReturn == ((int)GeneralCodes.SequenceRunning))
+                    else if (enumReturn == GeneralCodes.SequenceRunning)
                         // Show a hint that the current sequence is still running in background
                     {
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.Information, "Sequence is running in background, Please Wait!");
