@@ -72,6 +72,7 @@ namespace AWT210.Tests
             {
                 Control view = Open(harness, false);
                 Assert.True(Node(view, "DEVICE_TYPE").Visible);
+                Assert.True(FrameHarness.Find<Control>(view, "cmbSensorType2").Enabled);
                 Assert.True(Node(view, "SENSOR_SETUP_PH").Visible);
 
                 FrameHarness.Pick(view, "cmbSensorType2", "Conductivity EC");
