@@ -28,6 +28,7 @@ namespace AWT210DTM
         private DTGSequence _seqReadCalMdStatus;
         private DTGSequenceManager _sequenceManager;
         private bool _bReadActive;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
         internal IResource ObjParentResource;
         private GroupBox grpAutoBuffCal;
         private DTGLabel dtgLblStartCal;
@@ -172,8 +173,7 @@ namespace AWT210DTM
 
         private void btnStartCal_MouseHover(object sender, EventArgs e)
         {
-            ToolTip newToolTip = new ToolTip();
-            newToolTip.SetToolTip(btnStartCal, "Performs a two-point calibration based on Auto Buffer Setup and with automatic sample stability checking.");
+            _hoverToolTip.SetToolTip(btnStartCal, "Performs a two-point calibration based on Auto Buffer Setup and with automatic sample stability checking.");
         }
 
         #region IView
@@ -252,6 +252,8 @@ namespace AWT210DTM
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing)
+                _hoverToolTip.Dispose();
             base.Dispose(disposing);
         }
 

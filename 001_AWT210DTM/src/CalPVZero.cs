@@ -57,6 +57,7 @@ namespace AWT210DTM
         private DRAVEVIO.DTM500.Library.DTGSequenceManager sequenceManager;
         private string strTempUnit;
         private string strCellValue = "0";
+        private readonly ToolTip _hoverToolTip = new ToolTip();
 
         private GroupBox grpAutoBuffCal;
         private DRAVEVIO.DTM500.Library.DTGLabel dtgLblStartCal;
@@ -1146,9 +1147,7 @@ namespace AWT210DTM
         }
         private void grpAutoBuffCal_MouseHover(object sender, EventArgs e)
         {
-            // A new ToolTip is created every time the mouse hovers over the group box.
-            ToolTip ObjToolTip = new ToolTip();
-            ObjToolTip.SetToolTip(grpAutoBuffCal, "The process value's zero calibration ");
+            _hoverToolTip.SetToolTip(grpAutoBuffCal, "The process value's zero calibration ");
 
         }
 
@@ -1157,6 +1156,10 @@ namespace AWT210DTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -31,6 +31,7 @@ namespace AWT210DTM
 
         private readonly Form _frmShowProgress = new Form();
         private readonly ProgressBar _prbDevRst = new ProgressBar();
+        private readonly ToolTip _hoverToolTip = new ToolTip();
         private readonly System.Windows.Forms.Timer _tmrTimer = new System.Windows.Forms.Timer();
 
         public DeviceSetup()
@@ -394,15 +395,12 @@ namespace AWT210DTM
         #region ToolTip events
         private void grpSecuritySetup1_MouseHover(object sender, EventArgs e)
         {
-            // A new ToolTip is created on every hover.
-            ToolTip toolTip1 = new ToolTip();
-            toolTip1.SetToolTip(this.grpSecuritySetup1, "Setup security related parameters like write protection and passwords.");
+            _hoverToolTip.SetToolTip(this.grpSecuritySetup1, "Setup security related parameters like write protection and passwords.");
         }
 
         private void btnResetToDefaults1_MouseHover(object sender, EventArgs e)
         {
-            ToolTip toolTip1 = new ToolTip();
-            toolTip1.SetToolTip(this.btnResetToDefaults1, "Warning! The device will power cycle; reset most configurable parameters to factory default values." +
+            _hoverToolTip.SetToolTip(this.btnResetToDefaults1, "Warning! The device will power cycle; reset most configurable parameters to factory default values." +
                                 "The parameters that are not reset are - HART device address, serial number, hardware and software version numbers.");
         }
         #endregion
@@ -435,6 +433,7 @@ namespace AWT210DTM
             {
                 // The reconnect timer must not fire for a closed page.
                 _tmrElapTimer.Dispose();
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

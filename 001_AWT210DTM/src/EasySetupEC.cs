@@ -70,6 +70,7 @@ namespace AWT210DTM
         /// </summary>
         private IView _objIView;
         private String _strInvokeID;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
 
       
 
@@ -492,9 +493,7 @@ namespace AWT210DTM
         /// <param name="e"></param>
         private void userCurveUserDefTCCurve3_MouseHover(object sender, EventArgs e)
         {
-            // A new ToolTip object is created on every hover event.
-            ToolTip TT = new ToolTip();
-            TT.SetToolTip(userCurveUserDefTCCurve3, "Enables entry of 6-point conductivity / concentration curve for user-defined concentration calculation.");
+            _hoverToolTip.SetToolTip(userCurveUserDefTCCurve3, "Enables entry of 6-point conductivity / concentration curve for user-defined concentration calculation.");
 
         }
       
@@ -525,6 +524,10 @@ namespace AWT210DTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -23,6 +23,7 @@ namespace AWT210DTM
     private IFDTManagerCallback _objFDTManagerRef;
     private IView _objIView;
     private string _strInvokeID;
+    private readonly ToolTip _hoverToolTip = new ToolTip();
     private const string STR_COMPONENT_NAME = "EasySetupEC";
 
     private GroupBox SensorTypePV;
@@ -329,8 +330,7 @@ namespace AWT210DTM
 
     private void userCurveUserDefTCCurve2_MouseHover(object sender, EventArgs e)
     {
-      ToolTip one = new ToolTip();
-      one.SetToolTip(userCurveUserDefTCCurve2, "Enables entry of 6-point conductivity / concentration curve for user-defined concentration calculation.");
+      _hoverToolTip.SetToolTip(userCurveUserDefTCCurve2, "Enables entry of 6-point conductivity / concentration curve for user-defined concentration calculation.");
     }
 
     private void userCurveUserDefTCCurve2_OnImportAndLoadfromDB(object sender, EventArgs e)
@@ -358,6 +358,10 @@ namespace AWT210DTM
       if (disposing && components != null)
       {
         components.Dispose();
+      }
+      if (disposing)
+      {
+        _hoverToolTip.Dispose();
       }
       base.Dispose(disposing);
     }

@@ -41,6 +41,7 @@ namespace AWT210DTM
         internal CultureInfo ObjCurrentCulture = new CultureInfo((int)1033);
         private IView _objIView;
         private string _strInvokeID;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
 
 
         #endregion Fields
@@ -365,9 +366,7 @@ namespace AWT210DTM
 
         private void userCurveUserDefTCCurve1_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tooltip = new ToolTip();
-
-            tooltip.SetToolTip(this.userCurveUserDefTCCurve1, "Enables entry of 6-point conductivity / concentration " +
+            _hoverToolTip.SetToolTip(this.userCurveUserDefTCCurve1, "Enables entry of 6-point conductivity / concentration " +
                                                             "curve for user-defined concentration calculation.");
 
 
@@ -400,6 +399,10 @@ namespace AWT210DTM
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -28,6 +28,7 @@ namespace AWT210DTM
         private DTGSequenceManager sequenceManager;
         private DTGSVItems dtgItems;
         private readonly string strComponentName = "Calibration - Edit PV Temp Cal";
+        private readonly ToolTip _hoverToolTip = new ToolTip();
 
         #endregion Members
 
@@ -908,8 +909,7 @@ namespace AWT210DTM
 
         private void grpEditPvTempCal_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tp = new ToolTip();
-            tp.SetToolTip(this.grpEditPvTempCal,"Enables manual adjustment of the sensor PV slope and offset and sensor temperature slope and offset.");
+            _hoverToolTip.SetToolTip(this.grpEditPvTempCal,"Enables manual adjustment of the sensor PV slope and offset and sensor temperature slope and offset.");
         }
 
         #region Component Designer generated code
@@ -928,6 +928,10 @@ namespace AWT210DTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -64,6 +64,7 @@ namespace AWT210DTM
         readonly ProgressBar prbDevRst = new ProgressBar();
         readonly Timer tmrTimer = new Timer();
         readonly Form frmShowProgress = new Form();
+        private readonly ToolTip _hoverToolTip = new ToolTip();
         private DTGSequence objSeqLoadFactSettings;
         private bool blnWriteActive;
         readonly string STR_COMPONENT_NAME = "Extras";
@@ -1005,8 +1006,7 @@ namespace AWT210DTM
 
         private void btnSetPassword_MouseHover(object sender, EventArgs e)
         {
-            ToolTip objTip = new ToolTip();
-            objTip.SetToolTip(btnSetPassword, "Set Password for Access level");
+            _hoverToolTip.SetToolTip(btnSetPassword, "Set Password for Access level");
 
         }
         #endregion
@@ -1018,6 +1018,7 @@ namespace AWT210DTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -23,6 +23,7 @@ namespace AWT210DTM
         private DTGSequence seqRstPVTempCal = null ;
         private DTGSequenceManager sequenceManager = null;
         private System.Globalization.CultureInfo objCurrentCultureInfo = null;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
 
         private System.Windows.Forms.Button btnReset;
         private DRAVEVIO.DTM500.Library.DTGLabel dtgLblRstMsg;
@@ -335,9 +336,7 @@ namespace AWT210DTM
 
         private void btnReset_MouseHover(object sender, EventArgs e)
         {
-            // A new ToolTip is created on each hover.
-            System.Windows.Forms.ToolTip tl = new ToolTip();
-            tl.SetToolTip(btnReset, "Restore default calibration co-efficients. "); 
+            _hoverToolTip.SetToolTip(btnReset, "Restore default calibration co-efficients. "); 
         }
 
         protected override void Dispose(bool disposing)
@@ -345,6 +344,10 @@ namespace AWT210DTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -18,6 +18,10 @@ namespace AWT210DTM
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -37,6 +37,7 @@ namespace AWT210DTM
         private uint _mvMeasurementTempCompType;
         private DTGSVItems _objDtgItems;
         private uint _mvMeasurementsensorGroup;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
 
         #endregion
 
@@ -302,20 +303,17 @@ namespace AWT210DTM
 
         private void userCurveUserDefTCCurve3_MouseHover(object sender, EventArgs e)
         {
-            ToolTip buttonToolTip = new ToolTip();
-            buttonToolTip.SetToolTip(this.userCurveUserDefTCCurve3, "Enables entry of 6-point conductivity / concentration curve for user-defined concentration calculation.");
+            _hoverToolTip.SetToolTip(this.userCurveUserDefTCCurve3, "Enables entry of 6-point conductivity / concentration curve for user-defined concentration calculation.");
         }
 
         private void btnDetectTCType4_MouseHover(object sender, EventArgs e)
         {
-            ToolTip buttonToolTip = new ToolTip();
-            buttonToolTip.SetToolTip(this.btnDetectTCType4, "Starts the auto-recognition process for the temperature sensor.");
+            _hoverToolTip.SetToolTip(this.btnDetectTCType4, "Starts the auto-recognition process for the temperature sensor.");
         }
 
         private void usrCurveAutoTc_MouseHover(object sender, EventArgs e)
         {
-            ToolTip buttonToolTip = new ToolTip();
-            buttonToolTip.SetToolTip(this.usrCurveAutoTc, "Enables entry of user-defined temperature compensation curve.X-axis = Conductivity in µS/cm and Y-axis = Concentration in Conc. Unit.");
+            _hoverToolTip.SetToolTip(this.usrCurveAutoTc, "Enables entry of user-defined temperature compensation curve.X-axis = Conductivity in µS/cm and Y-axis = Concentration in Conc. Unit.");
         }
 
          #region IView Members

@@ -18,6 +18,7 @@ namespace AWT210DTM
 
         private DRAVEVIO.DTM500.Library.DTGSVItems _objDtgItems;
         private DRAVEVIO.DTM500.Library.IAppletItemManager _appletItemManager;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
 
         /// <summary>
         /// LCID 1033 is en-US, used for parsing item values.
@@ -283,21 +284,17 @@ namespace AWT210DTM
 
         private void userCurveUserDefTCCurve1_MouseHover(object sender, EventArgs e)
         {
-            // Each hover creates a new ToolTip for the control.
-            ToolTip sVToolTip2 = new ToolTip();
-            sVToolTip2.SetToolTip(this.userCurveUserDefTCCurve1, "Enables entry of 6-point conductivity / concentration curve for user-defined concentration calculation.");
+            _hoverToolTip.SetToolTip(this.userCurveUserDefTCCurve1, "Enables entry of 6-point conductivity / concentration curve for user-defined concentration calculation.");
         }
 
         private void usrCurveAutoTc_MouseHover(object sender, EventArgs e)
         {
-            ToolTip sVToolTip2 = new ToolTip();
-            sVToolTip2.SetToolTip(this.usrCurveAutoTc, "Enables entry of user-defined temperature compensation curve.X-axis = Conductivity in µS/cm and Y-axis = Concentration in Conc. Unit.");
+            _hoverToolTip.SetToolTip(this.usrCurveAutoTc, "Enables entry of user-defined temperature compensation curve.X-axis = Conductivity in µS/cm and Y-axis = Concentration in Conc. Unit.");
         }
 
         private void btnDetectTCType2_MouseHover(object sender, EventArgs e)
         {
-            ToolTip sVToolTip2 = new ToolTip();
-            sVToolTip2.SetToolTip(this.btnDetectTCType2, "Starts the auto-recognition process for the temperature sensor.");
+            _hoverToolTip.SetToolTip(this.btnDetectTCType2, "Starts the auto-recognition process for the temperature sensor.");
         }
 
         /// <summary>

@@ -41,6 +41,7 @@ namespace AWT210DTM
         private uint _mvMeasurementTempCompTypeAuto;        // @ S013R
 
         private DTGSVItems _objDtgItems;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
         private DTGLblCmbUnit cmdTempCompTypeAuto;
 
         #region Public methods
@@ -274,8 +275,7 @@ namespace AWT210DTM
         /// <param name="e"></param>
         private void btnDetectTCType1_MouseHover(object sender, EventArgs e)
         {
-            ToolTip detectTCTypeTooltip = new ToolTip();
-            detectTCTypeTooltip.SetToolTip(this.btnDetectTCType1, "Starts the auto-recognition process for the temperature sensor.");
+            _hoverToolTip.SetToolTip(this.btnDetectTCType1, "Starts the auto-recognition process for the temperature sensor.");
         }
     }
 }

@@ -10,6 +10,7 @@ namespace AWT210DTM
     public sealed class StartAutoBuffCal : UserControl
     {
         AWT210SAV.IAlwaysView _alwaysView = null;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
         private System.Windows.Forms.GroupBox grpAutoBuffCal;
         private System.Windows.Forms.Button btnStartCal;
         private DRAVEVIO.DTM500.Library.DTGLabel dtgLblStartCal;
@@ -61,9 +62,7 @@ namespace AWT210DTM
 
         private void btnStartCal_MouseHover(object sender, EventArgs e)
         {
-            // Each hover creates a fresh ToolTip object.
-            System.Windows.Forms.ToolTip tl = new ToolTip();
-            tl.SetToolTip(this.btnStartCal, "Performs a two-point calibration based on Auto Buffer Setup and with automatic sample stability checking.");
+            _hoverToolTip.SetToolTip(this.btnStartCal, "Performs a two-point calibration based on Auto Buffer Setup and with automatic sample stability checking.");
         }
 
         protected override void Dispose(bool disposing)
@@ -71,6 +70,10 @@ namespace AWT210DTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -45,6 +45,7 @@ namespace AWT210DTM
         private System.Windows.Forms.Button btnStartCal;
         private DRAVEVIO.DTM500.Library.DTGLabel dtgLblStartCal;
         private readonly string strComponentName = "Calibration - Start Zero PV Cal";
+        private readonly ToolTip _hoverToolTip = new ToolTip();
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -674,8 +675,7 @@ namespace AWT210DTM
         /// </summary>
         private void grpAutoBuffCal_MouseHover(object sender, EventArgs e)
         {
-            System.Windows.Forms.ToolTip Tip = new System.Windows.Forms.ToolTip();
-            Tip.SetToolTip(grpAutoBuffCal, "The process value's span calibration ");
+            _hoverToolTip.SetToolTip(grpAutoBuffCal, "The process value's span calibration ");
         }
 
         protected override void Dispose(bool disposing)
@@ -683,6 +683,10 @@ namespace AWT210DTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

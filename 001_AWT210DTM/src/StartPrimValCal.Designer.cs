@@ -15,6 +15,10 @@ namespace AWT210DTM
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
+            }
             base.Dispose(disposing);
         }
 

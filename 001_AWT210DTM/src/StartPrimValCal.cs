@@ -19,6 +19,7 @@ namespace AWT210DTM
         private DTGSequenceManager _sequenceManager = null;
         private bool _bOnePtManCal;
         private bool _bReadActive;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
         #endregion
 
         #region "Constructor"
@@ -435,21 +436,17 @@ namespace AWT210DTM
         }
         private void grpPrimValCal_MouseHover(object sender, EventArgs e)
         {
-            // A new ToolTip is created on every hover and is not disposed here.
-            ToolTip newToolTip = new ToolTip();
-            newToolTip.SetToolTip(grpPrimValCal,"Manual one point or two point calibration of primary value");
+            _hoverToolTip.SetToolTip(grpPrimValCal,"Manual one point or two point calibration of primary value");
         }
 
         private void btnStartCal1_MouseHover(object sender, EventArgs e)
         {
-            ToolTip newToolTip = new ToolTip();
-            newToolTip.SetToolTip(btnStartCal1, "One-point manual calibration.");
+            _hoverToolTip.SetToolTip(btnStartCal1, "One-point manual calibration.");
         }
 
         private void btnStartCal2_MouseHover(object sender, EventArgs e)
         {
-            ToolTip newToolTip = new ToolTip();
-            newToolTip.SetToolTip(btnStartCal2, "Two-point manual calibration.");
+            _hoverToolTip.SetToolTip(btnStartCal2, "Two-point manual calibration.");
         }
 
         #endregion

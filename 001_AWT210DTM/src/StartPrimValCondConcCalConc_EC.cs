@@ -38,6 +38,7 @@ namespace AWT210DTM
         private DRAVEVIO.DTM500.Library.DTGSequence seqReadCalMdStatus;
         private DTGSVItems dtgsvdata_items = null;
         private DTGSequenceManager sequenceManager;
+        private readonly ToolTip _hoverToolTip = new ToolTip();
 
         private System.Windows.Forms.Button btnStartCal1;
         private System.Windows.Forms.GroupBox grpPrimValCal;
@@ -542,9 +543,7 @@ namespace AWT210DTM
 
         private void grpPrimValCal_MouseHover(object sender, EventArgs e)
         {
-            // A new ToolTip is created on every hover.
-            ToolTip Tool = new System.Windows.Forms.ToolTip();
-            Tool.SetToolTip(this.grpPrimValCal, "Calibration of a concentration process value.");
+            _hoverToolTip.SetToolTip(this.grpPrimValCal, "Calibration of a concentration process value.");
         }
 
         protected override void Dispose(bool disposing)
@@ -552,6 +551,10 @@ namespace AWT210DTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

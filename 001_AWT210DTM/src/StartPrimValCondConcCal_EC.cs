@@ -31,6 +31,7 @@ namespace AWT210DTM
         private DTGLabel dtgLblOnePtManCal;
         private DTGSVItems iItems;
         private readonly string strComponentName = "Calibration - StartPVCal";
+        private readonly ToolTip _hoverToolTip = new ToolTip();
         private IContainer components = null;
         #endregion
 
@@ -442,8 +443,7 @@ namespace AWT210DTM
         #endregion
         private void grpPrimValCal_MouseHover(object sender, EventArgs e)
         {
-            ToolTip t1 = new ToolTip();
-            t1.SetToolTip(grpPrimValCal, "Calibration of a conductivity process value.");
+            _hoverToolTip.SetToolTip(grpPrimValCal, "Calibration of a conductivity process value.");
         }
 
         protected override void Dispose(bool disposing)
@@ -451,6 +451,10 @@ namespace AWT210DTM
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -47,6 +47,7 @@ namespace AWT210DTM
 
         private readonly string strComponentName = "Calibration - StartTempCal";
         private string calStatusItem; // status item of the board whose status is read
+        private readonly ToolTip _hoverToolTip = new ToolTip();
 
         #endregion
 
@@ -691,9 +692,7 @@ namespace AWT210DTM
 
         private void btnStartTempCal_MouseHover(object sender, EventArgs e)
         {
-            // A new ToolTip is created on every hover and never disposed.
-            ToolTip toolTip1 = new ToolTip();
-            toolTip1.SetToolTip(this.btnStartTempCal, "The temperature calibration is used to calibrate the temperature input from the sensor against a standard known reading.");
+            _hoverToolTip.SetToolTip(this.btnStartTempCal, "The temperature calibration is used to calibrate the temperature input from the sensor against a standard known reading.");
 
         }
         # endregion
@@ -714,6 +713,10 @@ namespace AWT210DTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _hoverToolTip.Dispose();
             }
             base.Dispose(disposing);
         }
