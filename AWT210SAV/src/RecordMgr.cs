@@ -323,7 +323,7 @@ namespace AWT210SAV
                     String recordName = GetRecordName(currentRecord);
                     errorMessage = _strCommand + intCommand + "(" + recordName + ")\n" + _strCommunicationErr + "," + _strResponseMessage + " (" + intRespCode + ")";
                     // The bits below 0x80 are switched on, so each single error bit reaches its
-                    // own case and text.
+                    // own case and text; several bits together fail with the code alone.
                     switch (intRespCode & 0x7F)
                     {
                         case 0x00:                    // Error not identified
@@ -358,9 +358,8 @@ namespace AWT210SAV
                             errorMessage += _strParityErr;
                             rState = RecordState.HartFailure;
                             break;
-                        default:
-                            errorMessage = string.Empty;    // No error
-                            rState = RecordState.Done;
+                        default:                      // Several error bits
+                            rState = RecordState.HartFailure;
                             break;
                     }
                 }

@@ -100,6 +100,11 @@ namespace AWT210.Tests
                 Assert.Contains(harness.Messages, message => message.Contains(undefined));
                 Assert.Equal(AccessLevels.Read_only, harness.AlwaysView.AccessLevel);
             }
+            using (FrameHarness harness = LoginWithReplies(0x98))
+            {
+                Assert.Contains(harness.Messages, message => message.Contains("(152)"));
+                Assert.Equal(AccessLevels.Read_only, harness.AlwaysView.AccessLevel);
+            }
         }
     }
 }
