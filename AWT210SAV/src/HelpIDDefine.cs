@@ -15,7 +15,7 @@ namespace AWT210SAV
 
 		/// <summary>
 		/// Members without an explicit value each take the previous value plus one, so this block
-		/// runs from 1001 up to 1041 for HID_MainOperationMoApplicationArea; inserting or removing
+		/// runs from 1001 up to 1041 for HID_MainOperationMoNavigationArea; inserting or removing
 		/// a member shifts every later ID.
 		/// </summary>
 		HID_Introduction = 1001,	//1.About this toolbook
@@ -180,12 +180,12 @@ namespace AWT210SAV
 		/// </summary>
 		HID_MainOperationMoNavigationArea,
 		/// <summary>
-		/// Takes 1041, the last value counted on from HID_Introduction.
+		/// Set explicitly to 1044, as counting on would give it HID_Identify's 1042.
 		/// </summary>
-		HID_MainOperationMoApplicationArea,
+		HID_MainOperationMoApplicationArea = 1044,
 
 		/// <summary>
-		/// Explicit values restart the numbering here; 1044 is not assigned to any member.
+		/// Explicit values restart the numbering here.
 		/// </summary>
 		HID_Identify = 1042,
 		/// <summary>
@@ -193,7 +193,7 @@ namespace AWT210SAV
 		/// </summary>
 		HID_EasySetUp = 1043,
 		/// <summary>
-		/// Set explicitly to 1045, leaving 1044 unused.
+		/// Set explicitly to 1045.
 		/// </summary>
 		HID_Parameterize = 1045,
 
