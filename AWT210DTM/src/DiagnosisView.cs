@@ -662,9 +662,9 @@ namespace AWT210DTM
                         _frontEndInterfaceFrontEndBoardType = Convert.ToUInt32(_objDtgItems.GetItemCurrentValue("FrontEndInterface_frontEndBoardType", true), CultureInfo.CurrentCulture.NumberFormat);
                         break;
                     case "Mapper_diagDeviceStatus_7":
-                        // Failed writes and simulation mode are ignored here, so real device
-                        // status never redraws the simulation tree.
-                        if ((lStateInfo & (int) StateInfo.Ignore) != 0 || BlnSimlnMode)
+                        // Failed writes are ignored here, and so is the status while the
+                        // simulation tree is shown, so real device status never redraws it.
+                        if ((lStateInfo & (int) StateInfo.Ignore) != 0 || _simlnGUIEnabled)
                             break;
                         _arrintDiagExtTmp = (int[]) _objDtgItems.GetItemCurrentValue("Mapper_diagDeviceStatus_7");
                         // Each entry must fit in a byte, because Convert.ToByte throws above 255.
@@ -1371,6 +1371,8 @@ namespace AWT210DTM
                 _blnInitialising = true;
                 ChangeTreeToActiveDiagnosisMode();
                 _blnInitialising = false;
+                // The rebuilt tree shows the device's status now, also when the word has not changed.
+                ((IView) this).NotifyChanged(_objDtgItems.GetItemByName("Mapper_diagDeviceStatus_7").ItemHandle, false, 0, 0);
             }
         }
 

@@ -98,6 +98,13 @@ namespace AWT210.Tests
                 Assert.Equal(0, ((int[])Value(harness, Status))[2]);
                 Assert.Equal("Device health : OK", Tree(view).Nodes[0].Text);
                 Assert.Null(Node(Tree(view), "Glass electrode impedance low"));
+
+                // Switched on and off with nothing simulated, the tree shows the device's condition again.
+                harness.Device.SetValue(Status, new[] { 0, 0, 1, 0, 0, 0 });
+                Poll(harness);
+                Simulation(view, true);
+                Simulation(view, false);
+                Assert.Equal("Device health : Failure", Tree(view).Nodes[0].Text);
             }
         }
 
@@ -193,6 +200,16 @@ namespace AWT210.Tests
                 Assert.False(FrameHarness.Find<CheckBox>(view, "chkSimulationOnOff").Checked);
                 Assert.Equal(0L, harness.Device.GetValue("Mapper_diagSimulationStatus"));
                 Assert.Equal("Device health : OK", Tree(view).Nodes[0].Text);
+            }
+            using (FrameHarness harness = new FrameHarness())
+            {
+                harness.Device.WriteProtected = true;
+                Control view = Open(harness, true);
+                Simulation(view, true);
+                Assert.Equal(0L, harness.Device.GetValue("Mapper_diagSimulationStatus"));
+                harness.Device.SetValue(Status, new[] { 0, 0, 1, 0, 0, 0 });
+                Poll(harness);
+                Assert.Equal("Device health : Failure", Tree(view).Nodes[0].Text);
             }
         }
 
